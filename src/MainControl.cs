@@ -9,7 +9,6 @@ using System.Threading;
 using System.Windows.Forms;
 
 using Utilities.Windows.Forms;
-using Utilities.MathematicsHelp;
 
 using Windows.Devices.Bluetooth;
 using Windows.Devices.Bluetooth.Advertisement;
@@ -79,6 +78,7 @@ namespace SoldaDex
         private int x_step_size = 120;
         private uint x_column_1 = 10u;
         private uint x_column_2 = 265u;
+        private Point motor_tab_offset = new Point(5, 55);
         private DraggableTabControl motor_tab_context_tab_control = new DraggableTabControl();
         private System.Windows.Forms.Timer tick_time = new System.Windows.Forms.Timer();
 
@@ -135,40 +135,6 @@ namespace SoldaDex
 
         #region InitPopulateOption
 
-        async void onAdvertisementReceived(BluetoothLEAdvertisementWatcher watcher, BluetoothLEAdvertisementReceivedEventArgs eventArgs)
-        {
-            try
-            {
-                if ((eventArgs.Advertisement.LocalName.Contains(TaltaVel.TaltaVel.MAGIC_STRING)) && (eventArgs.RawSignalStrengthInDBm > -60))
-                {
-                    BluetoothLEDevice device;
-
-                    device = await BluetoothLEDevice.FromBluetoothAddressAsync(eventArgs.BluetoothAddress);
-                    var result = await device.GetGattServicesForUuidAsync(Guid.Parse(TaltaVel.TaltaVel.BLUETOOTH_SERVICE_GUID));
-                    foreach (var service in result.Services)
-                    {
-                        var result2 = await service.GetCharacteristicsForUuidAsync(Guid.Parse(TaltaVel.TaltaVel.SSP_CONTROL_OUT_GUID));
-                        foreach (var characteristic in result2.Characteristics)
-                        {
-                            await characteristic.WriteValueAsync(TaltaVel.TaltaVel.EncodeStringToGattPayload(TaltaVel.TaltaVel.MAGIC_STRING + ":a:" + TaltaVel.TaltaVel.ssp_location.ToString().Trim('[', ']')));
-                        }
-                    }
-
-                    var temp = eventArgs.Advertisement.LocalName;
-                    if (eventArgs.Advertisement.LocalName.Length > 0)
-                    {
-                        temp += " - ";
-                    }
-                    temp += eventArgs.BluetoothAddress.ToString() + "   -   " + eventArgs.RawSignalStrengthInDBm.ToString() + "dBm";
-
-                    scan_results[eventArgs.Advertisement.LocalName + "@" + eventArgs.BluetoothAddress.ToString()] = new TaltaVel.TaltaVel.ScanResult(BluetoothLEDevice.FromIdAsync(device.DeviceId).AsTask(), eventArgs.RawSignalStrengthInDBm, eventArgs.BluetoothAddress);
-                }
-            }
-            catch (Exception e)
-            {
-            }
-        }
-
         void onAdvertisementWatcherStopped(BluetoothLEAdvertisementWatcher watcher, BluetoothLEAdvertisementWatcherStoppedEventArgs eventArgs)
         {
         }
@@ -224,7 +190,7 @@ namespace SoldaDex
             highspeed_listing.Add("Sensored Shaft Angle (16-bit)");
             highspeed_listing.Add("");
             watcher.SignalStrengthFilter.OutOfRangeTimeout = TimeSpan.FromMilliseconds(2000);
-            watcher.Received += onAdvertisementReceived;
+            watcher.Received += Watcher_Received;
             watcher.Stopped += onAdvertisementWatcherStopped;
             watcher.Start();
 

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using SoldaDex;
-using SoldaDex.PopUpWindows;
 
 namespace SoldaDex.Autotune_Windows
 {

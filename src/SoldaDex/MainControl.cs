@@ -16,12 +16,6 @@ namespace SoldaDex
 {
     public partial class MainControl : Form
     {
-        private struct getFirst_t
-        {
-            public bool has_entry;
-            public object first_entry;
-        }
-
         private async void Watcher_Received(Windows.Devices.Bluetooth.Advertisement.BluetoothLEAdvertisementWatcher sender, Windows.Devices.Bluetooth.Advertisement.BluetoothLEAdvertisementReceivedEventArgs eventArgs)
         {
             // We can obtain various information about the advertisement we just received by accessing 

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.IO;
 using System.IO.Ports;
-using Utilities;
 using Utilities.Windows.Forms;
 
 namespace SoldaDex

@@ -362,7 +362,7 @@ namespace SoldaDex
                                                                      this.support_encoder_spi ? sensored_mode_spi_absolute_string : null_str,
                                                                      this.support_encoder_quadrature_with_autocal ? sensored_mode_quadrature_with_autocal_string : null_str});
 
-            this.parameterChoice.Add("Sensored Hall Code", this.hall_code_string_names);
+            this.parameterChoice.Add("Sensored Hall Code", hall_code_string_names);
 
             this.parameterChoice.Add("Sensored vs. Sensorless", new string[] { sensored_mode_sensorless_string, (this.support_encoder == true) ? "Sensored" : null_str });
 

@@ -591,7 +591,7 @@ namespace SoldaDex
             byte[] tx_buffer = new byte[] { transmission };
 
 
-            if (motor_connection_mode == ConnectionMode.USB)
+            if (motor_connection_mode == ConnectionMode.UART)
             {
                 if (port.IsOpen)
                 {

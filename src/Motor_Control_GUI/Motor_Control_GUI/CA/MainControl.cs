@@ -1,4 +1,3 @@
-using Auxiliary;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -6,9 +5,7 @@ using System.IO.Ports;
 using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using SoldaDex.CA;
 using SoldaDex.Properties;
-using Utilities.Timing;
 using Utilities.Windows.Forms;
 
 namespace SoldaDex
@@ -316,7 +313,7 @@ namespace SoldaDex
                     {
                         foreach (var telem in listOfMotors[int.Parse(selected)].APPchartSetParameters)
                         {
-                            for (uint j = 0; (ulong)(j) < ((telem.Value).Count()); j++)
+                            for (uint j = 0; (ulong)(j) < (ulong)((telem.Value).Count()); j++)
                             {
                                 if (listOfMotors[int.Parse(selected)].parameterArray[telem.Value[j]].scale == 0)
                                 {
@@ -398,31 +395,31 @@ namespace SoldaDex
                         if (listOfMotors[int.Parse((string)selected)].temp_indicator == true)
                         {
                             ((PictureBox)lookupControl("TEMPImage" + selected)).Image = Resources.State_HotGreen; // will switch to yellow and red if needed
-                            (lookupControl("TEMPText" + selected)).ForeColor = Color.LightGreen;
+                            ((Label)lookupControl("TEMPText" + selected)).ForeColor = Color.LightGreen;
                             if (listOfMotors[int.Parse((string)selected)].temp_yellow_bitmask != 0 && ((UInt32)(listOfMotors[int.Parse((string)selected)].parameterData[listOfMotors[int.Parse((string)selected)].temp_yellow_parameter]) & listOfMotors[int.Parse((string)selected)].temp_yellow_bitmask) != 0)
                             {
                                 ((PictureBox)lookupControl("TEMPImage" + selected)).Image = Resources.State_HotYellow;
-                                (lookupControl("TEMPText" + selected)).ForeColor = Color.Yellow;
+                                ((Label)lookupControl("TEMPText" + selected)).ForeColor = Color.Yellow;
                             }
                             if (listOfMotors[int.Parse((string)selected)].temp_red_bitmask != 0 && ((UInt32)(listOfMotors[int.Parse((string)selected)].parameterData[listOfMotors[int.Parse((string)selected)].temp_red_parameter]) & listOfMotors[int.Parse((string)selected)].temp_red_bitmask) != 0)
                             {
                                 ((PictureBox)lookupControl("TEMPImage" + selected)).Image = Resources.State_HotRed;
-                                (lookupControl("TEMPText" + selected)).ForeColor = Color.Red;
+                                ((Label)lookupControl("TEMPText" + selected)).ForeColor = Color.Red;
                             }
                         }
                         if (listOfMotors[int.Parse((string)selected)].selftest_indicator == true)
                         {
                             ((PictureBox)lookupControl("SelfTestImage" + selected)).Image = Resources.State_SelfTestGreen;
-                            (lookupControl("SelfTestText" + selected)).ForeColor = Color.LightGreen;
+                            ((Label)lookupControl("SelfTestText" + selected)).ForeColor = Color.LightGreen;
                             if (listOfMotors[int.Parse((string)selected)].selftest_yellow_bitmask != 0 && ((UInt32)(listOfMotors[int.Parse((string)selected)].parameterData[listOfMotors[int.Parse((string)selected)].selftest_yellow_parameter]) & listOfMotors[int.Parse((string)selected)].selftest_yellow_bitmask) != 0)
                             {
                                 ((PictureBox)lookupControl("SelfTestImage" + selected)).Image = Resources.State_SelfTestYellow;
-                                (lookupControl("SelfTestText" + selected)).ForeColor = Color.Yellow;
+                                ((Label)lookupControl("SelfTestText" + selected)).ForeColor = Color.Yellow;
                             }
                             if (listOfMotors[int.Parse((string)selected)].selftest_red_bitmask != 0 && ((UInt32)(listOfMotors[int.Parse((string)selected)].parameterData[listOfMotors[int.Parse((string)selected)].selftest_red_parameter]) & listOfMotors[int.Parse((string)selected)].selftest_red_bitmask) != 0)
                             {
                                 ((PictureBox)lookupControl("SelfTestImage" + selected)).Image = Resources.State_SelfTestRed;
-                                (lookupControl("SelfTestText" + selected)).ForeColor = Color.Red;
+                                ((Label)lookupControl("SelfTestText" + selected)).ForeColor = Color.Red;
                             }
                         }
                     }

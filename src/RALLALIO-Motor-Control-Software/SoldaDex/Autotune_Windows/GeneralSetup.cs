@@ -305,6 +305,23 @@ namespace SoldaDex.Autotune_Windows
             motor = int.Parse(MotorID);
             InitializeComponent();
         }
+        private const byte LOAD_PRESETS_STATE = 0;
+        private const byte SEND_STATE_0 = 1;
+        private const byte MEASURE_POLE_PAIRS_STATE = 2;
+        private const byte MEASURE_RESISTANCE_STATE = 3;
+        private const byte SEND_STATE_1 = 4;
+        private const byte MEASURE_INDUCTANCE_STATE = 5;
+        private const byte MEASURE_STARTUP_STATE = 6;
+        private const byte SEND_STATE_2 = 7;
+        private const byte SETUP_CURRENT_LOOP_STATE = 8;
+        private const byte SEND_STATE_3 = 9;
+        private const byte AUTOTUNE_FOC_STATE = 10;
+        private const byte STOP_THE_MOTOR_STATE = 11;
+        private const byte SEND_STATE_4 = 12;
+        private const byte SETUP_CURRENT_LOOP_2_STATE = 13;
+        private const byte SETUP_MIN_DIFF_FLUX_STATE = 14;
+        private const byte FINAL_SEND_STATE = 15;
+        private const string ORDER_WARNING = "Oops! It looks like you might be working out of order in the autotune wizard. If you know what you're doing that's fine, otherwise you might have skipped a step!";
         public int autotune_wizard_state = LOAD_PRESETS_STATE;
         private void GeneralSetup_Load(object sender, EventArgs e)
         {

@@ -117,6 +117,16 @@ namespace SoldaDex.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
+        internal static System.Drawing.Bitmap fidget_tyler1 {
+            get {
+                object obj = ResourceManager.GetObject("fidget_tyler1", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
         internal static System.Drawing.Bitmap How_sItGoin {
             get {
                 object obj = ResourceManager.GetObject("How\'sItGoin", resourceCulture);

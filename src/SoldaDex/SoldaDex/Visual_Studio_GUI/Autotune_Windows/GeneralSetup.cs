@@ -1,4 +1,4 @@
-using ParameterHandling;
+using static SoldaDex.ParameterHandling;
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;

@@ -1,0 +1,89 @@
+using System;
+using System.Collections.Generic;
+
+namespace SoldaDex
+{
+    public partial class MotorConnection
+    {
+        // Handshake reply (QX_ADDR_HW_COMS_PROBE): selects the parameter table for the drive's comms revision.
+        // Returns 1 when the drive is recognised and its table checks out.
+        public int DefineParameters_hwGARREREN(UInt16 hw_id, UInt16 comms_revision, byte firmware_major, byte firmware_minor, byte firmware_patch)
+        {
+            Dictionary<int, Action> comms_tables = new Dictionary<int, Action>
+            {
+                { 1, DefineParameters_GARREREN_Submodule_comms1 },
+                { 2, DefineParameters_GARREREN_Submodule_comms2 },
+                { 3, DefineParameters_GARREREN_Submodule_comms3 },
+                { 4, DefineParameters_GARREREN_Submodule_comms4 },
+                { 5, DefineParameters_GARREREN_Submodule_comms5 },
+                { 7, DefineParameters_GARREREN_Submodule_comms7 },
+                { 8, DefineParameters_GARREREN_Submodule_comms8 },
+                { 9, DefineParameters_GARREREN_Submodule_comms9 },
+                { 10, DefineParameters_GARREREN_Submodule_comms10 },
+                { 11, DefineParameters_GARREREN_Submodule_comms11 },
+                { 12, DefineParameters_GARREREN_Submodule_comms12 },
+                { 13, DefineParameters_GARREREN_Submodule_comms13 },
+                { 14, DefineParameters_GARREREN_Submodule_comms14 },
+                { 20, DefineParameters_GARREREN_Submodule_comms20 },
+                { 21, DefineParameters_GARREREN_Submodule_comms21 },
+                { 22, DefineParameters_GARREREN_Submodule_comms22 },
+                { 25, DefineParameters_GARREREN_Submodule_comms25 },
+                { 26, DefineParameters_GARREREN_Submodule_comms26 },
+                { 28, DefineParameters_GARREREN_Submodule_comms28 },
+                { 29, DefineParameters_GARREREN_Submodule_comms29 },
+                { 30, DefineParameters_GARREREN_Submodule_comms30 },
+                { 32, DefineParameters_GARREREN_Submodule_comms32 },
+                { 33, DefineParameters_GARREREN_Submodule_comms33 },
+                { 34, DefineParameters_GARREREN_Submodule_comms34 },
+                { 36, DefineParameters_GARREREN_Submodule_comms36 },
+                { 37, DefineParameters_GARREREN_Submodule_comms37 },
+                { 38, DefineParameters_GARREREN_Submodule_comms38 },
+                { 39, DefineParameters_GARREREN_Submodule_comms39 },
+                { 40, DefineParameters_GARREREN_Submodule_comms40 },
+                { 41, DefineParameters_GARREREN_Submodule_comms41 },
+                { 42, DefineParameters_GARREREN_Submodule_comms42 },
+                { 43, DefineParameters_GARREREN_Submodule_comms43 },
+                { 45, DefineParameters_GARREREN_Submodule_comms45 },
+                { 47, DefineParameters_GARREREN_Submodule_comms47 },
+                { 48, DefineParameters_GARREREN_Submodule_comms48 },
+                { 49, DefineParameters_GARREREN_Submodule_comms49 },
+                { 51, DefineParameters_GARREREN_Submodule_comms51 },
+            };
+
+            switch (hw_id)
+            {
+                case QX_DEV_ID_UNIVERSAL_MOTOR_DRIVE_MINI_GENERIC_HARDWARE_NO_SPECIAL_FEATURES:
+                    motor_drive_type = "Universal Motor Drive Mini";
+                    break;
+                case QX_DEV_ID_UNIVERSAL_MOTOR_DRIVE_MINI_F7_FULL_IO:
+                    motor_drive_type = "Universal Motor Drive Mini F7 Full IO";
+                    support_flash_logging = true;
+                    support_throttle = true;
+                    support_throttle_analog = true;
+                    support_wheelie_mode = true;
+                    support_throttle_independent_analog_throttle_brake = true;
+                    support_throttle_can_secondary = true;
+                    support_throttle_pwm = true;
+                    support_throttle_pwm_on_encoder_line = true;
+                    support_encoder = true;
+                    support_encoder_pwm = true;
+                    support_encoder_spi = true;
+                    support_encoder_3_hall = true;
+                    support_encoder_quadrature_with_autocal = true;
+                    break;
+                case QX_DEV_ID_QUAD_ESC:
+                    motor_drive_type = "Quad ESC";
+                    break;
+                default:
+                    return 0;
+            }
+            if (!comms_tables.ContainsKey(comms_revision))
+            {
+                return 0;
+            }
+            motor_drive_firmware = firmware_major + "." + firmware_minor + "." + firmware_patch;
+            comms_tables[comms_revision]();
+            return errorCheckComms() == 0 ? 1 : 0;
+        }
+    }
+}
