@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.IO.Ports;
 using System.Windows.Forms;
 using SoldaDex.Autotune_Windows;
@@ -9,6 +10,12 @@ namespace SoldaDex
 {
     public partial class MotorConnection
     {
+        // A parameter packet is acknowledged only through a parameter of some set, so one the drive's table doesn't use is not waited on.
+        private bool parameterPacketUsed(uint i)
+        {
+            return parameterSets.Values.Any(set => set.Any(name => parameterArray[name].attrib == transmit_send_param_packet_addr[i]));
+        }
+
         private void DownloadParamsBackgroundWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             // -------------        DOWNLOAD FROM MOTOR    ------------
@@ -24,7 +31,7 @@ namespace SoldaDex
 
             for (uint i = 0; i < packet_count; i++)
             {
-                transmit_send_param_packet_rel_zero_poll[i] = true;
+                transmit_send_param_packet_rel_zero_poll[i] = parameterPacketUsed(i);
             }
                 
             for (uint i = 0; i < packet_count; i++)
@@ -108,8 +115,8 @@ namespace SoldaDex
 
             for (uint i = 0; i < packet_count; i++)
             {
-                transmit_send_param_packet[i] = true;
-                parameter_transmission_verified[i] = false;  // We'll use this to check that everything was transmitted
+                transmit_send_param_packet[i] = parameterPacketUsed(i);
+                parameter_transmission_verified[i] = !transmit_send_param_packet[i];  // We'll use this to check that everything was transmitted
             }
                 
 

@@ -578,9 +578,10 @@ namespace SoldaDex
                 transmit_workout_winch_distances = false;
             }
 
-
-
-
+            if (Type.GetType("Mono.Runtime") != null) // Mono never raises port.DataReceived
+            {
+                portDataReceived(port, null);
+            }
 
             ((System.Timers.Timer)myObject).Enabled = true;
 

@@ -1,0 +1,95 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using Xunit;
+
+namespace SoldaDex.Tests
+{
+    public class HandshakeTests
+    {
+        // A device -> GUI frame as qbxProcess reads it: 1-byte attribute, one option byte, 4 address bytes.
+        internal static byte[] Frame(uint attribute, byte[] payload)
+        {
+            List<byte> body = new List<byte>();
+            if (attribute < 0x80)
+            {
+                body.Add((byte)attribute);
+            }
+            else
+            {
+                body.Add((byte)((attribute & 0x7F) | 0x80));
+                body.Add((byte)(attribute >> 7));
+            }
+            body.Add(0x02);
+            body.AddRange(new byte[4]);
+            body.AddRange(payload);
+            List<byte> frame = new List<byte> { 0x51, 0x58, (byte)body.Count };
+            frame.AddRange(body);
+            frame.Add((byte)(0xFF - body.Sum(b => b)));
+            return frame.ToArray();
+        }
+
+        // Made off the test's synchronization context: TaltaVel's BackgroundWorker never completes its operation.
+        internal static MotorConnection NewMotor()
+        {
+            SynchronizationContext test_context = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
+            try
+            {
+                return new MotorConnection(0);
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(test_context);
+            }
+        }
+
+        internal static void Receive(MotorConnection motor, byte[] bytes)
+        {
+            lock (motor.FSS.BleRxQ)
+            {
+                foreach (byte b in bytes)
+                {
+                    motor.FSS.BleRxQ.Enqueue(b);
+                }
+            }
+            motor.btleTick(null, null);
+        }
+
+        internal static byte[] HandshakePayload(ushort hw_id, ushort comms_revision)
+        {
+            byte[] payload = new byte[26];
+            payload[3] = (byte)(comms_revision >> 8);
+            payload[4] = (byte)comms_revision;
+            payload[5] = (byte)(hw_id >> 8);
+            payload[6] = (byte)hw_id;
+            payload[23] = 1;
+            payload[24] = 2;
+            payload[25] = 3;
+            return payload;
+        }
+
+        [Fact]
+        public void KnownCommsRevisionSelectsItsTable()
+        {
+            MotorConnection motor = NewMotor();
+            Receive(motor, Frame(0x79, HandshakePayload(0x19, 51)));
+            Assert.True(motor.motor_confirmed);
+            Assert.Equal("1.2.3", motor.motor_drive_firmware);
+            Assert.Contains("DC Voltage", motor.parameterArray.Keys);
+            Assert.Contains(motor.parameterArray.Values, p => p.attrib == 1113);
+        }
+
+        [Theory]
+        [InlineData(0x19, 27)]
+        [InlineData(0x42, 51)]
+        public void UnknownDriveIsRefused(ushort hw_id, ushort comms_revision)
+        {
+            MotorConnection motor = NewMotor();
+            Receive(motor, Frame(0x79, HandshakePayload(hw_id, comms_revision)));
+            Assert.False(motor.motor_confirmed);
+            Assert.True(motor.error_displayed);
+            Assert.Empty(motor.parameterArray);
+        }
+    }
+}
