@@ -83,6 +83,10 @@ namespace SoldaDex
             }
             motor_drive_firmware = firmware_major + "." + firmware_minor + "." + firmware_patch;
             comms_tables[comms_revision]();
+            foreach (KeyValuePair<string, ParameterStructure> parameter in parameterArray)
+            {
+                parameterData[parameter.Key] = (float)parameter.Value.value;
+            }
             return errorCheckComms() == 0 ? 1 : 0;
         }
     }
