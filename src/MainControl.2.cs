@@ -36,9 +36,11 @@ namespace SoldaDex
             TabPage highspeedPage = new TabPage("Highspeed Logging");
             highspeedPage.Name = "HighspeedPage" + motor_count.ToString();
             highspeedPage.BackColor = tab_dark_gray;
+            motor_control_tabpage.TabPages.Add(highspeedPage);
             TabPage pwmOverridePage = new TabPage("PWM Override");
             pwmOverridePage.Name = "PWMOverride" + motor_count.ToString();
             pwmOverridePage.BackColor = tab_dark_gray;
+            motor_control_tabpage.TabPages.Add(pwmOverridePage);
             PictureBox welcomePic = new PictureBox();
             welcomePic.Location = new Point(1, 1);
             welcomePic.Name = "WelcomePicture" + motor_count.ToString();

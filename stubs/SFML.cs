@@ -1,5 +1,5 @@
 // Stand-in for SFML.Net (SFML.Graphics, SFML.System, SFML.Window), which is not available here.
-// RenderWindow draws the shapes into a back buffer with System.Drawing and shows it on the control whose handle it gets.
+// RenderWindow draws the shapes into a back buffer with System.Drawing and shows it as the background of the control whose handle it gets.
 using System;
 using System.Windows.Forms;
 using Gdi = System.Drawing;
@@ -114,11 +114,14 @@ namespace SFML.Graphics
             drawable.Draw(canvas);
         }
 
+        // Shows the frame and keeps it on the control (as the window keeps its last frame) until the next one.
         public void Display()
         {
-            using (Gdi.Graphics g = control.CreateGraphics())
+            Gdi.Image shown = control.BackgroundImage;
+            control.BackgroundImage = (Gdi.Image)buffer.Clone();
+            if (shown != null)
             {
-                g.DrawImageUnscaled(buffer, 0, 0);
+                shown.Dispose();
             }
         }
 

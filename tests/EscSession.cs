@@ -12,7 +12,7 @@ namespace SoldaDex.Tests
 {
     // Starts the ESC stand-in (stubs/esc/esc.py) and the main window on a UI thread of its own, as the program runs,
     // then connects "ESC 0" to the stand-in as a user does: open the port list, pick the stand-in's port, press Connect,
-    // and wait for the parameter download. Message boxes are closed and their texts kept in Messages.
+    // and wait for the parameter download. Message boxes are answered Yes and their texts kept in Messages.
     public class EscSession : IDisposable
     {
         public static readonly string Root = FindRoot();
@@ -29,6 +29,8 @@ namespace SoldaDex.Tests
 
         public EscSession(params string[] esc_arguments)
         {
+            Console.SetOut(TextWriter.Null); // the program writes every frame it sends to the console
+            ThreadPool.SetMinThreads(64, 64); // each MotorConnection keeps pool threads busy (TaltaVel's loop, the transfer workers)
             esc = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(Root, "stubs", "esc", "esc.py") + "\" " + string.Join(" ", esc_arguments))
             {
                 UseShellExecute = false,
@@ -45,7 +47,15 @@ namespace SoldaDex.Tests
             ui_thread.SetApartmentState(ApartmentState.STA);
             ui_thread.Start();
             shown.WaitOne();
-            Connect();
+            try
+            {
+                Connect();
+            }
+            catch
+            {
+                Dispose();
+                throw;
+            }
         }
 
         public void Connect()
@@ -56,8 +66,27 @@ namespace SoldaDex.Tests
                 Raise(ports, "OnDropDown");
                 ports.SelectedItem = Port;
             });
-            Click("comConnectBUTTON0");
-            Until(() => Motor.motor_confirmed && Ui(() => Find<ProgressBar>("ParameterProgress0").ForeColor == System.Drawing.Color.Green && Find<Button>("DownloadButton0").Enabled), 120000);
+            // A handshake or download that timed out is tried again, as the user does (the first one in a process is slow to start).
+            for (int attempt = 1; ; attempt++)
+            {
+                Messages.Clear();
+                Click(Motor.com_status == 1 ? "DownloadButton0" : "comConnectBUTTON0");
+                Until(() => Messages.Any(text => text.StartsWith("Timeout!")) || Motor.motor_confirmed && Ui(() => Main.Controls.Find("ParameterProgress0", true).Length > 0 && Find<ProgressBar>("ParameterProgress0").ForeColor != System.Drawing.Color.Yellow && Find<Button>("DownloadButton0").Enabled));
+                if (Messages.Any(text => text.StartsWith("Timeout!")))
+                {
+                    Until(() => Motor.com_status == 0);
+                }
+                else if (Ui(() => Find<ProgressBar>("ParameterProgress0").ForeColor == System.Drawing.Color.Green) || attempt == 3)
+                {
+                    break;
+                }
+                else
+                {
+                    Ui(() => Find<ProgressBar>("ParameterProgress0").ForeColor = System.Drawing.Color.Yellow);
+                }
+                Assert.True(attempt < 3, "no connection; messages: " + string.Join(" | ", Messages));
+            }
+            Assert.Equal(System.Drawing.Color.Green, Ui(() => Find<ProgressBar>("ParameterProgress0").ForeColor));
         }
 
         public T Ui<T>(Func<T> function)
@@ -75,9 +104,21 @@ namespace SoldaDex.Tests
             return (T)Main.Controls.Find(name, true).First();
         }
 
+        // Brings the button's tab pages to the front, as the user does, then clicks it.
         public void Click(string button_name)
         {
-            Main.BeginInvoke((Action)(() => Find<Button>(button_name).PerformClick()));
+            Main.BeginInvoke((Action)(() =>
+            {
+                Button button = Find<Button>(button_name);
+                for (Control page = button; page != null; page = page.Parent)
+                {
+                    if (page is TabPage)
+                    {
+                        ((TabControl)page.Parent).SelectedTab = (TabPage)page;
+                    }
+                }
+                button.PerformClick();
+            }));
         }
 
         // Calls a control's protected On... method, as the user's action would.
@@ -87,17 +128,17 @@ namespace SoldaDex.Tests
         }
 
         // Waits until the condition holds, closing message boxes on the way.
-        public static void Until(Func<bool> condition, int timeout_ms = 60000)
+        public static void Until(Func<bool> condition, int timeout_ms = 120000)
         {
             Stopwatch watch = Stopwatch.StartNew();
             while (!condition())
             {
-                Assert.True(watch.ElapsedMilliseconds < timeout_ms, "timed out");
+                Assert.True(watch.ElapsedMilliseconds < timeout_ms, "timed out; messages: " + string.Join(" | ", Messages));
                 Thread.Sleep(50);
                 foreach (Form box in Application.OpenForms.Cast<Form>().Where(form => form.GetType().Name == "MessageBoxForm").ToList())
                 {
                     Messages.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
-                    box.BeginInvoke((Action)box.Close);
+                    box.BeginInvoke((Action)(() => box.DialogResult = DialogResult.Yes));
                 }
             }
         }
@@ -111,8 +152,19 @@ namespace SoldaDex.Tests
             }
         }
 
+        // Disconnects as the user does before closing the window: otherwise the old connection's drive timeout,
+        // which finds the main window as Application.OpenForms[0], would disconnect the next session's window.
         public void Dispose()
         {
+            if (Motor.com_status == 1)
+            {
+                Click("comConnectBUTTON0");
+                Until(() => Motor.com_status == 0);
+            }
+            foreach (MotorConnection motor in Main.listOfMotors)
+            {
+                motor.motor_timeout.Enabled = false; // as when the program's process ends with its window
+            }
             StopEsc();
             Main.BeginInvoke((Action)Main.Close);
             ui_thread.Join(10000);

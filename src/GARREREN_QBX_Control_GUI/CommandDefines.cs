@@ -702,7 +702,7 @@ namespace SoldaDex
                 if (txByte(0x51) == 0)
                 { printbuffer[printpos] = 'Q'; printpos++; }
                 else
-                { return -1; }
+                { transmitting_packet = false; return -1; }
 
                 txByte(0x58);
                 printbuffer[printpos] = 'X'; 

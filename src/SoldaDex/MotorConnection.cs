@@ -113,12 +113,13 @@ namespace SoldaDex
                             if (myParameter.Value.su == false && myParameter.Value.size == 1)
                             {
                                 uint sel_read = 0;
+                                string selected = myParameterHandler.checkIfNumericExists(myParameter.Key, motor_ID.ToString()) ? ((MainControl)Application.OpenForms[0]).lookupComboSelectedString(motor_ID, myParameter.Key) : null; // looked up once, not once per option
                                 for (uint opts = 0; opts < parameterChoice[myParameter.Key].Length; opts++)
                                 {
 
-                                    if (myParameterHandler.checkIfNumericExists(myParameter.Key, motor_ID.ToString()))
+                                    if (selected != null)
                                     {
-                                        if(((MainControl)Application.OpenForms[0]).lookupComboSelectedString(motor_ID, myParameter.Key) == parameterChoice[myParameter.Key][opts])
+                                        if(selected == parameterChoice[myParameter.Key][opts])
                                         {
                                             sel_read = opts;
                                         }

@@ -298,9 +298,9 @@ namespace SoldaDex.Autotune_Windows
                 if (rolled_right_averaging >= AVERAGING_TOTAL)
                 {
                     //DIVIDE ALL THE VALUES TO ACQUIRE THE MEAN
-                    accel_x_avg /= vertical_averaging;
-                    accel_y_avg /= vertical_averaging;
-                    accel_z_avg /= vertical_averaging;
+                    accel_x_avg /= rolled_right_averaging;
+                    accel_y_avg /= rolled_right_averaging;
+                    accel_z_avg /= rolled_right_averaging;
 
                     //ENABLE THE BUTTONS
                     enableButtons();

@@ -174,6 +174,8 @@ namespace TaltaVel
                 }
                 
             }
+            if (UART_Service == null)
+                return;
             // Register a connection change BLE handler to disconnect the mobile device on a change          
             selected_result.device.ConnectionStatusChanged += ConnectionStatusChanged;
 

@@ -187,7 +187,8 @@ class Esc:
              'Control Mode Status': self.values.get('Control Mode', 0), 'Z IMU Accel': 1.0}
         for i, x in enumerate('ABC'):
             v['Phase %s Current' % x] = self.iq * ph[i]
-            v['Flux %s' % x] = 0.01 * math.sin(math.radians(self.theta - 120 * i))
+            v['Flux %s' % x] = self.a.flux * math.sin(math.radians(self.theta - 120 * i))
+        v.update(self.inputs())
         return v
 
     def packet(self, attr, dev, values):
@@ -207,8 +208,14 @@ class Esc:
             r[5:7] = struct.pack('>H', self.a.hw)
             r[23:26] = bytes(self.a.fw)
             return frame(121, r)
+        if 1040 <= attr <= 1044:
+            return self.highspeed(attr, dev, p)
+        if attr == 1091 or attr == 1050 and p[1:2] in (b'\xfe', b'\xff'):
+            return self.pwm_override(attr, p)
+        if 1100 <= attr <= 1103:
+            return self.flash_log(attr, p)
         if attr in TELEMETRY and attr in self.plen:
-            return self.packet(attr, dev, self.telemetry())
+            return self.packet(attr, dev, self.observed())
         if attr in PARAMS and attr in self.plen:
             for n, q in self.table.items():  # type 2 writes absolute values, type 3 adds (all-zero = poll)
                 if q['attrib'] == attr and typ in (2, 3) and len(p) >= q['os'] + q['size']:
@@ -221,9 +228,161 @@ class Esc:
             return frame(1013, bytes([dev, int(len(p) >= 1)]))
         if attr == 1014:  # flash erase: success only with the A5 A5 A5 A5 key the program sends
             return frame(1014, bytes([dev, int(p[1:5] == b'\xa5' * 4)]))
+        if 1050 <= attr <= 1058 or attr in (1220, 2008, 3000):
+            return self.autotune(attr, dev, p)
         if attr in self.cmd and len(p) >= 5:
             self.cmd[attr] = struct.unpack('>f', p[1:5])[0]
         return b''
+
+    # Highspeed capture (1040-1044), PWM override (1050 codes 254/255, 1091) and flash logs (1100-1103).
+    HS_MEMORY, FASTLOOP_HZ, BLOCK = 8192, 20000.0, 126 * 1024
+
+    def duties(self, th):
+        pwm = getattr(self, 'pwm', None)
+        m = min(255.0, abs(self.rpm) / 100.0) / 255.0
+        return list(pwm) if pwm else [50 + 50 * m * math.cos(math.radians(th - 120 * i)) for i in range(3)]
+
+    def phase_currents(self, th):
+        pwm = getattr(self, 'pwm', None)
+        if pwm:  # in PWM override the phases carry what the duties drive through the winding resistance
+            return [(d - sum(pwm) / 3) / 100 * self.a.vdc / (self.a.resistance / 1000) for d in pwm]
+        return [self.iq * math.cos(math.radians(th - 120 * i)) for i in range(3)]
+
+    def observed(self):
+        v = self.telemetry()
+        v.update(zip(('Phase A Current', 'Phase B Current', 'Phase C Current'), self.phase_currents(self.theta)))
+        v['Highspeed Status'] = getattr(self, 'hs_status', 0)
+        return v
+
+    def channels(self, t):
+        """The channels of MainControl's highspeed_listing, t seconds from now (motor state held)."""
+        pp = max(1.0, self.values.get('Pole Pairs', 1.0))
+        th = (self.theta + self.rpm / 60.0 * 360.0 * pp * t) % 360.0
+        duty, e = self.duties(th), th / 360 * 65536
+        volts = [d / 100 * self.a.vdc for d in duty]
+        fl = self.rpm / 60.0 * pp * 65536 / self.FASTLOOP_HZ
+        return (self.phase_currents(th) + [self.a.flux * math.sin(math.radians(th - 120 * i)) for i in range(3)] +
+                [self.a.vdc, self.rpm, self.cmd[1010], self.cmd[1010], 0, self.iq, self.cmd[1011], 0, 0, e, e,
+                 th / 360 * 256, fl, fl, 0, max(duty) - min(duty)] + duty + [0, 0] + volts +
+                [0, max(volts) - min(volts), int(th // 60) + 1, 0, self.angle / 360 * 65536, 0])
+
+    def highspeed(self, attr, dev, p):
+        hs = getattr(self, 'hs', None)
+        if attr == 1040 and attr in self.plen:
+            return self.packet(attr, dev, {'Highspeed Memory': self.HS_MEMORY})
+        if attr == 1041 and len(p) >= 72:  # targets p[1..12], gains p[13..60], quantity, prescaler, trigger
+            q = max(1, min(12, p[61]))
+            self.hs = dict(targets=list(p[1:1 + q]), gains=struct.unpack('>%df' % q, p[13:13 + 4 * q]), data=[],
+                           dt=max(1, struct.unpack('>I', p[62:66])[0]) / self.FASTLOOP_HZ,
+                           trigger=(p[66], p[67], struct.unpack('>f', p[68:72])[0]))
+            self.hs_status = 0
+        elif attr == 1042 and hs:  # arm; the capture starts where the trigger holds within a second (2 = manual)
+            kind, target, level = hs['trigger']
+            dt = hs['dt']
+            start = next((k * dt for k in range(int(1 / dt) + 1)
+                          if kind == 2 or (self.channels(k * dt)[target] > level) == (kind == 0)), None)
+            self.hs_status = 1 if start is None else 3
+            if start is not None:
+                hs['data'] = [g * row[c] for k in range(self.HS_MEMORY // len(hs['targets']))
+                              for row in [self.channels(start + k * dt)] for c, g in zip(hs['targets'], hs['gains'])]
+        elif attr == 1043 and hs and hs['data']:  # sample count, channels
+            return frame(attr, struct.pack('>BIB', dev, len(hs['data']), len(hs['targets'])))
+        elif attr == 1044 and hs and len(p) >= 5:  # 256 interleaved samples from the index
+            i = struct.unpack('>I', p[1:5])[0]
+            part = hs['data'][i:i + 256]
+            return frame(attr, struct.pack('>BI256f', dev, i, *(part + [0.0] * (256 - len(part)))))
+        return b''
+
+    def pwm_override(self, attr, p):
+        if attr == 1050:
+            self.pwm = [0.0] * 3 if p[1] == 254 else None
+        elif getattr(self, 'pwm', None) and len(p) >= 13:
+            self.pwm = list(struct.unpack('>3f', p[1:13]))
+        return b''
+
+    def record(self, seconds, target):
+        """A flash log of a run driving the motor model to target rpm, at 10 Hz: names, then rows of
+        little-endian floats and the row index, in 2048-byte pages whose first 4 bytes are ECC."""
+        rows, rpm = [], 0.0
+        for k in range(seconds * 10):
+            rpm += (target - rpm) * (1 - math.exp(-0.1 / 0.3))
+            rows.append(struct.pack('<4fI', k / 10, rpm, 0.05 * (target - rpm), self.a.vdc, k))
+        data = b'Time\0Speed\0Q-Current Measured\0DC Voltage\0\0' + b''.join(rows)
+        image = b''.join(bytes(4) + data[i:i + 2044] for i in range(0, len(data), 2044))
+        return image.ljust(-(-len(image) // self.BLOCK) * self.BLOCK, b'\xff')
+
+    def flash_log(self, attr, p):
+        if not hasattr(self, 'logs'):  # most recent first; addresses count blocks
+            self.logs = [dict(seconds=s, image=self.record(s, r)) for s, r in ((90, 3000), (150, -1500))]
+            for i, log in enumerate(self.logs):
+                log['addr'] = sum(len(x['image']) // self.BLOCK for x in self.logs[i + 1:])
+        find = lambda a: next((x for x in self.logs if x['addr'] == a), None)
+        if attr == 1100 and len(p) >= 2:  # FF FF starts the listing, 00 00 asks for the next entry
+            i = 0 if p[:2] == b'\xff\xff' else getattr(self, 'listed', 0)
+            self.listed = i + 1
+            if i >= len(self.logs):
+                return frame(attr, bytes(7) + b'\x01\xff\xff\x00')
+            return frame(attr, struct.pack('>HBIBHB', self.logs[i]['addr'], 1, self.logs[i]['seconds'],
+                                           i == len(self.logs) - 1, 65535 * (i + 1) // len(self.logs), 0))
+        if attr == 1101 and len(p) >= 2:
+            log = find(struct.unpack('>H', p[:2])[0])
+            return frame(attr, p[:2] + struct.pack('>BI', log is not None, len(log['image']) // self.BLOCK if log else 0))
+        if attr == 1102 and len(p) >= 6:
+            log, k = find(struct.unpack('>H', p[:2])[0]), struct.unpack('>I', p[2:6])[0]
+            part = log['image'][k * 1024:(k + 1) * 1024] if log else b''
+            return frame(attr, p[:6] + bytes([1, int(len(part) < 1024)]) + part.ljust(1024, b'\xff'))
+        if attr == 1103 and p[:4] == b'\xab\xcd\x23\x45':
+            self.logs = []
+        return b''
+
+    def inputs(self):
+        """Raw throttle: swept from rest (--throttle-min) to full (--throttle-max) and back every 2 s, held at the ends."""
+        lo, hi = self.a.throttle_min, self.a.throttle_max
+        x = min(1.0, max(0.0, 0.5 - 0.7 * math.cos(math.pi * time.monotonic())))
+        return {'Raw Throttle Level': lo + (hi - lo) * x, 'Raw Brake Level': 0.0}
+
+    def autotune(self, attr, dev, p):
+        """Autotune (1050 command codes, 1051 state poll, 1052-1055 set values, 1058 state), wheelie rebias 2008,
+        workout winch 3000, bootloader 1220. A measurement takes 0.5 s, then reports the motor given on the command line."""
+        a, at, now = self.a, self.__dict__.setdefault('at', {'code': 0, 't': 0.0, 'status': 0, 'poles': 0}), time.monotonic()
+        if attr == 1050 and len(p) >= 2:
+            at.update(code=p[1], t=now)
+            at['poles'] = {4: 0, 5: at['poles'] + 1, 6: max(0, at['poles'] - 1)}.get(p[1], at['poles'])
+            at['status'] = {4: 117, 5: 118, 6: 119, 10: 1}.get(p[1], at['status'])
+        elif attr in (1052, 1053, 1054) and len(p) >= 5:
+            at[attr] = struct.unpack('>f', p[1:5])[0]
+            names = {1052: 'Autotune Resistance', 1053: 'Autotune Inductance'}
+            if attr in names and attr in self.plen:
+                return self.packet(attr, dev, {names[attr] + ' Set': at[attr], names[attr] + ' Flags Set': 1})
+        elif attr == 1055 and len(p) >= 2:
+            at[1055] = p[1]
+            return self.packet(1055, dev, {'Autotune Pole Pairs Set': p[1], 'Autotune Pole Pairs Flags Set': 1})
+        elif attr == 1058 and len(p) >= 2:
+            at.update(status=p[1], code=0)
+        elif attr == 2008:
+            at['rebias'] = at.get('rebias', 0) + 1
+        elif attr == 3000 and len(p) >= 88:
+            at['winch'] = struct.unpack('>22f', p[:88])
+        elif attr == 1220 and p[:4] == b'\xb3' * 4:
+            at['bootloader'] = True  # the drive reboots into its bootloader: nothing more is answered
+        if attr != 1051 or at.get('bootloader'):
+            return b''
+        done = now - at['t'] >= 0.5
+        flags = lambda code, ok: 0 if at['code'] != code else 1 if not done else 2 if ok else 3
+        if done and at['status'] in (117, 118, 119):
+            at['status'] = 120
+        if done and at['code'] == 10 and at['status'] == 1:
+            at['status'] = 69  # FOC spin-up finished
+        foc = 0 if at['code'] != 10 else 1 if not done else 4 if a.inductance > 0 and a.kv > 0 else 3
+        v = {'Autotune Status': at['status'],
+             'Autotune Resistance': a.resistance, 'Autotune Resistance Flags': flags(1, a.resistance > 0),
+             'Autotune Inductance': a.inductance, 'Autotune Inductance Flags': flags(2, a.inductance > 0),
+             'Autotune Pole Pairs': at['poles'], 'Autotune Pole Pairs Flags': int(at['poles'] == a.pole_pairs),
+             'Autotune Encoder Offset': a.encoder_offset, 'Autotune Encoder Arrangement': 0,
+             'Autotune Encoder Flags': flags(3, a.encoder_max > a.encoder_min),
+             'Autotune Encoder Minimum': a.encoder_min, 'Autotune Encoder Maximum': a.encoder_max,
+             'Autotune FOC Inductance': a.inductance, 'Autotune FOC KV': a.kv, 'Autotune FOC Flags': foc}
+        return self.packet(1051, dev, v) if 1051 in self.plen else b''
 
 
 def main():
@@ -233,6 +392,10 @@ def main():
     ap.add_argument('--comms', type=int, default=51, help='comms revision = parameter table (default 51)')
     ap.add_argument('--fw', type=lambda s: [int(x) for x in s.split('.')], default=[1, 2, 3], help='firmware a.b.c')
     ap.add_argument('--vdc', type=float, default=24.0, help='DC voltage (default 24.0)')
+    for opt, default, unit in (('resistance', 50.0, 'mOhms'), ('inductance', 100.0, 'uH'), ('pole-pairs', 7, 'pairs'),
+                               ('kv', 0.01, 'Vp/RPM'), ('flux', 0.01, 'Wb'), ('encoder-offset', 0.25, ''), ('encoder-min', 0.1, ''),
+                               ('encoder-max', 0.9, ''), ('throttle-min', 1000.0, ''), ('throttle-max', 2000.0, '')):
+        ap.add_argument('--' + opt, type=type(default), default=default, help='motor/inputs: %s %s (default %s)' % (opt, unit, default))
     ap.add_argument('--tcp', type=int, help='also serve the protocol on 127.0.0.1:TCP')
     a = ap.parse_args()
     esc = Esc(a)
