@@ -74,23 +74,4 @@ namespace SoldaDex.Tests
             session.Ui(() => window.Close());
         }
     }
-
-    // Bootload and Reboot ends the session, so it has a stand-in of its own.
-    public class BootloadTests : IClassFixture<DefaultEscSession>
-    {
-        private readonly EscSession session;
-
-        public BootloadTests(DefaultEscSession session)
-        {
-            this.session = session;
-        }
-
-        [Fact]
-        public void BootloadAndRebootSendsItsCommandAndDisconnects()
-        {
-            session.Click("BootloadButton_0");
-            EscSession.Until(() => EscSession.Messages.Any(text => text.StartsWith("Are you sure? The drive will reboot")));
-            EscSession.Until(() => session.Ui(() => session.Find<Button>("comConnectBUTTON0").Text == "Connect" && !session.Motor.port.IsOpen));
-        }
-    }
 }

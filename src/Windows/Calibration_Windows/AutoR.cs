@@ -4,10 +4,13 @@ using System.Windows.Forms;
 
 namespace SoldaDex
 {
-    // Measures the motor's phase resistance on the drive (autotune command 1, results in the 1051 state poll) and saves it as "Resistance".
-    public class AutoR : Form
+    // Measures one motor quantity on the drive (an autotune command, results in the 1051 state poll) and saves it as its parameter:
+    // AutoR the resistance, AutoL the inductance.
+    public class AutoMeasure : Form
     {
-        const uint AUTOTUNE_COMMAND_RESISTANCE = 1;
+        readonly uint autotune_command;
+        readonly string parameter, units;
+        readonly Action<Autotune_Windows.GeneralSetup> click_out;
         const int AUTOTUNE_FLAGS_IN_PROCESS = 1;
         const int AUTOTUNE_FLAGS_COMPLETE = 2;
         const int AUTOTUNE_FLAGS_FAULT = 3;
@@ -16,22 +19,26 @@ namespace SoldaDex
         int motor;
         bool measured = false;
         Label StatusLBL = new Label();
-        NumericUpDown ResistanceNumeric = new NumericUpDown();
+        NumericUpDown MeasuredNumeric = new NumericUpDown();
         Button StartBTN = new Button();
         Button SaveCloseBTN = new Button();
         Button CloseBTN = new Button();
         Timer ComTimer = new Timer();
 
-        public AutoR(string MotorID)
+        protected AutoMeasure(string MotorID, uint autotune_command, string parameter, string units, string symbol, string method, Action<Autotune_Windows.GeneralSetup> click_out)
         {
             this.MotorID = MotorID;
+            this.autotune_command = autotune_command;
+            this.parameter = parameter;
+            this.units = units;
+            this.click_out = click_out;
             motor = int.Parse(MotorID);
-            Text = "Auto Measure R - ESC " + MotorID;
+            Text = "Auto Measure " + symbol + " - ESC " + MotorID;
             ClientSize = new Size(360, 130);
             StatusLBL.SetBounds(10, 10, 340, 40);
-            StatusLBL.Text = "Hold the rotor still and press Start. The drive pushes current through the phases and measures the resistance.";
-            ResistanceNumeric.SetBounds(10, 60, 100, 20);
-            ResistanceNumeric.Visible = false;
+            StatusLBL.Text = "Hold the rotor still and press Start. The drive " + method + " and measures the " + parameter.ToLower() + ".";
+            MeasuredNumeric.SetBounds(10, 60, 100, 20);
+            MeasuredNumeric.Visible = false;
             StartBTN.SetBounds(120, 58, 70, 23);
             StartBTN.Name = "StartBTN";
             StartBTN.Text = "Start";
@@ -43,29 +50,29 @@ namespace SoldaDex
             CloseBTN.SetBounds(180, 95, 80, 23);
             CloseBTN.Text = "Close";
             CloseBTN.Click += (s, e) => Close();
-            Controls.AddRange(new Control[] { StatusLBL, ResistanceNumeric, StartBTN, SaveCloseBTN, CloseBTN });
+            Controls.AddRange(new Control[] { StatusLBL, MeasuredNumeric, StartBTN, SaveCloseBTN, CloseBTN });
             ComTimer.Interval = 100;
             ComTimer.Tick += ComTimer_Tick;
-            Load += AutoR_Load;
+            Load += AutoMeasure_Load;
             FormClosed += (s, e) => ComTimer.Stop();
         }
 
-        private void AutoR_Load(object sender, EventArgs e)
+        private void AutoMeasure_Load(object sender, EventArgs e)
         {
-            ParameterHandling.numeric_box_information data = myParameterHandler.downloadDisplayedNumericParameter("Resistance", MotorID);
-            ResistanceNumeric.DecimalPlaces = data.decimal_places;
-            ResistanceNumeric.Minimum = data.min;
-            ResistanceNumeric.Maximum = data.max;
-            ResistanceNumeric.Value = data.value;
+            ParameterHandling.numeric_box_information data = myParameterHandler.downloadDisplayedNumericParameter(parameter, MotorID);
+            MeasuredNumeric.DecimalPlaces = data.decimal_places;
+            MeasuredNumeric.Minimum = data.min;
+            MeasuredNumeric.Maximum = data.max;
+            MeasuredNumeric.Value = data.value;
         }
 
         private void StartBTN_Click(object sender, EventArgs e)
         {
             MotorConnection mtr = ((MainControl)Application.OpenForms[0]).listOfMotors[motor];
             measured = false;
-            ResistanceNumeric.Visible = false;
-            mtr.parameterData["Autotune Resistance Flags"] = AUTOTUNE_FLAGS_IN_PROCESS;
-            mtr.autotune_command = AUTOTUNE_COMMAND_RESISTANCE;
+            MeasuredNumeric.Visible = false;
+            mtr.parameterData["Autotune " + parameter + " Flags"] = AUTOTUNE_FLAGS_IN_PROCESS;
+            mtr.autotune_command = autotune_command;
             mtr.transmit_autotune_command = true;
             StatusLBL.Text = "Measuring...";
             StatusLBL.ForeColor = SystemColors.ControlText;
@@ -75,25 +82,25 @@ namespace SoldaDex
         private void ComTimer_Tick(object sender, EventArgs e)
         {
             MotorConnection mtr = ((MainControl)Application.OpenForms[0]).listOfMotors[motor];
-            switch ((int)mtr.parameterData["Autotune Resistance Flags"])
+            switch ((int)mtr.parameterData["Autotune " + parameter + " Flags"])
             {
                 case AUTOTUNE_FLAGS_COMPLETE:
                     ComTimer.Stop();
-                    decimal measured_r = (decimal)mtr.parameterData["Autotune Resistance"];
-                    if (measured_r < ResistanceNumeric.Minimum || measured_r > ResistanceNumeric.Maximum)
+                    decimal measured_value = (decimal)mtr.parameterData["Autotune " + parameter];
+                    if (measured_value < MeasuredNumeric.Minimum || measured_value > MeasuredNumeric.Maximum)
                     {
-                        StatusLBL.Text = "Measured " + measured_r + " mOhms, out of the range this ESC accepts. Try again.";
+                        StatusLBL.Text = "Measured " + measured_value + " " + units + ", out of the range this ESC accepts. Try again.";
                         StatusLBL.ForeColor = Color.Red;
                         return;
                     }
-                    ResistanceNumeric.Value = measured_r;
-                    ResistanceNumeric.Visible = true;
+                    MeasuredNumeric.Value = measured_value;
+                    MeasuredNumeric.Visible = true;
                     measured = true;
-                    StatusLBL.Text = "Measured resistance (mOhms):";
+                    StatusLBL.Text = "Measured " + parameter.ToLower() + " (" + units + "):";
                     return;
                 case AUTOTUNE_FLAGS_FAULT:
                     ComTimer.Stop();
-                    StatusLBL.Text = "The drive could not measure the resistance (fault during the test). Check the motor wiring and supply, then try again.";
+                    StatusLBL.Text = "The drive could not measure the " + parameter.ToLower() + " (fault during the test). Check the motor wiring and supply, then try again.";
                     StatusLBL.ForeColor = Color.Red;
                     return;
             }
@@ -108,15 +115,22 @@ namespace SoldaDex
                 StatusLBL.ForeColor = Color.Red;
                 return;
             }
-            myParameterHandler.updateDisplayedNumericParameter(ResistanceNumeric.Value, "Resistance", MotorID);
+            myParameterHandler.updateDisplayedNumericParameter(MeasuredNumeric.Value, parameter, MotorID);
             foreach (Form frm in Application.OpenForms)
             {
                 if (frm is Autotune_Windows.GeneralSetup && ((Autotune_Windows.GeneralSetup)frm).MotorID == MotorID)
                 {
-                    ((Autotune_Windows.GeneralSetup)frm).ResistanceClickOut();
+                    click_out((Autotune_Windows.GeneralSetup)frm);
                 }
             }
             Close();
+        }
+    }
+
+    public class AutoR : AutoMeasure
+    {
+        public AutoR(string MotorID) : base(MotorID, 1, "Resistance", "mOhms", "R", "pushes current through the phases", setup => setup.ResistanceClickOut())
+        {
         }
     }
 }
