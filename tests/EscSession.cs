@@ -152,8 +152,8 @@ namespace SoldaDex.Tests
             }
         }
 
-        // Disconnects as the user does before closing the window: otherwise the old connection's drive timeout,
-        // which finds the main window as Application.OpenForms[0], would disconnect the next session's window.
+        // Disconnects as the user does before closing the window, and stops the drive timeout once no more frames come:
+        // otherwise it would fire later on Application.OpenForms[0], the next session's window.
         public void Dispose()
         {
             if (Motor.com_status == 1)
@@ -161,11 +161,12 @@ namespace SoldaDex.Tests
                 Click("comConnectBUTTON0");
                 Until(() => Motor.com_status == 0);
             }
+            StopEsc();
+            Thread.Sleep(200);
             foreach (MotorConnection motor in Main.listOfMotors)
             {
                 motor.motor_timeout.Enabled = false; // as when the program's process ends with its window
             }
-            StopEsc();
             Main.BeginInvoke((Action)Main.Close);
             ui_thread.Join(10000);
         }
