@@ -54,6 +54,7 @@ namespace SoldaDex.Tests
                 }
             }
             motor.btleTick(null, null);
+            motor.motor_timeout.Enabled = false; // a valid frame starts the drive timeout, which would disconnect a later test's window
         }
 
         internal static byte[] HandshakePayload(ushort hw_id, ushort comms_revision)
