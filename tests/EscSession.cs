@@ -20,7 +20,10 @@ namespace SoldaDex.Tests
         public readonly string Port;
         public static readonly List<string> Messages = new List<string>();
         private readonly Process esc;
-        private readonly Thread ui_thread;
+
+        // One UI thread for the whole test process, as the program has: Mono's WindowsFormsSynchronizationContext posts
+        // every BackgroundWorker's completion to the thread that made the first control, so that thread must live on.
+        private static readonly Control ui_thread_invoker = StartUiThread();
 
         public MotorConnection Motor
         {
@@ -37,16 +40,12 @@ namespace SoldaDex.Tests
                 RedirectStandardOutput = true
             });
             Port = esc.StandardOutput.ReadLine();
-            ManualResetEvent shown = new ManualResetEvent(false);
-            ui_thread = new Thread(() =>
+            Main = OnUiThread(() =>
             {
-                Main = new MainControl();
-                Main.Shown += (sender, e) => shown.Set();
-                Application.Run(Main);
+                MainControl main = new MainControl();
+                main.Show();
+                return main;
             });
-            ui_thread.SetApartmentState(ApartmentState.STA);
-            ui_thread.Start();
-            shown.WaitOne();
             try
             {
                 Connect();
@@ -70,6 +69,10 @@ namespace SoldaDex.Tests
             for (int attempt = 1; ; attempt++)
             {
                 Messages.Clear();
+                if (Motor.com_status == 1)
+                {
+                    Ui(() => Find<ProgressBar>("ParameterProgress0").ForeColor = System.Drawing.Color.Yellow); // the download turns it green or red
+                }
                 Click(Motor.com_status == 1 ? "DownloadButton0" : "comConnectBUTTON0");
                 Until(() => Messages.Any(text => text.StartsWith("Timeout!")) || Motor.motor_confirmed && Ui(() => Main.Controls.Find("ParameterProgress0", true).Length > 0 && Find<ProgressBar>("ParameterProgress0").ForeColor != System.Drawing.Color.Yellow && Find<Button>("DownloadButton0").Enabled));
                 if (Messages.Any(text => text.StartsWith("Timeout!")))
@@ -79,10 +82,6 @@ namespace SoldaDex.Tests
                 else if (Ui(() => Find<ProgressBar>("ParameterProgress0").ForeColor == System.Drawing.Color.Green) || attempt == 3)
                 {
                     break;
-                }
-                else
-                {
-                    Ui(() => Find<ProgressBar>("ParameterProgress0").ForeColor = System.Drawing.Color.Yellow);
                 }
                 Assert.True(attempt < 3, "no connection; messages: " + string.Join(" | ", Messages));
             }
@@ -167,8 +166,30 @@ namespace SoldaDex.Tests
             {
                 motor.motor_timeout.Enabled = false; // as when the program's process ends with its window
             }
-            Main.BeginInvoke((Action)Main.Close);
-            ui_thread.Join(10000);
+            Main.Invoke((Action)Main.Close);
+        }
+
+        private static Control StartUiThread()
+        {
+            Control invoker = null;
+            ManualResetEvent ready = new ManualResetEvent(false);
+            Thread thread = new Thread(() =>
+            {
+                invoker = new Control();
+                invoker.CreateControl();
+                ready.Set();
+                Application.Run();
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            ready.WaitOne();
+            return invoker;
+        }
+
+        public static T OnUiThread<T>(Func<T> function)
+        {
+            return (T)ui_thread_invoker.Invoke(function);
         }
 
         private static string FindRoot()

@@ -29,19 +29,9 @@ namespace SoldaDex.Tests
             return frame.ToArray();
         }
 
-        // Made off the test's synchronization context: TaltaVel's BackgroundWorker never completes its operation.
         internal static MotorConnection NewMotor()
         {
-            SynchronizationContext test_context = SynchronizationContext.Current;
-            SynchronizationContext.SetSynchronizationContext(null);
-            try
-            {
-                return new MotorConnection(0);
-            }
-            finally
-            {
-                SynchronizationContext.SetSynchronizationContext(test_context);
-            }
+            return EscSession.OnUiThread(() => new MotorConnection(0));
         }
 
         internal static void Receive(MotorConnection motor, byte[] bytes)

@@ -33,6 +33,23 @@ namespace SoldaDex.Tests
         }
 
         [Fact]
+        public void SendWritesParametersThatTheNextDownloadReads()
+        {
+            float cutoff = session.Motor.parameterData["Overvoltage Cutoff"] + 1;
+            session.Ui(() =>
+            {
+                session.Find<NumericUpDown>("ParamDataOvervoltage Foldback Start_0").Value = (decimal)session.Motor.parameterData["Overvoltage Foldback Start"];
+                session.Find<NumericUpDown>("ParamDataOvervoltage Cutoff_0").Value = (decimal)cutoff;
+            });
+            session.Click("SendButton0");
+            EscSession.Until(() => session.Ui(() => !session.Motor.UploadParamsBackgroundWorker.IsBusy));
+            Assert.Equal(System.Drawing.Color.Green, session.Ui(() => session.Find<ProgressBar>("ParameterProgress0").ForeColor));
+            session.Motor.parameterData["Overvoltage Cutoff"] = 0;
+            session.Connect(); // downloads again
+            Assert.Equal(cutoff, session.Motor.parameterData["Overvoltage Cutoff"]);
+        }
+
+        [Fact]
         public void SendRefusesParametersThatBreakARule()
         {
             float cutoff = session.Motor.parameterData["Overvoltage Cutoff"];

@@ -9,6 +9,11 @@ namespace SoldaDex.Tests
         [Fact]
         public void LoadBuildsTheFirstEscTab()
         {
+            EscSession.OnUiThread(() => LoadBuildsTheFirstEscTabOnTheUiThread());
+        }
+
+        private static bool LoadBuildsTheFirstEscTabOnTheUiThread()
+        {
             using (MainControl main = new MainControl())
             {
                 main.Show();
@@ -18,6 +23,7 @@ namespace SoldaDex.Tests
                 Assert.Single(main.Controls.Find("comConnectBUTTON0", true));
                 Assert.Equal("1.1.11", main.GuiVersionLBL.Text);
             }
+            return true;
         }
     }
 }

@@ -12,6 +12,24 @@ namespace SoldaDex
 {
     public partial class MainControl : Form
     {
+        // The tick looks up each parameter's controls every 50 ms; Mono's Controls.Find walks every control (about 1 ms each), so the tick keeps what it found.
+        private readonly Dictionary<string, Control> cached_controls = new Dictionary<string, Control>();
+
+        private Control[] lookupCachedControls(string name)
+        {
+            Control control;
+            if (cached_controls.TryGetValue(name, out control) && !control.IsDisposed && control.TopLevelControl == this)
+            {
+                return new Control[] { control };
+            }
+            Control[] found = Controls.Find(name, true);
+            if (found.Length > 0)
+            {
+                cached_controls[name] = found[0];
+            }
+            return found;
+        }
+
         private void GUIUpdate_Tick(object sender, EventArgs e)
         {
             lock (list_of_motors_data_lock)
@@ -124,7 +142,7 @@ namespace SoldaDex
                                     // first do the check for drop down, bc the following code won't even work on it
                                     if (listOfMotors[motor_idx].parameterChoice.ContainsKey(parameter))
                                     {
-                                        ComboBox selection = (ComboBox)Controls.Find("ParamData" + parameter + "_" + tab_key, true)[0];
+                                        ComboBox selection = (ComboBox)lookupCachedControls("ParamData" + parameter + "_" + tab_key)[0];
                                         if (selection.SelectedIndex != this.convertFromGARRERENValueToDropdownIDXCompensatingForNullStrings(motor_idx, (int)listOfMotors[motor_idx].parameterData[parameter], parameter) && !selection.DroppedDown)
                                         {
                                             selection.BackColor = Color.Yellow;
@@ -153,7 +171,7 @@ namespace SoldaDex
 
                                         if (is_dependent == false && is_fixed_controller == false)
                                         {
-                                            NumericUpDown data = (NumericUpDown)Controls.Find("ParamData" + parameter + "_" + tab_key, true)[0];
+                                            NumericUpDown data = (NumericUpDown)lookupCachedControls("ParamData" + parameter + "_" + tab_key)[0];
                                             if (!data.Focused)
                                             {
                                                 if (data.Value != (decimal)(listOfMotors[motor_idx].parameterData[parameter]))
@@ -166,19 +184,19 @@ namespace SoldaDex
                                         // and thus need to take some uniwue action
                                         if (is_fixed_controller == true)
                                         {
-                                            CheckBox data_source = (CheckBox)Controls.Find("ParamCheckbox" + listOfMotors[motor_idx].dependent_parameters[id].name + "_" + tab_key, true)[0];
-                                            NumericUpDown data = (NumericUpDown)Controls.Find("ParamConstDATA" + listOfMotors[motor_idx].dependent_parameters[id].name + "_" + tab_key, true)[0];
+                                            CheckBox data_source = (CheckBox)lookupCachedControls("ParamCheckbox" + listOfMotors[motor_idx].dependent_parameters[id].name + "_" + tab_key)[0];
+                                            NumericUpDown data = (NumericUpDown)lookupCachedControls("ParamConstDATA" + listOfMotors[motor_idx].dependent_parameters[id].name + "_" + tab_key)[0];
                                             if (!data.Focused)
                                             {
 
                                                 // in here is exposed a special case where a dependent variable can have its equation bypassed
                                                 // for debug purposes
                                                 if (data_source.Checked == false &&
-                                                        (((NumericUpDown)Controls.Find("ParamDATA" + listOfMotors[motor_idx].dependent_parameters[id].name_a + "_" + tab_key, true)[0]).Value != (decimal)(listOfMotors[motor_idx].parameterData[listOfMotors[motor_idx].dependent_parameters[id].name_a]) ||
-                                                         ((NumericUpDown)Controls.Find("ParamDATA" + listOfMotors[motor_idx].dependent_parameters[id].name_b + "_" + tab_key, true)[0]).Value != (decimal)(listOfMotors[motor_idx].parameterData[listOfMotors[motor_idx].dependent_parameters[id].name_b]) ||
-                                                         ((NumericUpDown)Controls.Find("ParamDATA" + listOfMotors[motor_idx].dependent_parameters[id].name_min + "_" + tab_key, true)[0]).Value != (decimal)(listOfMotors[motor_idx].parameterData[listOfMotors[motor_idx].dependent_parameters[id].name_min]) ||
-                                                         ((NumericUpDown)Controls.Find("ParamDATA" + listOfMotors[motor_idx].dependent_parameters[id].name_max + "_" + tab_key, true)[0]).Value != (decimal)(listOfMotors[motor_idx].parameterData[listOfMotors[motor_idx].dependent_parameters[id].name_max]))
-                                                    || data_source.Checked == true && ((NumericUpDown)Controls.Find("ParamConstDATA" + listOfMotors[motor_idx].dependent_parameters[id].name + "_" + tab_key, true)[0]).Value != (decimal)(listOfMotors[motor_idx].parameterData[listOfMotors[motor_idx].dependent_parameters[id].name_min]))
+                                                        (((NumericUpDown)lookupCachedControls("ParamDATA" + listOfMotors[motor_idx].dependent_parameters[id].name_a + "_" + tab_key)[0]).Value != (decimal)(listOfMotors[motor_idx].parameterData[listOfMotors[motor_idx].dependent_parameters[id].name_a]) ||
+                                                         ((NumericUpDown)lookupCachedControls("ParamDATA" + listOfMotors[motor_idx].dependent_parameters[id].name_b + "_" + tab_key)[0]).Value != (decimal)(listOfMotors[motor_idx].parameterData[listOfMotors[motor_idx].dependent_parameters[id].name_b]) ||
+                                                         ((NumericUpDown)lookupCachedControls("ParamDATA" + listOfMotors[motor_idx].dependent_parameters[id].name_min + "_" + tab_key)[0]).Value != (decimal)(listOfMotors[motor_idx].parameterData[listOfMotors[motor_idx].dependent_parameters[id].name_min]) ||
+                                                         ((NumericUpDown)lookupCachedControls("ParamDATA" + listOfMotors[motor_idx].dependent_parameters[id].name_max + "_" + tab_key)[0]).Value != (decimal)(listOfMotors[motor_idx].parameterData[listOfMotors[motor_idx].dependent_parameters[id].name_max]))
+                                                    || data_source.Checked == true && ((NumericUpDown)lookupCachedControls("ParamConstDATA" + listOfMotors[motor_idx].dependent_parameters[id].name + "_" + tab_key)[0]).Value != (decimal)(listOfMotors[motor_idx].parameterData[listOfMotors[motor_idx].dependent_parameters[id].name_min]))
                                                 {
                                                     data_source.ForeColor = Color.Yellow;
                                                     data.BackColor = Color.Yellow;
