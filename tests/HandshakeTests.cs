@@ -71,6 +71,42 @@ namespace SoldaDex.Tests
             Assert.Contains(motor.parameterArray.Values, p => p.attrib == 1113);
         }
 
+        // qbxProcess skips bytes before "QX" and a false start, and takes a frame only when the checksum after its declared length
+        // matches; two-byte attributes address the parameter packets.
+        [Fact]
+        public void FrameParserTakesOnlyWholeFramesWithTheirChecksum()
+        {
+            MainControl main = EscSession.OnUiThread(() =>
+            {
+                MainControl window = new MainControl();
+                window.Show();
+                return window;
+            });
+            try
+            {
+                MotorConnection motor = NewMotor();
+                Receive(motor, new byte[] { 0x00, 0x51, 0x51, 0x00 }.Concat(Frame(0x79, HandshakePayload(0x19, 51))).ToArray());
+                Assert.True(motor.motor_confirmed);
+                MotorConnection.ParameterStructure cutoff = motor.parameterArray["Overvoltage Cutoff"];
+                byte[] payload = new byte[cutoff.os + cutoff.size];
+                System.BitConverter.GetBytes(42f).Reverse().ToArray().CopyTo(payload, cutoff.os);
+                byte[] frame = Frame(cutoff.attrib, payload);
+                byte[] short_length = (byte[])frame.Clone();
+                short_length[2]--;
+                byte[] bad_checksum = (byte[])frame.Clone();
+                bad_checksum[bad_checksum.Length - 1]++;
+                Receive(motor, short_length.Concat(bad_checksum).ToArray());
+                Assert.Equal(2u, main.hash_fail_count);
+                Assert.NotEqual(42f, motor.parameterData["Overvoltage Cutoff"]);
+                Receive(motor, frame);
+                Assert.Equal(42f, motor.parameterData["Overvoltage Cutoff"]);
+            }
+            finally
+            {
+                main.Invoke((System.Action)main.Close);
+            }
+        }
+
         [Theory]
         [InlineData(0x19, 27)]
         [InlineData(0x42, 51)]

@@ -5,6 +5,36 @@ using Xunit;
 
 namespace SoldaDex.Tests
 {
+    // Disconnecting, by the button or when the drive stops answering, ends the link and clears the ESC's pages.
+    public class DisconnectTests : IClassFixture<DefaultEscSession>
+    {
+        private readonly EscSession session;
+
+        public DisconnectTests(DefaultEscSession session)
+        {
+            this.session = session;
+        }
+
+        private void AssertDisconnected()
+        {
+            EscSession.Until(() => session.Motor.com_status == 0);
+            Assert.Equal("Connect", session.Ui(() => session.Find<Button>("comConnectBUTTON0").Text));
+            Assert.Equal(0, session.Ui(() => session.Find<TabControl>("MotorTab0").TabCount));
+        }
+
+        [Fact]
+        public void DisconnectButtonAndDriveTimeoutEndTheLink()
+        {
+            session.Click("comConnectBUTTON0");
+            AssertDisconnected();
+            session.Connect();
+            EscSession.Messages.Clear();
+            session.StopEsc();
+            EscSession.Until(() => EscSession.Messages.Contains("The drive seems to have timed out. Disconnecting!"));
+            AssertDisconnected();
+        }
+    }
+
     public class SerialTests : IClassFixture<DefaultEscSession>
     {
         private readonly EscSession session;
@@ -36,17 +66,50 @@ namespace SoldaDex.Tests
         public void SendWritesParametersThatTheNextDownloadReads()
         {
             float cutoff = session.Motor.parameterData["Overvoltage Cutoff"] + 1;
-            session.Ui(() =>
-            {
-                session.Find<NumericUpDown>("ParamDataOvervoltage Foldback Start_0").Value = (decimal)session.Motor.parameterData["Overvoltage Foldback Start"];
-                session.Find<NumericUpDown>("ParamDataOvervoltage Cutoff_0").Value = (decimal)cutoff;
-            });
+            session.Ui(() => session.Find<NumericUpDown>("ParamDataOvervoltage Cutoff_0").Value = (decimal)cutoff);
             session.Click("SendButton0");
             EscSession.Until(() => session.Ui(() => !session.Motor.UploadParamsBackgroundWorker.IsBusy));
             Assert.Equal(System.Drawing.Color.Green, session.Ui(() => session.Find<ProgressBar>("ParameterProgress0").ForeColor));
             session.Motor.parameterData["Overvoltage Cutoff"] = 0;
             session.Connect(); // downloads again
             Assert.Equal(cutoff, session.Motor.parameterData["Overvoltage Cutoff"]);
+        }
+
+        private float Telemetry(string label)
+        {
+            return float.Parse(session.Ui(() => session.Find<Label>(label).Text), System.Globalization.CultureInfo.InvariantCulture);
+        }
+
+        // The function generator follows the control mode sent to the drive; its commands reach the drive's telemetry.
+        [Fact]
+        public void FunctionGeneratorCommandsTheDriveInItsControlMode()
+        {
+            session.Ui(() => session.Find<ComboBox>("ParamDataControl Mode_0").SelectedItem = MotorConnection.speed_mode_string);
+            session.Click("SendButton0");
+            EscSession.Until(() => session.Ui(() => session.Find<Label>("ControlVariable0").Text) == "Control Variable: Speed (RPM)");
+            session.Ui(() => session.Find<NumericUpDown>("AbsoluteUpDown0").Value = 2000);
+            session.Click("AbsoluteSetButton0");
+            session.Click("AbsoluteRaiseByFixedAmountButton0");
+            EscSession.Until(() => System.Math.Abs(Telemetry("SpeedDATA0") - 3000) < 30);
+            session.Click("AbsoluteSetToZeroButton0");
+            EscSession.Until(() => System.Math.Abs(Telemetry("SpeedDATA0")) < 30);
+            session.Ui(() =>
+            {
+                session.Find<NumericUpDown>("FunctionGenSquareLevel1NumericUpDown0").Value = 1000;
+                session.Find<NumericUpDown>("FunctionGenSquareLevel2NumericUpDown0").Value = -1000;
+                session.Find<NumericUpDown>("FunctionGenSquareFrequencyNumericUpDown0").Value = 0.5m;
+                session.Find<NumericUpDown>("FunctionGenSquareDutyNumericUpDown0").Value = 0.5m;
+            });
+            session.Click("FunctionGenSquareStartButton0");
+            EscSession.Until(() => Telemetry("SpeedDATA0") > 500);
+            EscSession.Until(() => Telemetry("SpeedDATA0") < -500);
+            session.Click("FunctionGenSquareStopButton0");
+
+            session.Ui(() => session.Find<ComboBox>("ParamDataControl Mode_0").SelectedItem = "Torque With Reverse (+-A)");
+            session.Click("SendButton0");
+            EscSession.Until(() => session.Ui(() => session.Find<Label>("ControlVariable0").Text) == "Control Variable: Torque (Amps)");
+            session.Click("AbsoluteLowerByFixedAmountButton0");
+            EscSession.Until(() => Telemetry("Q-CurrentCommandDATA0") == -10);
         }
 
         [Fact]
@@ -61,6 +124,7 @@ namespace SoldaDex.Tests
             System.Threading.Thread.Sleep(2000);
             Assert.False(session.Motor.UploadParamsBackgroundWorker.IsBusy);
             Assert.Equal(foldback, session.Motor.parameterData["Overvoltage Foldback Start"]);
+            session.Ui(() => session.Find<NumericUpDown>("ParamDataOvervoltage Foldback Start_0").Value = (decimal)foldback);
         }
 
         [Fact]

@@ -439,7 +439,7 @@ namespace SoldaDex
         //used in other functions such as the autotune windows
         public bool checkIfNumericExists(string parameter_name, string motor)
         {
-            if (((Control[])((MainControl)Application.OpenForms[0]).Controls.Find("ParamDATA" + parameter_name + "_" + motor, true)).Count() > 0)
+            if (((MainControl)Application.OpenForms[0]).lookupCachedControls("ParamDATA" + parameter_name + "_" + motor).Count() > 0)
             {
                 return true;
             }
@@ -450,7 +450,7 @@ namespace SoldaDex
         {
             numeric_box_information output = new numeric_box_information();
             List<MotorConnection.dependent_parameter> dependent_parameters = ((MainControl)Application.OpenForms[0]).listOfMotors[int.Parse(motor)].dependent_parameters;
-            if (((Control[])((MainControl)Application.OpenForms[0]).Controls.Find("ParamDATA" + parameter_name + "_" + motor, true)).Count() == 0)
+            if (((MainControl)Application.OpenForms[0]).lookupCachedControls("ParamDATA" + parameter_name + "_" + motor).Count() == 0)
             {
                 output.value = 50;
                 output.min = 0;
@@ -458,7 +458,7 @@ namespace SoldaDex
                 output.decimal_places = 1;
                 return output;
             }
-            NumericUpDown temp_num = (NumericUpDown)((Control[])((MainControl)Application.OpenForms[0]).Controls.Find("ParamDATA" + parameter_name + "_" + motor, true)).First();
+            NumericUpDown temp_num = (NumericUpDown)((MainControl)Application.OpenForms[0]).lookupCachedControls("ParamDATA" + parameter_name + "_" + motor).First();
             output.value = temp_num.Value;
             output.min = temp_num.Minimum;
             output.max = temp_num.Maximum;

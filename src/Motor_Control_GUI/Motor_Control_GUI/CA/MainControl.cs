@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO.Ports;
@@ -12,10 +13,11 @@ namespace SoldaDex
 {
     public partial class MainControl : Form
     {
-        // The tick looks up each parameter's controls every 50 ms; Mono's Controls.Find walks every control (about 1 ms each), so the tick keeps what it found.
-        private readonly Dictionary<string, Control> cached_controls = new Dictionary<string, Control>();
+        // The tick (every 50 ms) and the upload's packets look up each parameter's controls; Mono's Controls.Find walks every
+        // control (about 1 ms each), so the found ones are kept.
+        private readonly ConcurrentDictionary<string, Control> cached_controls = new ConcurrentDictionary<string, Control>();
 
-        private Control[] lookupCachedControls(string name)
+        public Control[] lookupCachedControls(string name)
         {
             Control control;
             if (cached_controls.TryGetValue(name, out control) && !control.IsDisposed && control.TopLevelControl == this)
