@@ -521,7 +521,7 @@ namespace SoldaDex
             {
                 playground_index += (UInt32)PlaybackTimer_Counter;
                 renderXZoomBoxAndPassToPlayground(playground_index);
-                PlaybackTimer_Counter = 0;
+                PlaybackTimer_Counter -= (UInt32)PlaybackTimer_Counter;
             }
         }
     }

@@ -1,4 +1,6 @@
+using System.Diagnostics;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -133,6 +135,35 @@ namespace SoldaDex.Tests
             Press(session, window, "SaveCloseBTN");
             Assert.Equal(values, new[] { "KP Up A", "KP Up B", "KP Up MIN", "KP Up MAX" }.Select(name => Parameter(session, name)).ToArray());
             Assert.False(session.Ui(() => session.Find<CheckBox>("ParamCheckboxKP Up_0").Checked));
+        }
+
+        [Fact]
+        public void WorkoutWinchSendsBothExposedMotorsSettings()
+        {
+            session.Click("AddMotorButton");
+            EscSession.Until(() => session.Ui(() => session.Main.Controls.Find("1", true).OfType<TabPage>().Any()));
+            session.Ui(() => typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(session.Find<Panel>("Panel2NullBG"),
+                new object[] { new DragEventArgs(new DataObject(session.Main.Controls.Find("1", true).OfType<TabPage>().First()), 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move) }));
+            WorkoutWinch window = Open<WorkoutWinch>(session, "WWButton");
+            session.Ui(() =>
+            {
+                DataGridView torques = (DataGridView)window.Controls.Find("TorqueGrid", true).First();
+                torques[0, 19].Value = "1.5";
+                torques[1, 0].Value = "2.25";
+                NumericUpDown[] numerics = window.Controls.OfType<NumericUpDown>().ToArray(); // speed dependence, max multiplier of ESC 0, then of ESC 1
+                numerics[0].Value = 0.125M;
+                numerics[1].Value = 2.5M;
+                numerics[2].Value = 4M;
+                numerics[3].Value = 8M;
+            });
+            Press(session, window, "SendBTN");
+            string held = null; // the stand-in prints what it holds
+            System.Threading.Tasks.Task.Run(() => held = ((Process)typeof(EscSession).GetField("esc", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(session)).StandardOutput.ReadLine());
+            EscSession.Until(() => held != null, 10000);
+            Assert.Equal("winch " + string.Join(" ", Enumerable.Repeat("3", 19)) + " 1.5 0.125 2.5", held);
+            MotorConnection second = session.Main.listOfMotors[1];
+            Assert.Equal(new[] { 2.25f, 3f, 4f, 8f }, new[] { second.workout_torque_at_distance[0], second.workout_torque_at_distance[19], second.speed_dependence_parameter, second.max_speed_dependent_multiplier });
+            session.Ui(() => window.Close());
         }
     }
 }

@@ -13,6 +13,7 @@ namespace SoldaDex.Tests
     // Starts the ESC stand-in (stubs/esc/esc.py) and the main window on a UI thread of its own, as the program runs,
     // then connects "ESC 0" to the stand-in as a user does: open the port list, pick the stand-in's port, press Connect,
     // and wait for the parameter download. Message boxes are answered Yes and their texts kept in Messages.
+    // With ble_tcp_port the stand-in also serves TCP, the Bluetooth LE stand-in advertises it and its entry is picked instead.
     public class EscSession : IDisposable
     {
         public static readonly string Root = FindRoot();
@@ -30,8 +31,17 @@ namespace SoldaDex.Tests
             get { return Main.listOfMotors[0]; }
         }
 
-        public EscSession(params string[] esc_arguments)
+        public EscSession(params string[] esc_arguments) : this(0, esc_arguments)
         {
+        }
+
+        protected EscSession(int ble_tcp_port, params string[] esc_arguments)
+        {
+            if (ble_tcp_port != 0)
+            {
+                esc_arguments = esc_arguments.Concat(new[] { "--tcp", ble_tcp_port.ToString() }).ToArray();
+                Environment.SetEnvironmentVariable("SOLDADEX_BLE_ESC", "127.0.0.1:" + ble_tcp_port);
+            }
             Console.SetOut(TextWriter.Null); // the program writes every frame it sends to the console
             ThreadPool.SetMinThreads(64, 64); // each MotorConnection keeps pool threads busy (TaltaVel's loop, the transfer workers)
             esc = Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(Root, "stubs", "esc", "esc.py") + "\" " + string.Join(" ", esc_arguments))
@@ -39,7 +49,11 @@ namespace SoldaDex.Tests
                 UseShellExecute = false,
                 RedirectStandardOutput = true
             });
-            Port = esc.StandardOutput.ReadLine();
+            Port = esc.StandardOutput.ReadLine(); // printed once the stand-in listens
+            if (ble_tcp_port != 0)
+            {
+                Port = "ESC-" + ble_tcp_port + "   |   -40dB";
+            }
             Main = OnUiThread(() =>
             {
                 MainControl main = new MainControl();
@@ -161,12 +175,20 @@ namespace SoldaDex.Tests
                 Until(() => Motor.com_status == 0);
             }
             StopEsc();
+            Environment.SetEnvironmentVariable("SOLDADEX_BLE_ESC", null);
             Thread.Sleep(200);
             foreach (MotorConnection motor in Main.listOfMotors)
             {
                 motor.motor_timeout.Enabled = false; // as when the program's process ends with its window
             }
-            Main.Invoke((Action)Main.Close);
+            Until(() => OnUiThread(() =>
+            {
+                if (!Main.IsDisposed)
+                {
+                    Main.Close(); // Mono ignores it while a message box is open
+                }
+                return Application.OpenForms.Count == 0; // the next window is Application.OpenForms[0]
+            }), 10000);
         }
 
         private static Control StartUiThread()

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -118,6 +119,152 @@ namespace SoldaDex.Tests
             EscSession.Until(() => session.Ui(() => File.Exists(path)) && (lines = File.ReadAllLines(path)).Length == 901);
             Assert.Equal("Time,Speed,Q-Current Measured,DC Voltage", lines[0]);
             Assert.Equal(24f, float.Parse(lines[900].Split(',')[3]));
+            session.Click("LogEraseFlash0");
+            EscSession.Until(() =>
+            {
+                session.Click("LogListButton0");
+                System.Threading.Thread.Sleep(1000); // a listed log would be shown by now
+                return session.Ui(() => logs.Items.Count) == 0;
+            }, 10000);
+        }
+
+        [Fact]
+        public void PwmOverrideSineTurnsThePhasesUntilFixedValuesAreSet()
+        {
+            session.Ui(() =>
+            {
+                ShowPage("PWMOverride0");
+                session.Find<NumericUpDown>("PWMOverrideOffset0").Value = 60;
+                session.Find<NumericUpDown>("PWMOverrideMagnitude0").Value = 40;
+                new[] { "A", "B", "C" }.ToList().ForEach(phase => session.Find<NumericUpDown>("PWMOverridePhase" + phase + "Numeric0").Value = 50);
+            });
+            session.Click("PWMOverrideButton_Enter0");
+            session.Click("PWMOverrideSineStartButton0");
+            SortedList<string, float> telemetry = session.Motor.parameterData;
+            float peak = 40 / 100f * 24 / 0.05f; // the magnitude's share of 24 V across the stand-in's 50 mOhm winding
+            List<float> levels = new List<float>();
+            EscSession.Until(() =>
+            {
+                levels.AddRange(new[] { "A", "B", "C" }.Select(phase => telemetry["Phase " + phase + " Current"]));
+                return levels.Max() > 0.97f * peak && levels.Min() < -0.97f * peak;
+            });
+            Assert.InRange(levels.Max(), 0, 1.01f * peak);
+            Assert.InRange(levels.Min(), -1.01f * peak, 0);
+            session.Click("PWMOverrideSetFixed0");
+            EscSession.Until(() => Math.Abs(telemetry["Phase A Current"]) < 1);
+            System.Threading.Thread.Sleep(300);
+            Assert.True(Math.Abs(telemetry["Phase A Current"]) < 1 && Math.Abs(telemetry["Phase B Current"]) < 1);
+            session.Click("PWMOverrideButton_Exit0");
+        }
+
+        [Fact]
+        public void LogViewerZoomsWithTheWheel()
+        {
+            LogViewer viewer = OpenLog(Enumerable.Range(0, 1001).Select(i => new float[] { i }));
+            Chart chart = (Chart)viewer.Controls.Find("chart1", true).First();
+            viewer.Invoke((Action)(() => ((DataGridView)viewer.Controls.Find("dataGridView1", true).First())["Graph", 0].Value = true));
+            Func<Axis, double[]> view = axis => (double[])viewer.Invoke((Func<double[]>)(() => new[] { axis.ScaleView.ViewMinimum, axis.ScaleView.ViewMaximum }));
+            EscSession.Until(() => (bool)viewer.Invoke((Func<bool>)(() => viewer.Controls.Find("XZoomBox", true).First().Width < chart.Width))); // ZoomWork fitted the boxes to the plot
+            Wheel(viewer, "XZoomBox", 120);
+            double[] x = view(chart.ChartAreas[0].AxisX);
+            Assert.Equal(500, x[1] - x[0], 6);
+            Assert.InRange(x[0], 200, 300);
+            Wheel(viewer, "XZoomBox", -120);
+            Assert.Equal(new double[] { 0, 1000 }, view(chart.ChartAreas[0].AxisX).Select(value => Math.Round(value, 6)));
+            Wheel(viewer, "YZoomBox", 120);
+            double[] y = view(chart.ChartAreas[0].AxisY);
+            Assert.Equal(750, y[1] - y[0], 6);
+            viewer.Invoke((Action)viewer.Close);
+        }
+
+        [Fact]
+        public void LogViewerPlaygroundShowsTheDqVectors()
+        {
+            // Phase currents of 1 A along the sensored angle, Q measured 1 A, D measured 0, sensorless angle a quarter turn behind.
+            LogViewer viewer = OpenLog(Enumerable.Range(0, 100).Select(i => i * 6553.6f).Select(e => new[] { 0, -120, 120 }
+                .Select(shift => (float)Math.Sin(2 * Math.PI * e / 65536 + shift * Math.PI / 180)).Concat(new[] { 1, 0, e, e - 16384 }).ToArray()));
+            PictureBox playground = (PictureBox)viewer.Controls.Find("VectorPlayground", true).First();
+            viewer.Invoke((Action)(() =>
+            {
+                DataGridView columns = (DataGridView)viewer.Controls.Find("dataGridView1", true).First();
+                string[] maps = { "IA (Amps)", "IB (Amps)", "IC (Amps)", "Q Current Measured (A)", "D Current Measured (A)", "eidx Angle, Sensored derived (16-bit)", "eidx Angle, Sensorless derived (16-bit)" };
+                for (int i = 0; i < maps.Length; i++)
+                {
+                    columns["Special", i].Value = maps[i];
+                }
+                columns["Graph", 0].Value = true;
+                ((CheckBox)viewer.Controls.Find("VP_CHK_DQvsDQ", true).First()).Checked = true;
+            }));
+            Aim(viewer, "XZoomBox");
+            Color[] colors = (Color[])viewer.Invoke((Func<Color[]>)(() =>
+            {
+                EscSession.Raise(viewer.Controls.Find("XZoomBox", true).First(), "OnClick");
+                int middle = playground.Height / 2; // 1 A = half the height
+                return new[] { ((Bitmap)playground.Image).GetPixel(playground.Width / 2, middle / 2), ((Bitmap)playground.Image).GetPixel(playground.Width / 2 - middle / 2, middle) };
+            }));
+            Assert.Equal(Color.DarkGreen.ToArgb(), colors[0].ToArgb()); // Q measured: up from the centre
+            Assert.Equal(Color.LightGreen.ToArgb(), colors[1].ToArgb()); // Q sensed, turned by the sensored-sensorless angle
+            viewer.Invoke((Action)viewer.Close);
+        }
+
+        [Fact]
+        public void LogViewerPlaysBackAtTheSetRate()
+        {
+            LogViewer viewer = OpenLog(Enumerable.Range(0, 1000).Select(i => new float[] { i }));
+            int ticks = 0;
+            viewer.Invoke((Action)(() =>
+            {
+                ((System.Windows.Forms.Timer)typeof(LogViewer).GetField("PlaybackTimer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(viewer)).Tick += (sender, e) => ticks++;
+                ((NumericUpDown)viewer.Controls.Find("PlaybackSpeedUpDown", true).First()).Value = 15; // samples per second, at 10 ticks a second
+                EscSession.Raise(viewer.Controls.Find("button1", true).First(), "OnClick");
+            }));
+            EscSession.Until(() => ticks >= 20);
+            int[] played = (int[])viewer.Invoke((Func<int[]>)(() =>
+            {
+                EscSession.Raise(viewer.Controls.Find("button2", true).First(), "OnClick");
+                return new[] { ticks, (int)(uint)typeof(LogViewer).GetField("playground_index", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(viewer) };
+            }));
+            Assert.Equal(played[0] * 3 / 2, played[1]);
+            viewer.Invoke((Action)viewer.Close);
+        }
+
+        // Opens the LogViewer from the highspeed page, types the path of a CSV of these rows and presses Load.
+        LogViewer OpenLog(IEnumerable<float[]> rows)
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".CSV");
+            File.WriteAllLines(path, rows.Select(row => string.Join(",", row)));
+            session.Ui(() => ShowPage("HighspeedPage0"));
+            session.Click("LogViewerButton0");
+            EscSession.Until(() => Application.OpenForms.OfType<LogViewer>().Any());
+            LogViewer viewer = Application.OpenForms.OfType<LogViewer>().Single();
+            viewer.Invoke((Action)(() =>
+            {
+                viewer.Controls.Find("LogPathTXT", true).First().Text = path;
+                EscSession.Raise(viewer.Controls.Find("LoadButton", true).First(), "OnClick");
+            }));
+            return viewer;
+        }
+
+        // Moves the mouse pointer onto the middle of the viewer's control, as the user does before a click or a wheel turn
+        // (first dragging the window so that the control is on the screen).
+        static Point Aim(LogViewer viewer, string control_name)
+        {
+            Point target = (Point)viewer.Invoke((Func<Point>)(() =>
+            {
+                Control control = viewer.Controls.Find(control_name, true).First();
+                Point middle = control.PointToScreen(new Point(control.Width / 2, control.Height / 2));
+                viewer.Location = new Point(viewer.Left - middle.X + 100, viewer.Top - middle.Y + 100);
+                return Cursor.Position = new Point(100, 100);
+            }));
+            EscSession.Until(() => Control.MousePosition == target && Cursor.Position == target, 5000);
+            return (Point)viewer.Invoke((Func<Point>)(() => viewer.PointToClient(target)));
+        }
+
+        static void Wheel(LogViewer viewer, string control_name, int delta)
+        {
+            Point at = Aim(viewer, control_name);
+            viewer.Invoke((Action)(() => typeof(Control).GetMethod("OnMouseWheel", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(viewer, new object[] { new MouseEventArgs(MouseButtons.None, 0, at.X, at.Y, delta) })));
         }
 
         void ShowPage(string page_name)

@@ -186,11 +186,13 @@ namespace SoldaDex
             DraggableTabControl tabCtrl = lookupTabControlByControlName(((System.Windows.Forms.Button)sender).Name);
             int motor_ID = int.Parse(tabCtrl.SelectedTab.Name);
             listOfMotors[motor_ID].transmit_pwm_override_stop = true;
+            listOfMotors[motor_ID].override_sine_gen_timer.Enabled = false;
         }
         public void pwmOverrideSetFixed(object sender, EventArgs e)
         {
             DraggableTabControl tabCtrl = lookupTabControlByControlName(((System.Windows.Forms.Button)sender).Name);
             int motor_ID = int.Parse(tabCtrl.SelectedTab.Name);
+            listOfMotors[motor_ID].override_sine_gen_timer.Enabled = false;
             listOfMotors[motor_ID].pwm_override_a = (float)((NumericUpDown)Controls.Find("PWMOverridePhaseANumeric" + motor_ID.ToString(), true).First()).Value;
             listOfMotors[motor_ID].pwm_override_b = (float)((NumericUpDown)Controls.Find("PWMOverridePhaseBNumeric" + motor_ID.ToString(), true).First()).Value;
             listOfMotors[motor_ID].pwm_override_c = (float)((NumericUpDown)Controls.Find("PWMOverridePhaseCNumeric" + motor_ID.ToString(), true).First()).Value;

@@ -363,6 +363,7 @@ class Esc:
             at['rebias'] = at.get('rebias', 0) + 1
         elif attr == 3000 and len(p) >= 88:
             at['winch'] = struct.unpack('>22f', p[:88])
+            print('winch', *('%g' % x for x in at['winch']), flush=True)  # what the drive now holds, for the tests
         elif attr == 1220 and p[:4] == b'\xb3' * 4:
             at['bootloader'] = True  # the drive reboots into its bootloader: nothing more is answered
         if attr != 1051 or at.get('bootloader'):
