@@ -285,7 +285,7 @@ namespace SoldaDex.Autotune_Windows
         }
         private bool validateDriveTempLimits()
         {
-            if (TempFoldbackStartNumeric_buffered <= TempCutoffNumeric_buffered)
+            if (TempFoldbackStartNumeric_buffered <= TempCutoffNumeric_buffered && TempCutoffNumeric_buffered > 0)
             {
                 return true;
 

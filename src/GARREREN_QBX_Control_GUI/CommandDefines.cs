@@ -17,6 +17,7 @@ namespace SoldaDex
         private void motorTimeout(Object myObject, EventArgs myEventArgs)
         {
             ((System.Timers.Timer)myObject).Enabled = false;
+            if (com_status == 0) return; // a frame read while disconnecting restarted the timer: the drive is already disconnected
 
              ((MainControl)System.Windows.Forms.Application.OpenForms[0]).Invoke((MethodInvoker)delegate {((MainControl)System.Windows.Forms.Application.OpenForms[0]).comRunDisconnect(motor_ID);});
 

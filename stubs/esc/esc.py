@@ -184,7 +184,9 @@ class Esc:
              'Q-Current Command': self.cmd[1011], 'Q-Current Measured': self.iq, 'Electrical Angle': self.theta,
              'Shaft Angle': self.angle, 'Magnitude': min(255.0, abs(self.rpm) / 100.0),
              'ESC Temperature': 25.0 + 0.01 * self.iq ** 2, 'Temperature': 25.0 + 0.01 * self.iq ** 2,
-             'Control Mode Status': self.values.get('Control Mode', 0), 'Z IMU Accel': 1.0}
+             'Control Mode Status': self.values.get('Control Mode', 0)}
+        roll = math.pi / 2 * (now % 10 >= 5)  # the vehicle is held upright for 5 s, then rolled right for 5 s
+        v['X IMU Accel'], v['Z IMU Accel'] = math.sin(roll), math.cos(roll)
         for i, x in enumerate('ABC'):
             v['Phase %s Current' % x] = self.iq * ph[i]
             v['Flux %s' % x] = self.a.flux * math.sin(math.radians(self.theta - 120 * i))

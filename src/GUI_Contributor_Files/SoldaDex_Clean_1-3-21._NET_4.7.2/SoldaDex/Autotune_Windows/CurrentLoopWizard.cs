@@ -388,6 +388,7 @@ namespace SoldaDex.Autotune_Windows
             }
 
             int_numeric = 1.333f * int_numeric;
+            plot(false, int_numeric, proportional_numeric);
             while (Decimal.Parse(PhaseMarginLBL.Text) < margin)
             {
                 int_numeric = 0.98f * int_numeric;
@@ -414,6 +415,7 @@ namespace SoldaDex.Autotune_Windows
             }
 
             int_numeric = 1.333f * int_numeric;
+            plot(false, int_numeric, proportional_numeric);
             while (Decimal.Parse(PhaseMarginLBL.Text) < margin)
             {
                 int_numeric = 0.98f * int_numeric;

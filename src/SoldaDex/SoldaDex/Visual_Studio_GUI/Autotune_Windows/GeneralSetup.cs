@@ -12,6 +12,9 @@ namespace SoldaDex.Autotune_Windows
         //this is ran when the user first opens the autotune window
         public void runInit()
         {
+            //bring back the speed loop page a torque control mode took away, so that its controls are found and set up again (Presets runs this again)
+            if (speed_tuning_page != null && !GeneralTabControl.TabPages.Contains(speed_tuning_page)) GeneralTabControl.TabPages.Add(speed_tuning_page);
+
             //get the nonlinear coefficients and limits for every numeric box that supports them
             numeric_box_information slew_up_a = myParameterHandler.downloadDisplayedNumericParameter("Slew Up A", MotorID);
             if(!dependent_a.ContainsKey("Slew Up")) dependent_a.Add("Slew Up", (float)slew_up_a.value);

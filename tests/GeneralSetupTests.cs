@@ -1,0 +1,144 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using SoldaDex.Autotune_Windows;
+using Xunit;
+
+namespace SoldaDex.Tests
+{
+    // The Setup Wizard ("General Setup") from its button on the connected ESC's Configuration page, on a stand-in of its own.
+    public class GeneralSetupTests : IClassFixture<DefaultEscSession>
+    {
+        private readonly EscSession session;
+
+        public GeneralSetupTests(DefaultEscSession session)
+        {
+            this.session = session;
+        }
+
+        private T Control<T>(Form window, string name) where T : Control
+        {
+            return session.Ui(() => (T)window.Controls.Find(name, true).First());
+        }
+
+        private void Press(Form window, string button_name)
+        {
+            CalibrationWindowTests.Press(session, window, button_name);
+        }
+
+        private decimal Parameter(string name)
+        {
+            return CalibrationWindowTests.Parameter(session, name);
+        }
+
+        private void Send(GeneralSetup wizard, string button_name)
+        {
+            // A packet not confirmed within its second ends the upload ("try again"), as it may on a loaded machine: the user sends again.
+            for (int attempt = 1; attempt == 1 || attempt <= 3 && session.Ui(() => session.Find<ProgressBar>("ParameterProgress0").ForeColor) == System.Drawing.Color.Red; attempt++)
+            {
+                Press(wizard, button_name);
+                EscSession.Until(() => session.Ui(() => !session.Motor.UploadParamsBackgroundWorker.IsBusy && session.Find<ProgressBar>("ParameterProgress0").ForeColor != System.Drawing.Color.Yellow));
+            }
+        }
+
+        [Fact]
+        public void TabsReadTheDriveAndTheirUpdatesAreSent()
+        {
+            GeneralSetup wizard = CalibrationWindowTests.Open<GeneralSetup>(session, "GeneralSetupButton_0");
+            Assert.Equal(Parameter("ESC Temp Cutoff"), session.Ui(() => Control<NumericUpDown>(wizard, "TempCutoffNumeric").Value));
+            Assert.Equal(session.Ui(() => session.Find<ComboBox>("ParamDATAControl Mode_0").SelectedIndex), session.Ui(() => Control<ComboBox>(wizard, "ControlModeCombo").SelectedIndex));
+            session.Ui(() =>
+            {
+                Control<ComboBox>(wizard, "comboBox1").SelectedItem = "6s";
+                Control<NumericUpDown>(wizard, "TempFoldbackStartNumeric").Value = 0;
+                Control<NumericUpDown>(wizard, "TempCutoffNumeric").Value = 90;
+                Control<ComboBox>(wizard, "ControlModeCombo").SelectedIndex = 1;
+            });
+            foreach (string button in new[] { "SensorsSensorlessUpdateButton", "CommandUpdateButton", "ExpoUpdateButton", "StartupUpdateConfig", "VoltageLimitsUpdateButton",
+                "button1", "DriveTempUpdateButton", "SpeedFoldbackUpdateButton", "button2" })
+            {
+                Press(wizard, button);
+            }
+            Send(wizard, "Send0Button");
+            session.Connect(); // downloads again
+            Assert.Equal(new[] { 19.2M, 20.4M, 24.2M, 25.2M, 90M }, new[] { "Undervoltage Cutoff", "Undervoltage Foldback Start", "Overvoltage Foldback Start", "Overvoltage Cutoff", "ESC Temp Cutoff" }.Select(Parameter).ToArray());
+            Assert.Equal(1, session.Ui(() => session.Find<ComboBox>("ParamDATAControl Mode_0").SelectedIndex));
+            session.Ui(() => wizard.Close());
+        }
+
+        // The sixteen steps, each from its button on the Autotune tab, run against the stand-in's default motor.
+        [Fact]
+        public void AutotuneStepsAdvanceAsEachWindowReportsBack()
+        {
+            GeneralSetup wizard = CalibrationWindowTests.Open<GeneralSetup>(session, "GeneralSetupButton_0");
+            T Launch<T>(string button_name) where T : Form
+            {
+                Press(wizard, button_name);
+                EscSession.Until(() => session.Ui(() => Application.OpenForms.OfType<T>().Any()));
+                return session.Ui(() => Application.OpenForms.OfType<T>().First());
+            }
+            void Measure(Form window)
+            {
+                Press(window, "StartBTN");
+                EscSession.Until(() => session.Ui(() => window.Controls.OfType<NumericUpDown>().First().Visible));
+                Press(window, "SaveCloseBTN");
+            }
+            void TuneCurrentLoop(string button_name)
+            {
+                CurrentLoopWizard window = Launch<CurrentLoopWizard>(button_name);
+                Press(window, "AutotuneButton");
+                Press(window, "SaveAndCloseButton");
+            }
+            Action[] steps =
+            {
+                () =>
+                {
+                    Presets presets = Launch<Presets>("LoadPresetsButton");
+                    session.Ui(() => ((ListBox)presets.Controls.Find("PresetsListbox", true).First()).SelectedIndex = 2);
+                    Press(presets, "applyPresetButton");
+                    session.Ui(() => presets.Close());
+                },
+                () => Send(wizard, "Send0Button"),
+                () => SetupWindowTests.MeasurePolePairs(session, Launch<PolePairMeasurement>("PolePairLaunch")),
+                () => Measure(Launch<AutoR>("MeasureResistanceLaunch")),
+                () => Send(wizard, "Send1Button"),
+                () => Measure(Launch<AutoL>("MeasureInductanceLaunch")),
+                () =>
+                {
+                    session.Ui(() => session.Find<NumericUpDown>("ParamDATAKV_0").Value = 0.01M); // the startup wizard works from the motor's KV, which the user knows here
+                    Press(Launch<AutoStartup>("SetupStartupLaunch"), "SaveCloseBTN");
+                },
+                () => Send(wizard, "Send2Button"),
+                () => TuneCurrentLoop("SetupCurrentLoopLaunch"),
+                () => Send(wizard, "Send3Button"),
+                () =>
+                {
+                    AutoFOC window = Launch<AutoFOC>("AutotuneFOCLaunch");
+                    Press(window, "StartBTN");
+                    EscSession.Until(() => session.Ui(() => window.Controls.Find("LNumeric", true).First().Visible));
+                    Press(window, "SaveCloseBTN");
+                },
+                () => Press(wizard, "Send0RPMButton"),
+                () => Send(wizard, "Send4Button"),
+                () => TuneCurrentLoop("SetupCurrentLoopLaunch2"),
+                () => Measure(Launch<MinDiffFlux>("MinDiffFluxLaunch")),
+                () => Send(wizard, "FinalSendButton"),
+            };
+            EscSession.Messages.Clear();
+            for (int step = 0; step < steps.Length; step++)
+            {
+                if (session.Ui(() => wizard.autotune_wizard_state) > step)
+                {
+                    continue; // "stop the motor" is done by itself when the motor's command is already zero
+                }
+                steps[step]();
+                EscSession.Until(() => session.Ui(() => wizard.autotune_wizard_state) > step);
+            }
+            Assert.Equal(16, session.Ui(() => wizard.autotune_wizard_state));
+            Assert.DoesNotContain(EscSession.Messages, text => text.StartsWith("Oops!")); // no step out of order
+            Assert.Equal(new[] { 7M, 50M, 100M, 0.01M }, new[] { "Pole Pairs", "Resistance", "Inductance", "KV" }.Select(Parameter).ToArray());
+            session.Connect(); // what the final Send wrote is on the drive
+            Assert.Equal(new[] { 7M, 50M, 100M, 0.01M, 500M }, new[] { "Pole Pairs", "Resistance", "Inductance", "KV", "Flux VIR HPF" }.Select(Parameter).ToArray());
+        }
+    }
+}
