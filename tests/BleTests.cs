@@ -54,17 +54,7 @@ namespace SoldaDex.Tests
             Assert.Equal(200, ((Timer)typeof(MainControl).GetField("PollAndDrawGUI", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(session.Main)).Interval);
             EscSession.Until(() => session.Ui(() => session.Find<PictureBox>("BTLEImage0").Visible && session.Find<Label>("DCVoltageDATA0").Text == "24.00"));
             float cutoff = session.Motor.parameterData["Overvoltage Cutoff"] + 1;
-            session.Ui(() =>
-            {
-                session.Find<NumericUpDown>("ParamDataOvervoltage Foldback Start_0").Value = (decimal)session.Motor.parameterData["Overvoltage Foldback Start"];
-                session.Find<NumericUpDown>("ParamDataOvervoltage Cutoff_0").Value = (decimal)cutoff;
-            });
-            session.Click("SendButton0");
-            EscSession.Until(() => session.Ui(() => !session.Motor.UploadParamsBackgroundWorker.IsBusy));
-            Assert.Equal(System.Drawing.Color.Green, session.Ui(() => session.Find<ProgressBar>("ParameterProgress0").ForeColor));
-            session.Motor.parameterData["Overvoltage Cutoff"] = 0;
-            session.Connect(); // downloads again
-            Assert.Equal(cutoff, session.Motor.parameterData["Overvoltage Cutoff"]);
+            Assert.Equal(cutoff, session.SendAndDownload("Overvoltage Cutoff", cutoff));
         }
 
         [Fact]

@@ -102,6 +102,18 @@ namespace SoldaDex.Tests
             Assert.Equal(System.Drawing.Color.Green, Ui(() => Find<ProgressBar>("ParameterProgress0").ForeColor));
         }
 
+        // Enters a parameter's value on the Configuration page, presses Send, and downloads again: returns what the drive then holds.
+        public float SendAndDownload(string parameter, float value)
+        {
+            Ui(() => Find<NumericUpDown>("ParamData" + parameter + "_0").Value = (decimal)value);
+            Click("SendButton0");
+            Until(() => Ui(() => !Motor.UploadParamsBackgroundWorker.IsBusy));
+            Assert.Equal(System.Drawing.Color.Green, Ui(() => Find<ProgressBar>("ParameterProgress0").ForeColor));
+            Motor.parameterData[parameter] = 0;
+            Connect();
+            return Motor.parameterData[parameter];
+        }
+
         public T Ui<T>(Func<T> function)
         {
             return (T)Main.Invoke(function);

@@ -66,13 +66,7 @@ namespace SoldaDex.Tests
         public void SendWritesParametersThatTheNextDownloadReads()
         {
             float cutoff = session.Motor.parameterData["Overvoltage Cutoff"] + 1;
-            session.Ui(() => session.Find<NumericUpDown>("ParamDataOvervoltage Cutoff_0").Value = (decimal)cutoff);
-            session.Click("SendButton0");
-            EscSession.Until(() => session.Ui(() => !session.Motor.UploadParamsBackgroundWorker.IsBusy));
-            Assert.Equal(System.Drawing.Color.Green, session.Ui(() => session.Find<ProgressBar>("ParameterProgress0").ForeColor));
-            session.Motor.parameterData["Overvoltage Cutoff"] = 0;
-            session.Connect(); // downloads again
-            Assert.Equal(cutoff, session.Motor.parameterData["Overvoltage Cutoff"]);
+            Assert.Equal(cutoff, session.SendAndDownload("Overvoltage Cutoff", cutoff));
         }
 
         private float Telemetry(string label)

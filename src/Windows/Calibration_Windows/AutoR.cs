@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace SoldaDex
 {
     // Measures one motor quantity on the drive (an autotune command, results in the 1051 state poll) and saves it as its parameter:
-    // AutoR the resistance, AutoL the inductance.
+    // AutoR the resistance, AutoL the inductance; MinDiffFlux measures from the telemetry instead.
     public class AutoMeasure : Form
     {
         readonly uint autotune_command;
@@ -16,14 +16,14 @@ namespace SoldaDex
         const int AUTOTUNE_FLAGS_FAULT = 3;
         ParameterHandling myParameterHandler = new ParameterHandling();
         public string MotorID;
-        int motor;
-        bool measured = false;
-        Label StatusLBL = new Label();
-        NumericUpDown MeasuredNumeric = new NumericUpDown();
+        protected int motor;
+        protected bool measured = false;
+        protected Label StatusLBL = new Label();
+        protected NumericUpDown MeasuredNumeric = new NumericUpDown();
         Button StartBTN = new Button();
         Button SaveCloseBTN = new Button();
         Button CloseBTN = new Button();
-        Timer ComTimer = new Timer();
+        protected Timer ComTimer = new Timer();
 
         protected AutoMeasure(string MotorID, uint autotune_command, string parameter, string units, string symbol, string method, Action<Autotune_Windows.GeneralSetup> click_out)
         {
@@ -66,7 +66,7 @@ namespace SoldaDex
             MeasuredNumeric.Value = data.value;
         }
 
-        private void StartBTN_Click(object sender, EventArgs e)
+        protected virtual void StartBTN_Click(object sender, EventArgs e)
         {
             MotorConnection mtr = ((MainControl)Application.OpenForms[0]).listOfMotors[motor];
             measured = false;
@@ -79,7 +79,7 @@ namespace SoldaDex
             ComTimer.Start();
         }
 
-        private void ComTimer_Tick(object sender, EventArgs e)
+        protected virtual void ComTimer_Tick(object sender, EventArgs e)
         {
             MotorConnection mtr = ((MainControl)Application.OpenForms[0]).listOfMotors[motor];
             switch ((int)mtr.parameterData["Autotune " + parameter + " Flags"])
