@@ -12,7 +12,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
 {
     public enum SeriesChartType
     {
-        Column,
         Line
     }
 
@@ -116,10 +115,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
                     {
                         g.DrawString(s.Name, Font, brush, r.Right + 10, r.Top + 15 * k);
                     }
-                }
-                if (s.ChartType != SeriesChartType.Line)
-                {
-                    continue;
                 }
                 // Only points in the X view (and their neighbours) are drawn, so zoomed-in plots keep small coordinates.
                 double[] x = s.Points.X;

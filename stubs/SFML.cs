@@ -23,12 +23,6 @@ namespace SFML.System
         public uint X;
         public uint Y;
 
-        public Vector2u(uint x, uint y)
-        {
-            X = x;
-            Y = y;
-        }
-
         public static explicit operator Vector2f(Vector2u v)
         {
             return new Vector2f(v.X, v.Y);
@@ -106,7 +100,7 @@ namespace SFML.Graphics
 
         public Vector2u Size
         {
-            get { return new Vector2u((uint)control.ClientSize.Width, (uint)control.ClientSize.Height); }
+            get { return new Vector2u { X = (uint)control.ClientSize.Width, Y = (uint)control.ClientSize.Height }; }
         }
 
         public void Draw(Drawable drawable)

@@ -41,22 +41,17 @@ namespace Windows.Devices.Bluetooth
         {
             BluetoothAddress = bluetoothAddress;
             Name = name;
-            DeviceId = "BluetoothLE#" + bluetoothAddress.ToString("x12");
             this.services = services;
         }
 
-        public ulong BluetoothAddress { get; }
+        internal ulong BluetoothAddress { get; }
         public string Name { get; }
-        public string DeviceId { get; }
         public BluetoothConnectionStatus ConnectionStatus { get; internal set; }
 
         public event TypedEventHandler<BluetoothLEDevice, object> ConnectionStatusChanged;
 
         public static IAsyncOperation<BluetoothLEDevice> FromBluetoothAddressAsync(ulong bluetoothAddress) =>
             Task.FromResult(Reachable.Find(d => d.BluetoothAddress == bluetoothAddress)).AsAsyncOperation();
-
-        public static IAsyncOperation<BluetoothLEDevice> FromIdAsync(string deviceId) =>
-            Task.FromResult(Reachable.Find(d => d.DeviceId == deviceId)).AsAsyncOperation();
 
         public IAsyncOperation<GattDeviceServicesResult> GetGattServicesForUuidAsync(Guid serviceUuid, BluetoothCacheMode cacheMode = BluetoothCacheMode.Cached)
         {
