@@ -75,14 +75,29 @@ namespace SoldaDex
                     motor_drive_type = "Quad ESC";
                     break;
                 default:
+                    error_displayed = true; // before the box waits for the user: the connect then shows no "Timeout!"
+                    System.Windows.Forms.MessageBox.Show("ERROR: Unknown hardware ID 0x" + hw_id.ToString("X") + ". This drive is not supported, try updating SoldaDex");
                     return 0;
             }
             if (!comms_tables.ContainsKey(comms_revision))
             {
+                error_displayed = true;
+                System.Windows.Forms.MessageBox.Show("ERROR: Unknown comms revision " + comms_revision + " of the " + motor_drive_type + ". Try updating SoldaDex or your drive firmware");
                 return 0;
             }
             motor_drive_firmware = firmware_major + "." + firmware_minor + "." + firmware_patch;
             comms_tables[comms_revision]();
+            // Status indicators: red on the hard fault bit of "Fault State", yellow on the foldback bit of "Soft Fault State" (OC has none)
+            ov_indicator = uv_indicator = oc_indicator = temp_indicator = parameterArray.ContainsKey("Fault State") && parameterArray.ContainsKey("Soft Fault State");
+            ov_red_parameter = uv_red_parameter = oc_red_parameter = temp_red_parameter = "Fault State";
+            ov_yellow_parameter = uv_yellow_parameter = temp_yellow_parameter = "Soft Fault State";
+            uv_red_bitmask = MOTOR_FAULT_VDC_UV;
+            ov_red_bitmask = MOTOR_FAULT_VDC_OV;
+            oc_red_bitmask = MOTOR_FAULT_PHASE_CURRENT_OC;
+            temp_red_bitmask = MOTOR_FAULT_OVERTEMP;
+            uv_yellow_bitmask = MOTOR_SOFT_FAULT_UV_FOLDBACK;
+            ov_yellow_bitmask = MOTOR_SOFT_FAULT_OV_FOLDBACK;
+            temp_yellow_bitmask = MOTOR_SOFT_FAULT_OVERTEMP_FOLDBACK;
             foreach (KeyValuePair<string, ParameterStructure> parameter in parameterArray)
             {
                 parameterData[parameter.Key] = (float)parameter.Value.value;

@@ -113,7 +113,10 @@ namespace SoldaDex.Tests
         public void UnknownDriveIsRefused(ushort hw_id, ushort comms_revision)
         {
             MotorConnection motor = NewMotor();
-            Receive(motor, Frame(0x79, HandshakePayload(hw_id, comms_revision)));
+            EscSession.Messages.Clear();
+            System.Threading.Tasks.Task receive = System.Threading.Tasks.Task.Run(() => Receive(motor, Frame(0x79, HandshakePayload(hw_id, comms_revision))));
+            EscSession.Until(() => receive.IsCompleted); // answers the message box naming what the program doesn't know
+            Assert.Contains(EscSession.Messages, text => text.Contains(hw_id == 0x42 ? "0x42" : "revision 27"));
             Assert.False(motor.motor_confirmed);
             Assert.True(motor.error_displayed);
             Assert.Empty(motor.parameterArray);

@@ -35,6 +35,19 @@ namespace SoldaDex.Tests
         }
     }
 
+    // A fault bit the drive reports turns its status lamp red: here its DC voltage above the Overvoltage Cutoff.
+    public class StatusIndicatorTests
+    {
+        [Fact]
+        public void DriveFaultTurnsItsLampRed()
+        {
+            using (EscSession session = new EscSession("--vdc", "36"))
+            {
+                EscSession.Until(() => session.Ui(() => ((System.Drawing.Bitmap)session.Find<PictureBox>("OVImage0").Image).GetPixel(10, 10)) == System.Drawing.Color.FromArgb(220, 0, 0));
+            }
+        }
+    }
+
     public class SerialTests : IClassFixture<DefaultEscSession>
     {
         private readonly EscSession session;

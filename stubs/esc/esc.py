@@ -18,7 +18,7 @@ def read(path):
 
 
 def constants():
-    c = {'true': 1.0, 'false': 0.0}
+    c = {'true': 1.0, 'false': 0.0, 'byte.MaxValue': 255.0}
     for f in ('SoldaDex/Motor_Connection.cs', 'MotorConnection.8.cs'):
         for k, v in re.findall(r'(?:const|static)\s[^=;(]*?\b(\w+)\s*=\s*([-\w.]+)\s*;', read(os.path.join(SRC, f))):
             c[k] = c.get(v, v)
@@ -150,6 +150,10 @@ class Esc:
         for n, p in self.table.items():
             if p['attrib'] in PARAMS:
                 self.values[n] = 0.0 if p['min'] <= 0 <= p['max'] or p['min'] > p['max'] else p['min']
+        for n, v in (('Undervoltage Cutoff', 18.0), ('Undervoltage Foldback Start', 20.0), ('Overvoltage Foldback Start', 28.0),
+                     ('Overvoltage Cutoff', 30.0), ('ESC Temp Foldback Start', 80.0), ('ESC Temp Cutoff', 100.0)):
+            if n in self.values:  # the limits a drive on a 24 V supply holds
+                self.values[n] = v
         ok = lambda n, v: self.table[n]['min'] <= v <= self.table[n]['max']
         for _ in range(100):  # bring the initial values in line with the table's rules
             changed = False
@@ -183,8 +187,11 @@ class Esc:
         v = {'DC Voltage': self.a.vdc, 'DC Current': idc, 'DC Current (Estimated)': idc, 'Speed': self.rpm,
              'Q-Current Command': self.cmd[1011], 'Q-Current Measured': self.iq, 'Electrical Angle': self.theta,
              'Shaft Angle': self.angle, 'Magnitude': min(255.0, abs(self.rpm) / 100.0),
-             'ESC Temperature': 25.0 + 0.01 * self.iq ** 2, 'Temperature': 25.0 + 0.01 * self.iq ** 2,
+             'ESC Temperature': self.a.temp + 0.01 * self.iq ** 2, 'Temperature': self.a.temp + 0.01 * self.iq ** 2,
              'Control Mode Status': self.values.get('Control Mode', 0)}
+        lim, vdc, t = self.values.get, self.a.vdc, v['ESC Temperature']  # fault bits as MOTOR_FAULT_* / MOTOR_SOFT_FAULT_* in Motor_Connection.cs
+        v['Fault State'] = (vdc < lim('Undervoltage Cutoff', -1e9)) | (vdc > lim('Overvoltage Cutoff', 1e9)) << 1 | (t > lim('ESC Temp Cutoff', 1e9)) << 3
+        v['Soft Fault State'] = (vdc < lim('Undervoltage Foldback Start', -1e9)) | (vdc > lim('Overvoltage Foldback Start', 1e9)) << 1 | (t > lim('ESC Temp Foldback Start', 1e9)) << 2
         roll = math.pi / 2 * (now % 10 >= 5)  # the vehicle is held upright for 5 s, then rolled right for 5 s
         v['X IMU Accel'], v['Z IMU Accel'] = math.sin(roll), math.cos(roll)
         for i, x in enumerate('ABC'):
@@ -395,6 +402,7 @@ def main():
     ap.add_argument('--comms', type=int, default=51, help='comms revision = parameter table (default 51)')
     ap.add_argument('--fw', type=lambda s: [int(x) for x in s.split('.')], default=[1, 2, 3], help='firmware a.b.c')
     ap.add_argument('--vdc', type=float, default=24.0, help='DC voltage (default 24.0)')
+    ap.add_argument('--temp', type=float, default=25.0, help='ESC temperature at rest, deg C (default 25.0)')
     for opt, default, unit in (('resistance', 50.0, 'mOhms'), ('inductance', 100.0, 'uH'), ('pole-pairs', 7, 'pairs'),
                                ('kv', 0.01, 'Vp/RPM'), ('flux', 0.01, 'Wb'), ('encoder-offset', 0.25, ''), ('encoder-min', 0.1, ''),
                                ('encoder-max', 0.9, ''), ('throttle-min', 1000.0, ''), ('throttle-max', 2000.0, '')):
