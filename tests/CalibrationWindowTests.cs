@@ -99,8 +99,8 @@ namespace SoldaDex.Tests
         {
             session.Ui(() => session.Find<NumericUpDown>("ParamDATAKV_0").Value = 0.01M);
             AutoStartup window = Open<AutoStartup>(session, "StartupWizardButton_0");
-            EscSession.Until(() => session.Motor.parameterData.ContainsKey("DC Voltage") && session.Motor.parameterData["DC Voltage"] == 20.0f);
-            session.Ui(() => window.Controls.Find("CurrentNumeric", true).OfType<NumericUpDown>().First().Value = 12.5M);
+            EscSession.Until(() => session.Ui(() => window.Controls.Find("RampRateNumeric", true).OfType<NumericUpDown>().First().Value) == 200M); // proposed from the 20 V
+            session.Ui(() => window.Controls.Find("RampCurrentNumeric", true).OfType<NumericUpDown>().First().Value = 12.5M);
             Press(session, window, "SaveCloseBTN");
             Assert.Equal(100M, Parameter(session, "RPM Closed Loop 2"));
             Assert.Equal(200M, Parameter(session, "RPM Closed Loop 1"));

@@ -66,6 +66,32 @@ namespace SoldaDex.Tests
             session.Ui(() => wizard.Close());
         }
 
+        // A Setup popup of the wizard edits the wizard's copies, which its Update Configuration writes to the page and Send to the drive.
+        [Fact]
+        public void SetupPopupValuesSurviveUpdateConfigurationAndAreSent()
+        {
+            GeneralSetup wizard = CalibrationWindowTests.Open<GeneralSetup>(session, "GeneralSetupButton_0");
+            session.Ui(() => Control<CheckBox>(wizard, "MaxPhaseAccelCurrentCheckbox").Checked = false);
+            Press(wizard, "MaxPhaseAccelCurrentSetupButton");
+            EscSession.Until(() => session.Ui(() => Application.OpenForms.OfType<ConfigureNonConstantParameter>().Any()));
+            ConfigureNonConstantParameter popup = session.Ui(() => Application.OpenForms.OfType<ConfigureNonConstantParameter>().First());
+            decimal[] values = session.Ui(() =>
+            {
+                NumericUpDown[] numerics = popup.Controls.OfType<NumericUpDown>().ToArray();
+                numerics[0].Value = 0.5M;
+                numerics[1].Value = 3M;
+                numerics[2].Value = 10M;
+                numerics[3].Value = 200M; // at least the preset's Max Phase Accel Available With Throttle
+                return numerics.Select(numeric => numeric.Value).ToArray();
+            });
+            Press(popup, "SaveCloseBTN");
+            Press(wizard, "button1");
+            Send(wizard, "Send0Button");
+            session.Connect(); // downloads again
+            Assert.Equal(values, new[] { "A", "B", "MIN", "MAX" }.Select(name => Parameter("Max Phase Accel Current " + name)).ToArray());
+            session.Ui(() => wizard.Close());
+        }
+
         // The sixteen steps, each from its button on the Autotune tab, run against the stand-in's default motor.
         [Fact]
         public void AutotuneStepsAdvanceAsEachWindowReportsBack()
@@ -103,11 +129,7 @@ namespace SoldaDex.Tests
                 () => Measure(Launch<AutoR>("MeasureResistanceLaunch")),
                 () => Send(wizard, "Send1Button"),
                 () => Measure(Launch<AutoL>("MeasureInductanceLaunch")),
-                () =>
-                {
-                    session.Ui(() => session.Find<NumericUpDown>("ParamDATAKV_0").Value = 0.01M); // the startup wizard works from the motor's KV, which the user knows here
-                    Press(Launch<AutoStartup>("SetupStartupLaunch"), "SaveCloseBTN");
-                },
+                () => Press(Launch<AutoStartup>("SetupStartupLaunch"), "SaveCloseBTN"), // KV is 0 from the preset until Auto FOC
                 () => Send(wizard, "Send2Button"),
                 () => TuneCurrentLoop("SetupCurrentLoopLaunch"),
                 () => Send(wizard, "Send3Button"),
@@ -121,7 +143,7 @@ namespace SoldaDex.Tests
                 () => Press(wizard, "Send0RPMButton"),
                 () => Send(wizard, "Send4Button"),
                 () => TuneCurrentLoop("SetupCurrentLoopLaunch2"),
-                () => Measure(Launch<MinDiffFlux>("MinDiffFluxLaunch")),
+                () => Press(Launch<MinDiffFlux>("MinDiffFluxLaunch"), "SaveCloseBTN"), // keeps the value shown, as the step's note says
                 () => Send(wizard, "FinalSendButton"),
             };
             EscSession.Messages.Clear();

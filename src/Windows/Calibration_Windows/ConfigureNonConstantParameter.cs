@@ -1,11 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
 namespace SoldaDex
 {
     // Edits a speed-dependent parameter: value = A * (dependent unit) + B, held between MIN and MAX. The four numbers
-    // go to the parameter's A / B / MIN / MAX boxes on the Configuration page, which the program sends and reads.
+    // go to the parameter's A / B / MIN / MAX boxes on the Configuration page, which the program sends and reads;
+    // opened from the Setup Wizard, to the wizard's working copies, which its Update Configuration writes to the page.
     public class ConfigureNonConstantParameter : Form
     {
         ParameterHandling myParameterHandler = new ParameterHandling();
@@ -13,6 +15,8 @@ namespace SoldaDex
         MotorConnection.dependent_parameter parameter;
         NumericUpDown[] numerics = new NumericUpDown[4];
         string[] names;
+        Autotune_Windows.GeneralSetup general_setup;
+        SortedList<string, float>[] dependents;
         Button SaveCloseBTN = new Button();
         Button CloseBTN = new Button();
 
@@ -22,6 +26,14 @@ namespace SoldaDex
             parameter = ((MainControl)Application.OpenForms[0]).listOfMotors[int.Parse(MotorID)].dependent_parameters.Find(d => d.name == parameter_name);
             names = new string[] { parameter.name_a, parameter.name_b, parameter.name_min, parameter.name_max };
             Text = parameter.name + " - ESC " + MotorID;
+            foreach (Form frm in Application.OpenForms)
+            {
+                if (from_general_setup && frm is Autotune_Windows.GeneralSetup && ((Autotune_Windows.GeneralSetup)frm).MotorID == MotorID)
+                {
+                    general_setup = (Autotune_Windows.GeneralSetup)frm;
+                    dependents = new[] { general_setup.dependent_a, general_setup.dependent_b, general_setup.dependent_min, general_setup.dependent_max };
+                }
+            }
             ClientSize = new Size(360, 180);
             Label info = new Label();
             info.SetBounds(10, 10, 340, 30);
@@ -40,7 +52,7 @@ namespace SoldaDex
                 numerics[i].DecimalPlaces = data.decimal_places;
                 numerics[i].Minimum = data.min;
                 numerics[i].Maximum = data.max;
-                numerics[i].Value = data.value;
+                numerics[i].Value = general_setup == null ? data.value : (decimal)dependents[i][parameter.name];
                 Controls.Add(name);
                 Controls.Add(numerics[i]);
             }
@@ -64,7 +76,18 @@ namespace SoldaDex
             }
             for (int i = 0; i < 4; i++)
             {
-                myParameterHandler.updateDisplayedNumericParameter(numerics[i].Value, names[i], MotorID);
+                if (general_setup == null)
+                {
+                    myParameterHandler.updateDisplayedNumericParameter(numerics[i].Value, names[i], MotorID);
+                }
+                else
+                {
+                    dependents[i][parameter.name] = (float)numerics[i].Value;
+                }
+            }
+            if (general_setup != null)
+            {
+                general_setup.setupNonlinearVisibility(parameter.name);
             }
             Close();
         }

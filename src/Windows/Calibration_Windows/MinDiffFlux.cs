@@ -4,7 +4,8 @@ using System.Windows.Forms;
 namespace SoldaDex
 {
     // Sets "Minimum Diff Flux" from the Flux A/B/C telemetry while the motor spins: the line-to-line flux amplitude,
-    // sqrt(3) * sqrt(2/3 * (A^2 + B^2 + C^2)), averaged over SAMPLES polls, times MIN_FRACTION.
+    // sqrt(3) * sqrt(2/3 * (A^2 + B^2 + C^2)), averaged over SAMPLES polls, times MIN_FRACTION. Until Start, the page's
+    // value is shown and Save keeps it (the Setup Wizard's step needs no measurement).
     public class MinDiffFlux : AutoMeasure
     {
         const int SAMPLES = 20;
@@ -15,7 +16,9 @@ namespace SoldaDex
         public MinDiffFlux(string MotorID) : base(MotorID, 0, "Minimum Diff Flux", "Delta-Wb", "", "", setup => setup.MinDiffFluxClickOut())
         {
             Text = "Flux Wizard - ESC " + MotorID;
-            StatusLBL.Text = "Spin the motor at a low steady speed and press Start.";
+            StatusLBL.Text = "Spin the motor at a low steady speed and press Start, or save the value shown.";
+            MeasuredNumeric.Visible = true;
+            measured = true;
         }
 
         protected override void StartBTN_Click(object sender, EventArgs e)
