@@ -54,12 +54,7 @@ namespace SoldaDex.Tests
             {
                 Port = "ESC-" + ble_tcp_port + "   |   -40dB";
             }
-            Main = OnUiThread(() =>
-            {
-                MainControl main = new MainControl();
-                main.Show();
-                return main;
-            });
+            Main = ShowMainWindow();
             try
             {
                 Connect();
@@ -219,6 +214,17 @@ namespace SoldaDex.Tests
             thread.Start();
             ready.WaitOne();
             return invoker;
+        }
+
+        // Opens the program's main window on the UI thread, as the program starts.
+        public static MainControl ShowMainWindow()
+        {
+            return OnUiThread(() =>
+            {
+                MainControl main = new MainControl();
+                main.Show();
+                return main;
+            });
         }
 
         public static T OnUiThread<T>(Func<T> function)

@@ -76,12 +76,7 @@ namespace SoldaDex.Tests
         [Fact]
         public void FrameParserTakesOnlyWholeFramesWithTheirChecksum()
         {
-            MainControl main = EscSession.OnUiThread(() =>
-            {
-                MainControl window = new MainControl();
-                window.Show();
-                return window;
-            });
+            MainControl main = EscSession.ShowMainWindow();
             try
             {
                 MotorConnection motor = NewMotor();

@@ -33,12 +33,7 @@ namespace SoldaDex.Tests
         [Fact]
         public void EscTabsMoveBetweenPanelsAndAreRenamedAndClosed()
         {
-            MainControl main = EscSession.OnUiThread(() =>
-            {
-                MainControl window = new MainControl();
-                window.Show();
-                return window;
-            });
+            MainControl main = EscSession.ShowMainWindow();
             T Field<T>(string name) => (T)typeof(MainControl).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
             TabControl drag_tab1 = null, drag_tab2 = null;
             try
