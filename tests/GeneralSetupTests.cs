@@ -123,13 +123,23 @@ namespace SoldaDex.Tests
                     session.Ui(() => ((ListBox)presets.Controls.Find("PresetsListbox", true).First()).SelectedIndex = 2);
                     Press(presets, "applyPresetButton");
                     session.Ui(() => presets.Close());
+                    Assert.Equal(new[] { 100M, 100M }, new[] { "MaxPhaseAccelCurrentNumeric", "MaxPhaseRegenCurrentNumeric" }.Select(name => Control<NumericUpDown>(wizard, name).Value).ToArray());
+                    Press(wizard, "button1"); // the Current Limits tab's Update Configuration, sent by the next step
                 },
                 () => Send(wizard, "Send0Button"),
                 () => SetupWindowTests.MeasurePolePairs(session, Launch<PolePairMeasurement>("PolePairLaunch")),
                 () => Measure(Launch<AutoR>("MeasureResistanceLaunch")),
                 () => Send(wizard, "Send1Button"),
                 () => Measure(Launch<AutoL>("MeasureInductanceLaunch")),
-                () => Press(Launch<AutoStartup>("SetupStartupLaunch"), "SaveCloseBTN"), // KV is 0 from the preset until Auto FOC
+                () =>
+                {
+                    AutoStartup window = Launch<AutoStartup>("SetupStartupLaunch"); // KV is 0 from the preset until Auto FOC
+                    string[] names = { "RPMClosedLoop1Numeric", "RPMClosedLoop2Numeric", "RampCurrentNumeric", "RampRateNumeric" };
+                    session.Ui(() => Control<NumericUpDown>(window, "RampRateNumeric").Value = 123M);
+                    decimal[] saved = names.Select(name => Control<NumericUpDown>(window, name).Value).ToArray();
+                    Press(window, "SaveCloseBTN");
+                    Assert.Equal(saved, names.Select(name => Control<NumericUpDown>(wizard, name).Value).ToArray()); // the Startup tab shows what step 7 saved
+                },
                 () => Send(wizard, "Send2Button"),
                 () => TuneCurrentLoop("SetupCurrentLoopLaunch"),
                 () => Send(wizard, "Send3Button"),
@@ -157,10 +167,10 @@ namespace SoldaDex.Tests
                 EscSession.Until(() => session.Ui(() => wizard.autotune_wizard_state) > step);
             }
             Assert.Equal(16, session.Ui(() => wizard.autotune_wizard_state));
-            Assert.DoesNotContain(EscSession.Messages, text => text.StartsWith("Oops!")); // no step out of order
+            Assert.DoesNotContain(EscSession.Messages, text => text.StartsWith("Oops!") || text.EndsWith("Not sending parameters!")); // no step out of order, no Send refused
             Assert.Equal(new[] { 7M, 50M, 100M, 0.01M }, new[] { "Pole Pairs", "Resistance", "Inductance", "KV" }.Select(Parameter).ToArray());
             session.Connect(); // what the final Send wrote is on the drive
-            Assert.Equal(new[] { 7M, 50M, 100M, 0.01M, 500M }, new[] { "Pole Pairs", "Resistance", "Inductance", "KV", "Flux VIR HPF" }.Select(Parameter).ToArray());
+            Assert.Equal(new[] { 7M, 50M, 100M, 0.01M, 500M, 123M }, new[] { "Pole Pairs", "Resistance", "Inductance", "KV", "Flux VIR HPF", "Ramp Rate" }.Select(Parameter).ToArray());
         }
     }
 }

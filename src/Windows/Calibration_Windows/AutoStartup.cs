@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace SoldaDex
@@ -102,6 +103,10 @@ namespace SoldaDex
             {
                 if (frm is Autotune_Windows.GeneralSetup && ((Autotune_Windows.GeneralSetup)frm).MotorID == MotorID)
                 {
+                    for (int i = 0; i < 4; i++)
+                    {
+                        ((NumericUpDown)frm.Controls.Find(numerics[i].Name, true).First()).Value = numerics[i].Value;
+                    }
                     ((Autotune_Windows.GeneralSetup)frm).StartupClickOut();
                 }
             }

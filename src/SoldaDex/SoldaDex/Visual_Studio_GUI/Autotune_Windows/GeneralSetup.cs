@@ -17,76 +17,76 @@ namespace SoldaDex.Autotune_Windows
 
             //get the nonlinear coefficients and limits for every numeric box that supports them
             numeric_box_information slew_up_a = myParameterHandler.downloadDisplayedNumericParameter("Slew Up A", MotorID);
-            if(!dependent_a.ContainsKey("Slew Up")) dependent_a.Add("Slew Up", (float)slew_up_a.value);
+            dependent_a["Slew Up"] = (float)slew_up_a.value;
 
             numeric_box_information slew_up_b = myParameterHandler.downloadDisplayedNumericParameter("Slew Up B", MotorID);
-            if(!dependent_b.ContainsKey("Slew Up")) dependent_b.Add("Slew Up", (float)slew_up_b.value);
+            dependent_b["Slew Up"] = (float)slew_up_b.value;
 
             numeric_box_information slew_up_min = myParameterHandler.downloadDisplayedNumericParameter("Slew Up MIN", MotorID);
-            if(!dependent_min.ContainsKey("Slew Up")) dependent_min.Add("Slew Up", (float)slew_up_min.value);
+            dependent_min["Slew Up"] = (float)slew_up_min.value;
 
             numeric_box_information slew_up_max = myParameterHandler.downloadDisplayedNumericParameter("Slew Up MAX", MotorID);
-            if(!dependent_max.ContainsKey("Slew Up")) dependent_max.Add("Slew Up", (float)slew_up_max.value);
+            dependent_max["Slew Up"] = (float)slew_up_max.value;
 
             numeric_box_information slew_down_a = myParameterHandler.downloadDisplayedNumericParameter("Slew Down A", MotorID);
-            if(!dependent_a.ContainsKey("Slew Down")) dependent_a.Add("Slew Down", (float)slew_down_a.value);
+            dependent_a["Slew Down"] = (float)slew_down_a.value;
 
             numeric_box_information slew_down_b = myParameterHandler.downloadDisplayedNumericParameter("Slew Down B", MotorID);
-            if(!dependent_b.ContainsKey("Slew Down")) dependent_b.Add("Slew Down", (float)slew_down_b.value);
+            dependent_b["Slew Down"] = (float)slew_down_b.value;
 
             numeric_box_information slew_down_min = myParameterHandler.downloadDisplayedNumericParameter("Slew Down MIN", MotorID);
-            if(!dependent_min.ContainsKey("Slew Down")) dependent_min.Add("Slew Down", (float)slew_down_min.value);
+            dependent_min["Slew Down"] = (float)slew_down_min.value;
 
             numeric_box_information slew_down_max = myParameterHandler.downloadDisplayedNumericParameter("Slew Down MAX", MotorID);
-            if(!dependent_max.ContainsKey("Slew Down")) dependent_max.Add("Slew Down", (float)slew_down_max.value);
+            dependent_max["Slew Down"] = (float)slew_down_max.value;
 
             numeric_box_information kp_up_a = myParameterHandler.downloadDisplayedNumericParameter("KP Up A", MotorID);
-            if(!dependent_a.ContainsKey("KP Up")) dependent_a.Add("KP Up", (float)kp_up_a.value);
+            dependent_a["KP Up"] = (float)kp_up_a.value;
 
             numeric_box_information kp_up_b = myParameterHandler.downloadDisplayedNumericParameter("KP Up B", MotorID);
-            if(!dependent_b.ContainsKey("KP Up")) dependent_b.Add("KP Up", (float)kp_up_b.value);
+            dependent_b["KP Up"] = (float)kp_up_b.value;
 
             numeric_box_information kp_up_min = myParameterHandler.downloadDisplayedNumericParameter("KP Up MIN", MotorID);
-            if(!dependent_min.ContainsKey("KP Up")) dependent_min.Add("KP Up", (float)kp_up_min.value);
+            dependent_min["KP Up"] = (float)kp_up_min.value;
 
             numeric_box_information kp_up_max = myParameterHandler.downloadDisplayedNumericParameter("KP Up MAX", MotorID);
-            if(!dependent_max.ContainsKey("KP Up")) dependent_max.Add("KP Up", (float)kp_up_max.value);
+            dependent_max["KP Up"] = (float)kp_up_max.value;
 
             numeric_box_information kp_down_a = myParameterHandler.downloadDisplayedNumericParameter("KP Down A", MotorID);
-            if(!dependent_a.ContainsKey("KP Down")) dependent_a.Add("KP Down", (float)kp_down_a.value);
+            dependent_a["KP Down"] = (float)kp_down_a.value;
 
             numeric_box_information kp_down_b = myParameterHandler.downloadDisplayedNumericParameter("KP Down B", MotorID);
-            if (!dependent_b.ContainsKey("KP Down")) dependent_b.Add("KP Down", (float)kp_down_b.value);
+            dependent_b["KP Down"] = (float)kp_down_b.value;
 
             numeric_box_information kp_down_min = myParameterHandler.downloadDisplayedNumericParameter("KP Down MIN", MotorID);
-            if (!dependent_min.ContainsKey("KP Down")) dependent_min.Add("KP Down", (float)kp_down_min.value);
+            dependent_min["KP Down"] = (float)kp_down_min.value;
 
             numeric_box_information kp_down_max = myParameterHandler.downloadDisplayedNumericParameter("KP Down MAX", MotorID);
-            if (!dependent_max.ContainsKey("KP Down")) dependent_max.Add("KP Down", (float)kp_down_max.value);
+            dependent_max["KP Down"] = (float)kp_down_max.value;
 
             numeric_box_information max_phase_accel_a = myParameterHandler.downloadDisplayedNumericParameter("Max Phase Accel Current A", MotorID);
-            if (!dependent_a.ContainsKey("Max Phase Accel Current")) dependent_a.Add("Max Phase Accel Current", (float)max_phase_accel_a.value);
+            dependent_a["Max Phase Accel Current"] = (float)max_phase_accel_a.value;
 
             numeric_box_information max_phase_accel_b = myParameterHandler.downloadDisplayedNumericParameter("Max Phase Accel Current B", MotorID);
-            if (!dependent_b.ContainsKey("Max Phase Accel Current")) dependent_b.Add("Max Phase Accel Current", (float)max_phase_accel_b.value);
+            dependent_b["Max Phase Accel Current"] = (float)max_phase_accel_b.value;
 
             numeric_box_information max_phase_accel_min = myParameterHandler.downloadDisplayedNumericParameter("Max Phase Accel Current MIN", MotorID);
-            if (!dependent_min.ContainsKey("Max Phase Accel Current")) dependent_min.Add("Max Phase Accel Current", (float)max_phase_accel_min.value);
+            dependent_min["Max Phase Accel Current"] = (float)max_phase_accel_min.value;
 
             numeric_box_information max_phase_accel_max = myParameterHandler.downloadDisplayedNumericParameter("Max Phase Accel Current MAX", MotorID);
-            if (!dependent_max.ContainsKey("Max Phase Accel Current")) dependent_max.Add("Max Phase Accel Current", (float)max_phase_accel_max.value);
+            dependent_max["Max Phase Accel Current"] = (float)max_phase_accel_max.value;
 
             numeric_box_information max_phase_regen_a = myParameterHandler.downloadDisplayedNumericParameter("Max Phase Regen Current A", MotorID);
-            if (!dependent_a.ContainsKey("Max Phase Regen Current")) dependent_a.Add("Max Phase Regen Current", (float)max_phase_regen_a.value);
+            dependent_a["Max Phase Regen Current"] = (float)max_phase_regen_a.value;
 
             numeric_box_information max_phase_regen_b = myParameterHandler.downloadDisplayedNumericParameter("Max Phase Regen Current B", MotorID);
-            if (!dependent_b.ContainsKey("Max Phase Regen Current")) dependent_b.Add("Max Phase Regen Current", (float)max_phase_regen_b.value);
+            dependent_b["Max Phase Regen Current"] = (float)max_phase_regen_b.value;
 
             numeric_box_information max_phase_regen_min = myParameterHandler.downloadDisplayedNumericParameter("Max Phase Regen Current MIN", MotorID);
-            if (!dependent_min.ContainsKey("Max Phase Regen Current")) dependent_min.Add("Max Phase Regen Current", (float)max_phase_regen_min.value);
+            dependent_min["Max Phase Regen Current"] = (float)max_phase_regen_min.value;
 
             numeric_box_information max_phase_regen_max = myParameterHandler.downloadDisplayedNumericParameter("Max Phase Regen Current MAX", MotorID);
-            if (!dependent_max.ContainsKey("Max Phase Regen Current")) dependent_max.Add("Max Phase Regen Current", (float)max_phase_regen_max.value);
+            dependent_max["Max Phase Regen Current"] = (float)max_phase_regen_max.value;
             
             //update the minimums
             setupNumeric("Slew Up MIN", SlewUpNumeric);
