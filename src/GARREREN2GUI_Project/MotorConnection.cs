@@ -141,6 +141,7 @@ namespace SoldaDex
                 if (!a_found || !b_found)
                 {
                     MessageBox.Show("ERROR: Rule '" + RuleStruct.Key + "' contains a parameter reference that isn't a parameter (it's probably telemetry) which is not allowed. Contact Priletor or try updating your drive firmware");
+                    return 1;
                 }
             }
 
