@@ -8,6 +8,7 @@ using System.Windows.Forms.DataVisualization.Charting;
 using System.Runtime.InteropServices;
 using SoldaDex.Autotune_Windows;
 using System.IO;
+using System.Threading.Tasks;
 
 namespace SoldaDex
 {
@@ -380,7 +381,7 @@ namespace SoldaDex
                             {
                                 state_str = "comboParam$";
                                 state_str = state_str + param_name + "$";
-                                state_str += ((ComboBox)((Control[])((MainControl)Application.OpenForms[0]).Controls.Find("ParamData" + param_name + "_" + motor, true)).First()).SelectedItem.ToString();
+                                state_str += Convert.ToString(((ComboBox)((Control[])((MainControl)Application.OpenForms[0]).Controls.Find("ParamData" + param_name + "_" + motor, true)).First()).SelectedItem);
                             }
                             stream_writer.WriteLine(state_str);
                         }
@@ -404,6 +405,7 @@ namespace SoldaDex
                 ((MainControl)Application.OpenForms[0]).listOfMotors[motor].transmit_bootstrap_bootloader_and_restart = true;
                 while (((MainControl)Application.OpenForms[0]).listOfMotors[motor].transmit_bootstrap_bootloader_and_restart == true)
                 {
+                    await Task.Delay(10);
                 }
                 await ((MainControl)Application.OpenForms[0]).comRunDisconnect(motor);
             }
