@@ -324,7 +324,7 @@ namespace SoldaDex.Autotune_Windows
                 plot(false, int_numeric, proportional_numeric);
                 Decimal prop_mult = 0.7M;
                 bool bonus_run = false;
-                while (Decimal.Parse(CrossoverLBL.Text) > 1000)
+                while (parseLabelOr(CrossoverLBL.Text, 0) > 1000)
                 {
                     iterator = 25;
                     loopflag = false;
@@ -342,7 +342,7 @@ namespace SoldaDex.Autotune_Windows
                         if (iterator < 0.001M || int_numeric > 250) loopflag = true;
                     }
                     if (int_numeric > 250) int_numeric = 250;
-                    if (Decimal.Parse(CrossoverLBL.Text) <= 1000 && !bonus_run)
+                    if (parseLabelOr(CrossoverLBL.Text, 0) <= 1000 && !bonus_run)
                     {
                         //Get one more crack at it
                         proportional_numeric = proportional_numeric / (float)prop_mult;
@@ -380,7 +380,7 @@ namespace SoldaDex.Autotune_Windows
             int_numeric = 250;
             proportional_numeric = 5;
             plot(false, int_numeric, proportional_numeric);
-            while (Decimal.Parse(PhaseMarginLBL.Text) < margin)
+            while (parseLabelOr(PhaseMarginLBL.Text, Decimal.MaxValue) < margin)
             {
                 int_numeric = 0.75f * int_numeric;
                 proportional_numeric = 0.02f * int_numeric;
@@ -389,7 +389,7 @@ namespace SoldaDex.Autotune_Windows
 
             int_numeric = 1.333f * int_numeric;
             plot(false, int_numeric, proportional_numeric);
-            while (Decimal.Parse(PhaseMarginLBL.Text) < margin)
+            while (parseLabelOr(PhaseMarginLBL.Text, Decimal.MaxValue) < margin)
             {
                 int_numeric = 0.98f * int_numeric;
                 proportional_numeric = 0.02f * int_numeric;
@@ -408,7 +408,7 @@ namespace SoldaDex.Autotune_Windows
             int_numeric = 250;
             proportional_numeric = 0;
             plot(false, int_numeric, proportional_numeric);
-            while (Decimal.Parse(PhaseMarginLBL.Text) < margin)
+            while (parseLabelOr(PhaseMarginLBL.Text, Decimal.MaxValue) < margin)
             {
                 int_numeric = 0.75f * int_numeric;
                 plot(false, int_numeric, proportional_numeric);
@@ -416,7 +416,7 @@ namespace SoldaDex.Autotune_Windows
 
             int_numeric = 1.333f * int_numeric;
             plot(false, int_numeric, proportional_numeric);
-            while (Decimal.Parse(PhaseMarginLBL.Text) < margin)
+            while (parseLabelOr(PhaseMarginLBL.Text, Decimal.MaxValue) < margin)
             {
                 int_numeric = 0.98f * int_numeric;
                 plot(false, int_numeric, proportional_numeric);
@@ -455,6 +455,12 @@ namespace SoldaDex.Autotune_Windows
             if (set > (float)StartupPropNumeric.Maximum) StartupPropNumeric.Value = StartupPropNumeric.Maximum;
             else if (set < (float)StartupPropNumeric.Minimum) StartupPropNumeric.Value = StartupPropNumeric.Minimum;
             else StartupPropNumeric.Value = (decimal)set;
+        }
+
+        private static decimal parseLabelOr(string text, decimal fallback)
+        {
+            decimal value;
+            return Decimal.TryParse(text, out value) ? value : fallback;
         }
 
         private void SlowestRadio_MouseHover(object sender, EventArgs e)
