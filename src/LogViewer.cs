@@ -335,7 +335,7 @@ namespace SoldaDex
 
         private void passToVectorPlayground(UInt32 time_stamp)
         {
-            if (VP_CHK_DQvsDQ.Checked)
+            if (VP_CHK_DQvsDQ.Checked && time_stamp < log_data[special_map_index[IA_INDEX]].Length)
             {
                 Bitmap i = new Bitmap(VectorPlayground.Width, VectorPlayground.Height);
                 Graphics g = Graphics.FromImage(i);
