@@ -27,10 +27,10 @@ namespace SoldaDex
             parameterArray.Add("D-Current Measured", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 35, QBX_RX_STATE_ADDR_4, 4, true, (byte)Fl_as_Fl,      "0.00", "A", 0, 3, 0, 0, 0, 0));	// was -global- mc_state.idmeas
             parameterArray.Add("Speed", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 35, 17, 4, true, (byte)Fl_as_Fl,      "0.00", "RPM", 0, 3, 0, 0, 0, 0));	// was -global- mc_state.speed
             parameterArray.Add("Magnitude", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 35, 21, 4, true, (byte)Fl_as_Fl,      "0.00", "Bits", 0, 3, 0, 0, 0, 0));	// was -global- mc_state.mag
-            parameterArray.Add("Phase Offset", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 35, 25, 4, true, (byte)Fl_as_Fl,      "0.0", "Deg", 0, 3, 0, 0, 0, 0));	// was -global- mc_state.phase_offset
-            parameterArray.Add("Electrical Angle", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 35, 29, 4, true, (byte)Fl_as_Fl,      "0.0", "Deg", 0, 3, 0, 0, 0, 0));	// was -global- mc_state.elec_angle
-            parameterArray.Add("Highspeed Status", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 35, 33, 1, false, (byte)1,      "0", "na", 1, 3, 0, 0, 255, 0));
-            parameterArray.Add("General Status", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 35, 34, 1, false, (byte)1,      "0", "na", 1, 3, 0, 0, 255, 0));
+            parameterArray.Add("Phase Offset", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 35, 25, 4, true, (byte)Fl_as_Fl,      "0.0", "Deg", 0, 3, 0, 0, 0, 0));	// was -global- mc_state.phase_offset
+            parameterArray.Add("Electrical Angle", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 35, 29, 4, true, (byte)Fl_as_Fl,      "0.0", "Deg", 0, 3, 0, 0, 0, 0));	// was -global- mc_state.elec_angle
+            parameterArray.Add("Highspeed Status", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 35, 33, 1, false, (byte)1,      "0", "na", 1, 3, 0, 0, 255, 0));
+            parameterArray.Add("General Status", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 35, 34, 1, false, (byte)1,      "0", "na", 1, 3, 0, 0, 255, 0));
 
 
 
