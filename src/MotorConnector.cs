@@ -37,8 +37,8 @@ namespace SoldaDex
 
             parameterArray.Add("Speed", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 35, 17, 4, true, Fl_as_Fl, "0.00", "RPM"));
             parameterArray.Add("Magnitude", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 35, 21, 4, true, Fl_as_Fl, "0.00", "Bits"));
-            parameterArray.Add("Phase Offset", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 35, 25, 4, true, Fl_as_Fl, "0.0", "Deg"));
-            parameterArray.Add("Electrical Angle", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 35, 29, 4, true, Fl_as_Fl, "0.0", "Deg"));
+            parameterArray.Add("Phase Offset", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 35, 25, 4, true, Fl_as_Fl, "0.0", "Deg"));
+            parameterArray.Add("Electrical Angle", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 35, 29, 4, true, Fl_as_Fl, "0.0", "Deg"));
 
 
             // ******************************** DEFINE PARAMETERS ********************************
