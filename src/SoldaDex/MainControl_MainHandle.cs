@@ -258,7 +258,7 @@ namespace SoldaDex
                 highspeed_listing[(int)listOfMotors[motor_ID].highspeed_target[5]], highspeed_listing[(int)listOfMotors[motor_ID].highspeed_target[6]],
                 highspeed_listing[(int)listOfMotors[motor_ID].highspeed_target[7]], highspeed_listing[(int)listOfMotors[motor_ID].highspeed_target[8]],
                 highspeed_listing[(int)listOfMotors[motor_ID].highspeed_target[9]], highspeed_listing[(int)listOfMotors[motor_ID].highspeed_target[10]],
-                highspeed_listing[(int)listOfMotors[motor_ID].highspeed_target[PATCH_VERSION]]);
+                highspeed_listing[(int)listOfMotors[motor_ID].highspeed_target[11]]);
             logViewer.Show();
         }
 
