@@ -67,6 +67,8 @@ namespace SoldaDex
             test_form.Show();
         }
 
+        private string logging_tab = null;  //MOTOR TAB SELECTED AT LOGGING START; ONLY ITS ROWS ARE LOGGED, TO MATCH THE HEADER.
+
         public void DataLoggingInit()
         {
             logging_status = 0;  //NOT LOGGING AT START...
@@ -90,6 +92,7 @@ namespace SoldaDex
                 catch { }
 
                 logging_stream = new StreamWriter("GARREREN_Log_Tab1_"+ DateTime.Now.Year + "_" + DateTime.Now.Month + "_" + DateTime.Now.Day + "___" + DateTime.Now.Hour + "_" + DateTime.Now.Minute + "_" + DateTime.Now.Second + ".CSV");
+                logging_tab = null;
 
                 //DOING THIS JUST IN CASE I CAN ALLOW LOGGING OF MOTOR TABS IN THE FUTURE.
                 DraggableTabControl tabC1 = (DraggableTabControl)Controls.Find("DragTab1", true).First();
@@ -99,6 +102,7 @@ namespace SoldaDex
                 if (tabC1.SelectedTab != null)
                 {                    
                     selected_tab = tabC1.SelectedTab.Name;
+                    logging_tab = selected_tab;
                     if (listOfMotors[int.Parse(selected_tab)].telemetry_drawn)      
                     {
                         //GOING TO WRITE THE HEADER USING THE STORED CSV FORMAT IN THE MOTOR ENTITY.
@@ -130,9 +134,9 @@ namespace SoldaDex
                 DraggableTabControl tabC2 = (DraggableTabControl)Controls.Find("DragTab2", true).First();
                 string selected_tab;
 
-                if(tabC1.SelectedTab!= null)
+                if(logging_tab != null)
                 {
-                    selected_tab = tabC1.SelectedTab.Name;
+                    selected_tab = logging_tab;
                     if (listOfMotors[int.Parse(selected_tab)].telemetry_drawn)
                     {
                         string temp = (DateTime.Now.ToString())+ ","+ ((int)(DateTime.UtcNow.Subtract(new DateTime(1970, 1, 1))).TotalSeconds).ToString() +",";
