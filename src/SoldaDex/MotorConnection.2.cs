@@ -29,11 +29,11 @@ namespace SoldaDex
             parameterArray.Add("D-Current Measured", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 35, 13, 4, true, Fl_as_Fl, "0.00", "A", 0, 3));
             parameterArray.Add("Speed", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 35, 17, 4, true, Fl_as_Fl, "0.00", "RPM", 0, 3));
             parameterArray.Add("Magnitude", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 35, 21, 4, true, Fl_as_Fl, "0.00", "Bits", 0, 3));
-            parameterArray.Add("Phase Offset", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 35, 25, 4, true, Fl_as_Fl, "0.0", "Deg", 0, 3));
-            parameterArray.Add("Electrical Angle", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 35, 29, 4, true, Fl_as_Fl, "0.0", "Deg", 0, 3));
+            parameterArray.Add("Phase Offset", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 35, 25, 4, true, Fl_as_Fl, "0.0", "Deg", 0, 3));
+            parameterArray.Add("Electrical Angle", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 35, 29, 4, true, Fl_as_Fl, "0.0", "Deg", 0, 3));
 
-            parameterArray.Add("Highspeed Status", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 35, 33, 1, false, UP_BP8, "0", "na", 1, 3, 0, 0, 255));
-            parameterArray.Add("General Status", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 35, 34, 1, false, UP_BP8, "0", "na", 1, 3, 0, 0, 255));
+            parameterArray.Add("Highspeed Status", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 35, 33, 1, false, UP_BP8, "0", "na", 1, 3, 0, 0, 255));
+            parameterArray.Add("General Status", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 35, 34, 1, false, UP_BP8, "0", "na", 1, 3, 0, 0, 255));
 
 
 
