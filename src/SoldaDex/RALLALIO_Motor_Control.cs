@@ -64,10 +64,10 @@ namespace SoldaDex
             parameterArray.Add("Magnitude", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 35, 21, 4, true, Fl_as_Fl, "0.00", "Bits", 0, 3, 0, 0, 0, 0));
 
 
-            parameterArray.Add("Phase Offset", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 35, 25, 4, true, Fl_as_Fl, "0.0", "Deg", 0, 3, 0, 0, 0, 0));
+            parameterArray.Add("Phase Offset", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 35, 25, 4, true, Fl_as_Fl, "0.0", "Deg", 0, 3, 0, 0, 0, 0));
 
 
-            parameterArray.Add("Electrical Angle", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 35, 29, 4, true, Fl_as_Fl, "0.0", "Deg", 0, 3, 0, 0, 0, 0));
+            parameterArray.Add("Electrical Angle", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 35, 29, 4, true, Fl_as_Fl, "0.0", "Deg", 0, 3, 0, 0, 0, 0));
 
 
 
