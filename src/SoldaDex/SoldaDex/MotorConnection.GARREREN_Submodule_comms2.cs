@@ -24,11 +24,11 @@ namespace SoldaDex
             parameterArray.Add("Speed",     new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 35, 17, 04, true, Fl_as_Fl, "0.00", "RPM", 0, 3, 0, 0, 0, 0));
             parameterArray.Add("Magnitude", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 35, 21, 04, true, Fl_as_Fl, "0.00", "Bits", 0, 3, 0, 0, 0, 0));
 
-            parameterArray.Add("Phase Offset",     new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 35, 25, 04, true, Fl_as_Fl, "0.0", "Deg", 0, 3, 0, 0, 0, 0));
-            parameterArray.Add("Electrical Angle", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 35, 29, 04, true, Fl_as_Fl, "0.0", "Deg", 0, 3, 0, 0, 0, 0));
+            parameterArray.Add("Phase Offset",     new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 35, 25, 04, true, Fl_as_Fl, "0.0", "Deg", 0, 3, 0, 0, 0, 0));
+            parameterArray.Add("Electrical Angle", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 35, 29, 04, true, Fl_as_Fl, "0.0", "Deg", 0, 3, 0, 0, 0, 0));
 
-            parameterArray.Add("Highspeed Status", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 35, 33, 01, false, (Byte)1, "0", "na", 1, 3, 0, 0, 255, 0));
-            parameterArray.Add("General Status",   new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 35, 34, 01, false, (Byte)1, "0", "na", 1, 3, 0, 0, 255, 0));
+            parameterArray.Add("Highspeed Status", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 35, 33, 01, false, (Byte)1, "0", "na", 1, 3, 0, 0, 255, 0));
+            parameterArray.Add("General Status",   new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 35, 34, 01, false, (Byte)1, "0", "na", 1, 3, 0, 0, 255, 0));
 
             parameterArray.Add("V Scale",      new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 29, 01, 04, true, Fl_as_Fl, "0.000", "V/LSB", 1, 3, 0, 0, 10, 0));
             parameterArray.Add("I Scale",      new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 29, 05, 04, true, Fl_as_Fl, "0.000", "A/LSB", 1, 3, 0, 0, 10, 0));
