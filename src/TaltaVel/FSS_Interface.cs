@@ -126,11 +126,11 @@ namespace TaltaVel
             BLE_task.RunWorkerAsync();
         }
 
-        private async void BLETaskDoWork(object sender, DoWorkEventArgs e)
+        private void BLETaskDoWork(object sender, DoWorkEventArgs e)
         {
             do
             {
-                await BLE_FSS_SM();                
+                BLE_FSS_SM().GetAwaiter().GetResult();
                 Thread.Sleep(2);
             }
             while (!BLE_task.CancellationPending);
