@@ -15,7 +15,7 @@ namespace SoldaDex
         ParameterHandling myParameterHandler = new ParameterHandling();
         public string MotorID;
         int motor;
-        bool measured = false;
+        bool measured = false, saved = false;
         decimal offset, minimum, maximum;
         Label StatusLBL = new Label();
         Button StartBTN = new Button();
@@ -51,7 +51,7 @@ namespace SoldaDex
         private void StartBTN_Click(object sender, EventArgs e)
         {
             MotorConnection mtr = ((MainControl)Application.OpenForms[0]).listOfMotors[motor];
-            measured = false;
+            measured = saved = false;
             mtr.parameterData["Autotune Encoder Flags"] = AUTOTUNE_FLAGS_IN_PROCESS;
             mtr.autotune_command = AUTOTUNE_COMMAND_ENCODER;
             mtr.transmit_autotune_command = true;
@@ -93,13 +93,14 @@ namespace SoldaDex
             myParameterHandler.updateDisplayedNumericParameter(offset, "Sensored Offset", MotorID);
             myParameterHandler.updateDisplayedNumericParameter(minimum, "Sensored Abs. Encoder Min", MotorID);
             myParameterHandler.updateDisplayedNumericParameter(maximum, "Sensored Abs. Encoder Max", MotorID);
+            saved = true;
             StatusLBL.Text = "Saved to the Configuration page; press Send to write it to the drive.";
         }
 
         // Called by MotorConnection when a Send to this drive succeeded.
         public void SendClickOut()
         {
-            if (measured)
+            if (measured && saved)
             {
                 StatusLBL.Text = "The calibration was sent to the drive.";
                 StatusLBL.ForeColor = Color.Green;
