@@ -116,18 +116,18 @@ namespace SoldaDex
             parameterArray.Add("Minimum Diff Flux", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_8, 33, 29, 4, true , Fl_as_Fl, "0.000000"  , "Delta-Wb"   , 1, 3, 0, 0.0, 1.0, 0.0)); //SIGNED, FLOAT
 
             //PARAMETER PACKET 9 (ONLY IN GARREREN VERSIONS WITH THROTTLE INPUT AND SENSOR INPUT)
-            parameterArray.Add("Input Throttle Mode", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_9, 40, 1, 1, false, 1, "0"   , "NA"   , 0, 3, 0, 0.0, 255, 0.0)); //UNIGNED, FLOAT
-            parameterArray.Add("Input Throttle Min", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_9, 40, 2 , 4, true , Fl_as_Fl, "0"   , ""     , 1, 3, 0, 0.0        , 10000000      , 0.0)); //SIGNED, FLOAT
-            parameterArray.Add("Input Throttle Max", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_9, 40, 6 , 4, true , Fl_as_Fl, "0"   , ""     , 1, 3, 0, 0.0        , 10000000      , 0.0)); //SIGNED, FLOAT
-            parameterArray.Add("Input Throttle Zero Neutral", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_9, 40, QBX_RX_STATE_ADDR_1, 4, true , Fl_as_Fl, "0"   , ""     , 1, 3, 0, 0.0        , 10000000      , 0.0)); //SIGNED, FLOAT
-            parameterArray.Add("Input Throttle Deadband", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_9, 40, 14, 4, true , Fl_as_Fl, "0"   , "+/-"  , 1, 3, 0, 0.0        , 10000000        , 0.0)); //SIGNED, FLOAT
-            parameterArray.Add("Sensored Mode", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_9, 40, 18, 1, false, 1, "0"   , "NA"   , 0, 3, 0, 0.0, 255, 0.0)); //UNIGNED, FLOAT
-            parameterArray.Add("Sensored Offset", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_9, 40, 19, 4, true , Fl_as_Fl, "0.0000"   , ""     , 1, 3, 0, -10000000000.0        , 10000000000      , 0.0)); //SIGNED, FLOAT
-            parameterArray.Add("Sensored Hall Code", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_9, 40, 23, 1, false, 1, "0"   , "NA"   , 0, 3, 0, 0.0, 255, 0.0)); //UNIGNED, FLOAT
-            parameterArray.Add("Sensored Abs. Encoder Min", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_9, 40, 24, 4, true , Fl_as_Fl, "0.0000"   , ""     , 1, 3, 0, 0.0        , 1000000000      , 0.0)); //SIGNED, FLOAT
-            parameterArray.Add("Sensored Abs. Encoder Max", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_9, 40, 28, 4, true , Fl_as_Fl, "0.0000"   , ""     , 1, 3, 0, 0.0        , 1000000000      , 0.0)); //SIGNED, FLOAT
-            parameterArray.Add("Sensorless Transition Start", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_9, 40, 32, 4, true , Fl_as_Fl, "0.0000"   , "RPM"     , 1, 3, 0, 0.0        , 1000000000      , 0.0)); //SIGNED, FLOAT
-            parameterArray.Add("Sensorless Transition End", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_9, 40, 36, 4, true , Fl_as_Fl, "0.0000"   , "RPM"     , 1, 3, 0, 0.0        , 1000000000      , 0.0)); //SIGNED, FLOAT
+            parameterArray.Add("Input Throttle Mode", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_9, 41, 1, 1, false, 1, "0"   , "NA"   , 0, 3, 0, 0.0, 255, 0.0)); //UNIGNED, FLOAT
+            parameterArray.Add("Input Throttle Min", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_9, 41, 2 , 4, true , Fl_as_Fl, "0"   , ""     , 1, 3, 0, 0.0        , 10000000      , 0.0)); //SIGNED, FLOAT
+            parameterArray.Add("Input Throttle Max", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_9, 41, 6 , 4, true , Fl_as_Fl, "0"   , ""     , 1, 3, 0, 0.0        , 10000000      , 0.0)); //SIGNED, FLOAT
+            parameterArray.Add("Input Throttle Zero Neutral", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_9, 41, QBX_RX_STATE_ADDR_1, 4, true , Fl_as_Fl, "0"   , ""     , 1, 3, 0, 0.0        , 10000000      , 0.0)); //SIGNED, FLOAT
+            parameterArray.Add("Input Throttle Deadband", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_9, 41, 14, 4, true , Fl_as_Fl, "0"   , "+/-"  , 1, 3, 0, 0.0        , 10000000        , 0.0)); //SIGNED, FLOAT
+            parameterArray.Add("Sensored Mode", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_9, 41, 18, 1, false, 1, "0"   , "NA"   , 0, 3, 0, 0.0, 255, 0.0)); //UNIGNED, FLOAT
+            parameterArray.Add("Sensored Offset", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_9, 41, 19, 4, true , Fl_as_Fl, "0.0000"   , ""     , 1, 3, 0, -10000000000.0        , 10000000000      , 0.0)); //SIGNED, FLOAT
+            parameterArray.Add("Sensored Hall Code", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_9, 41, 23, 1, false, 1, "0"   , "NA"   , 0, 3, 0, 0.0, 255, 0.0)); //UNIGNED, FLOAT
+            parameterArray.Add("Sensored Abs. Encoder Min", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_9, 41, 24, 4, true , Fl_as_Fl, "0.0000"   , ""     , 1, 3, 0, 0.0        , 1000000000      , 0.0)); //SIGNED, FLOAT
+            parameterArray.Add("Sensored Abs. Encoder Max", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_9, 41, 28, 4, true , Fl_as_Fl, "0.0000"   , ""     , 1, 3, 0, 0.0        , 1000000000      , 0.0)); //SIGNED, FLOAT
+            parameterArray.Add("Sensorless Transition Start", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_9, 41, 32, 4, true , Fl_as_Fl, "0.0000"   , "RPM"     , 1, 3, 0, 0.0        , 1000000000      , 0.0)); //SIGNED, FLOAT
+            parameterArray.Add("Sensorless Transition End", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_9, 41, 36, 4, true , Fl_as_Fl, "0.0000"   , "RPM"     , 1, 3, 0, 0.0        , 1000000000      , 0.0)); //SIGNED, FLOAT
 
             //PARAMETER PACKET 9 CONT (ONLY IN GARREREN VERSIONS WITH SENSOR INPUT)
             parameterArray.Add("Sensored vs. Sensorless", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_9, 41, 40, 1, false, 1, "0"  , ""    , 1, 3, 0, 0.0, 255, 0.0)); //UNIGNED, FLOAT
