@@ -204,6 +204,16 @@ namespace SoldaDex.Tests
             }));
             Assert.Equal(Color.DarkGreen.ToArgb(), colors[0].ToArgb()); // Q measured: up from the centre
             Assert.Equal(Color.LightGreen.ToArgb(), colors[1].ToArgb()); // Q sensed, turned by the sensored-sensorless angle
+            // Playing back on past the last sample leaves the playground as it was.
+            int ticks = 0;
+            viewer.Invoke((Action)(() =>
+            {
+                ((System.Windows.Forms.Timer)typeof(LogViewer).GetField("PlaybackTimer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(viewer)).Tick += (sender, e) => ticks++;
+                ((NumericUpDown)viewer.Controls.Find("PlaybackSpeedUpDown", true).First()).Value = 500;
+                EscSession.Raise(viewer.Controls.Find("button1", true).First(), "OnClick");
+            }));
+            EscSession.Until(() => ticks >= 3);
+            viewer.Invoke((Action)(() => EscSession.Raise(viewer.Controls.Find("button2", true).First(), "OnClick")));
             viewer.Invoke((Action)viewer.Close);
         }
 

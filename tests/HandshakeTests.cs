@@ -71,6 +71,22 @@ namespace SoldaDex.Tests
             Assert.Contains(motor.parameterArray.Values, p => p.attrib == 1113);
         }
 
+        // The first telemetry packet carries the fluxes and the second the phase offset, at the same payload offset.
+        [Fact]
+        public void TelemetryValuesComeFromTheirOwnPacket()
+        {
+            MotorConnection motor = NewMotor();
+            Receive(motor, Frame(0x79, HandshakePayload(0x19, 1)));
+            Assert.True(motor.motor_confirmed);
+            byte[] packet_1 = new byte[33], packet_2 = new byte[35];
+            System.BitConverter.GetBytes(6f).Reverse().ToArray().CopyTo(packet_1, 25);
+            System.BitConverter.GetBytes(12f).Reverse().ToArray().CopyTo(packet_2, 25);
+            Receive(motor, Frame(1000, packet_1));
+            Receive(motor, Frame(1001, packet_2));
+            Assert.Equal(6f, motor.parameterData["Flux B"]);
+            Assert.Equal(12f, motor.parameterData["Phase Offset"]);
+        }
+
         // qbxProcess skips bytes before "QX" and a false start, and takes a frame only when the checksum after its declared length
         // matches; two-byte attributes address the parameter packets.
         [Fact]
