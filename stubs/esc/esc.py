@@ -3,7 +3,7 @@
 # It is not the device's firmware: it serves a pseudo-terminal linked as /dev/ttyUSB<N> (and optionally TCP on
 # 127.0.0.1), answers the handshake, telemetry, parameter, flash and command frames as the program's code expects,
 # with packet layouts read from the repo's DefineParameters_GARREREN_Submodule_comms<N>() table.
-# Default table: comms51 (src/RALLALIO_GUI/MotorConnection.Config.cs), the newest revision, 15-argument form.
+# Default table: comms51 (src/MotorConnection.Comms51.cs), the newest revision, 15-argument form.
 import argparse, math, os, pty, re, select, signal, socket, struct, sys, time, tty
 
 SRC = os.path.join(os.path.dirname(os.path.abspath(__file__)), '..', '..', 'src')
@@ -19,7 +19,7 @@ def read(path):
 
 def constants():
     c = {'true': 1.0, 'false': 0.0, 'byte.MaxValue': 255.0}
-    for f in ('SoldaDex/Motor_Connection.cs', 'MotorConnection.8.cs'):
+    for f in ('MotorConnection.cs', 'MotorConnection.Types.cs'):
         for k, v in re.findall(r'(?:const|static)\s[^=;(]*?\b(\w+)\s*=\s*([-\w.]+)\s*;', read(os.path.join(SRC, f))):
             c[k] = c.get(v, v)
     return c
@@ -189,7 +189,7 @@ class Esc:
              'Shaft Angle': self.angle, 'Magnitude': min(255.0, abs(self.rpm) / 100.0),
              'ESC Temperature': self.a.temp + 0.01 * self.iq ** 2, 'Temperature': self.a.temp + 0.01 * self.iq ** 2,
              'Control Mode Status': self.values.get('Control Mode', 0)}
-        lim, vdc, t = self.values.get, self.a.vdc, v['ESC Temperature']  # fault bits as MOTOR_FAULT_* / MOTOR_SOFT_FAULT_* in Motor_Connection.cs
+        lim, vdc, t = self.values.get, self.a.vdc, v['ESC Temperature']  # fault bits as MOTOR_FAULT_* / MOTOR_SOFT_FAULT_* in MotorConnection.cs
         v['Fault State'] = (vdc < lim('Undervoltage Cutoff', -1e9)) | (vdc > lim('Overvoltage Cutoff', 1e9)) << 1 | (t > lim('ESC Temp Cutoff', 1e9)) << 3
         v['Soft Fault State'] = (vdc < lim('Undervoltage Foldback Start', -1e9)) | (vdc > lim('Overvoltage Foldback Start', 1e9)) << 1 | (t > lim('ESC Temp Foldback Start', 1e9)) << 2
         roll = math.pi / 2 * (now % 10 >= 5)  # the vehicle is held upright for 5 s, then rolled right for 5 s
