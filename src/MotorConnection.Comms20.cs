@@ -8,7 +8,7 @@ namespace SoldaDex
             parameterArray.Add("DC Voltage", new ParameterStructure(0.0, QX_ADDR_TELEMETRY_PACKET_1    , 40, 1 , 4, true , Fl_as_Fl, "0.00", "V"    , 0, 3, 0, 0.0, 0.0        , 0.0)); //SIGNED, FLOAT
             parameterArray.Add("DC Current", new ParameterStructure(0.0, QX_ADDR_TELEMETRY_PACKET_1    , 40, 5 , 4, true , Fl_as_Fl, "0.00", "A"    , 0, 3, 0, 0.0, 0.0        , 0.0)); //SIGNED, FLOAT
             parameterArray.Add("Phase A Current", new ParameterStructure(0.0, QX_ADDR_TELEMETRY_PACKET_1    , 40, 9 , 4, true , Fl_as_Fl, "0.00", "A"    , 0, 3, 0, 0.0, 0.0        , 0.0)); //SIGNED, FLOAT
-            parameterArray.Add("Phase B Current", new ParameterStructure(0.0, QX_ADDR_TELEMETRY_PACKET_1    , 40, QBX_RX_STATE_ADDR_4 , 4, true , Fl_as_Fl, "0.00", "A"    , 0, 3, 0, 0.0, 0.0        , 0.0)); //SIGNED, FLOAT
+            parameterArray.Add("Phase B Current", new ParameterStructure(0.0, QX_ADDR_TELEMETRY_PACKET_1    , 40, 13 , 4, true , Fl_as_Fl, "0.00", "A"    , 0, 3, 0, 0.0, 0.0        , 0.0)); //SIGNED, FLOAT
             parameterArray.Add("Phase C Current", new ParameterStructure(0.0, QX_ADDR_TELEMETRY_PACKET_1    , 40, 17, 4, true , Fl_as_Fl, "0.00", "A"    , 0, 3, 0, 0.0, 0.0        , 0.0)); //SIGNED, FLOAT
             parameterArray.Add("Flux A", new ParameterStructure(0.0, QX_ADDR_TELEMETRY_PACKET_1    , 40, 21, 4, true , Fl_as_Fl, "0.00", "Wb"   , 0, 3, 0, 0.0, 0.0        , 0.0)); //SIGNED, FLOAT
             parameterArray.Add("Flux B", new ParameterStructure(0.0, QX_ADDR_TELEMETRY_PACKET_1    , 40, 25, 4, true , Fl_as_Fl, "0.00", "Wb"   , 0, 3, 0, 0.0, 0.0        , 0.0)); //SIGNED, FLOAT
@@ -22,7 +22,7 @@ namespace SoldaDex
             parameterArray.Add("Q-Current Command", new ParameterStructure(0.0, QX_ADDR_TELEMETRY_PACKET_2    , 37, 1 , 4, true , Fl_as_Fl, "0.00", "A"    , 0, 3, 0, 0.0, 0.0        , 0.0)); //SIGNED, FLOAT
             parameterArray.Add("Q-Current Measured", new ParameterStructure(0.0, QX_ADDR_TELEMETRY_PACKET_2    , 37, 5 , 4, true , Fl_as_Fl, "0.00", "A"    , 0, 3, 0, 0.0, 0.0        , 0.0)); //SIGNED, FLOAT
             parameterArray.Add("D-Current Command", new ParameterStructure(0.0, QX_ADDR_TELEMETRY_PACKET_2    , 37, 9 , 4, true , Fl_as_Fl, "0.00", "A"    , 0, 3, 0, 0.0, 0.0        , 0.0)); //SIGNED, FLOAT
-            parameterArray.Add("D-Current Measured", new ParameterStructure(0.0, QX_ADDR_TELEMETRY_PACKET_2    , 37, QBX_RX_STATE_ADDR_4 , 4, true , Fl_as_Fl, "0.00", "A"    , 0, 3, 0, 0.0, 0.0        , 0.0)); //SIGNED, FLOAT
+            parameterArray.Add("D-Current Measured", new ParameterStructure(0.0, QX_ADDR_TELEMETRY_PACKET_2    , 37, 13 , 4, true , Fl_as_Fl, "0.00", "A"    , 0, 3, 0, 0.0, 0.0        , 0.0)); //SIGNED, FLOAT
             parameterArray.Add("Speed", new ParameterStructure(0.0, QX_ADDR_TELEMETRY_PACKET_2    , 37, 17, 4, true , Fl_as_Fl, "0.00", "RPM"  , 0, 3, 0, 0.0, 0.0        , 0.0)); //SIGNED, FLOAT
             parameterArray.Add("Magnitude", new ParameterStructure(0.0, QX_ADDR_TELEMETRY_PACKET_2    , 37, 21, 4, true , Fl_as_Fl, "0.00", "Bits" , 0, 3, 0, 0.0, 0.0        , 0.0)); //SIGNED, FLOAT
             parameterArray.Add("Phase Offset", new ParameterStructure(0.0, QX_ADDR_TELEMETRY_PACKET_2    , 37, 25, 4, true , Fl_as_Fl, "0.0" , "Deg"  , 0, 3, 0, 0.0, 0.0        , 0.0)); //SIGNED, FLOAT
@@ -33,7 +33,7 @@ namespace SoldaDex
             parameterArray.Add("Overvoltage Cutoff", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_1, 36, 1 , 4, true , Fl_as_Fl, "0.0" , "V"    , 1, 3, 0, 0.0        , 1000      , 0.0)); //SIGNED, FLOAT
             parameterArray.Add("Overvoltage Foldback Start", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_1, 36, 5 , 4, true , Fl_as_Fl, "0.0" , "V"    , 1, 3, 0, 0.0        , 1000        , 0.0)); //SIGNED, FLOAT
             parameterArray.Add("Undervoltage Cutoff", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_1, 36, 9 , 4, true , Fl_as_Fl, "0.0" , "V"    , 1, 3, 0, 0.0        , 1000      , 0.0)); //SIGNED, FLOAT
-            parameterArray.Add("Undervoltage Foldback Start", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_1, 36, QBX_RX_STATE_ADDR_4, 4, true , Fl_as_Fl, "0.0" , "V"    , 1, 3, 0, 0.0        , 1000        , 0.0)); //SIGNED, FLOAT
+            parameterArray.Add("Undervoltage Foldback Start", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_1, 36, 13, 4, true , Fl_as_Fl, "0.0" , "V"    , 1, 3, 0, 0.0        , 1000        , 0.0)); //SIGNED, FLOAT
             parameterArray.Add("Control Mode", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_1, 36, 17, 1, false, 1, "0"   , ""     , 0, 3, 0, 0.0        , 255   , 0.0)); //UNIGNED, FLOAT
             //choices: 0. No control/safety mode (state), 1. Speed (+-RPM), 2. Torque with reverse (+-Amps), 3. Reserved, 4. Angle (deg), 5. Reserved, 6. Reserved, 7. Reserved, 8. Torque forward only (+-Amps)
             parameterArray.Add("Sensorless Speed-Mode Startup", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_1, 36, 18, 1, false, 1, "0"   , ""     , 0, 3, 0, 0.0        , 255   , 0.0)); //UNIGNED, FLOAT 
@@ -49,7 +49,7 @@ namespace SoldaDex
             parameterArray.Add("Fastloop Freq", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_2, 26, 1, 4, true, Fl_as_Fl, "0"   , "Hz"   , 1, 3, 0, 0.0, 1000000, 0.0)); //SIGNED, FLOAT
             parameterArray.Add("Slowloop Freq", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_2, 26, 5, 4, true, Fl_as_Fl, "0"   , "Hz"   , 1, 3, 0, 0.0, 1000000, 0.0)); //SIGNED, FLOAT
             parameterArray.Add("Pole Pairs", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_2, 26, 9, 1, false, 1, "0"   , "Pairs", 1, 3, 0, 1.0, 255, 0.0)); //UNSIGNED, FLOAT
-            parameterArray.Add("Resistance", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_2, 26, QBX_RX_STATE_ADDR_1, 4, true , Fl_as_Fl, "0.00", "mOhms", 1, 3, 0, 1.0, 100000, 0.0)); //SIGNED, FLOAT
+            parameterArray.Add("Resistance", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_2, 26, 10, 4, true , Fl_as_Fl, "0.00", "mOhms", 1, 3, 0, 1.0, 100000, 0.0)); //SIGNED, FLOAT
             parameterArray.Add("Inductance", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_2, 26, 14, 4, true , Fl_as_Fl, "0.00", "uH"   , 1, 3, 0, 1.0, 100000, 0.0)); //SIGNED, FLOAT
             parameterArray.Add("KV", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_2, 26, 18, 4, true , Fl_as_Fl, "0.000000", "Vp/RPM", 1, 3, 0, 0.0, 1.0, 0.0)); //SIGNED, FLOAT
             parameterArray.Add("Current HPF", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_2, 26, 22, 4, true , Fl_as_Fl, "0.0" , "Degrees", 1, 3, 0, 0.0, 45, 0.0)); //SIGNED, FLOAT
@@ -58,7 +58,7 @@ namespace SoldaDex
             parameterArray.Add("RPM Closed Loop 1", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_3, 25, 1 , 4, true , Fl_as_Fl, "0"   , "RPM"  , 1, 3, 0, 0.0, 100000, 0.0)); //SIGNED, FLOAT
             parameterArray.Add("RPM Closed Loop 2", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_3, 25, 5 , 4, true , Fl_as_Fl, "0"   , "RPM"  , 1, 3, 0, 0.0, 100000, 0.0)); //SIGNED, FLOAT
             parameterArray.Add("Jitter Frequency", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_3, 25, 9 , 4, true , Fl_as_Fl, "0"   , "Hz"   , 1, 3, 0, 0.0, 100000, 0.0)); //SIGNED, FLOAT
-            parameterArray.Add("Ramp Current", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_3, 25, QBX_RX_STATE_ADDR_4 , 4, true , Fl_as_Fl, "0.0" , "A"    , 1, 3, 0, 0.0, 10000, 0.0)); //SIGNED, FLOAT
+            parameterArray.Add("Ramp Current", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_3, 25, 13 , 4, true , Fl_as_Fl, "0.0" , "A"    , 1, 3, 0, 0.0, 10000, 0.0)); //SIGNED, FLOAT
             parameterArray.Add("Ramp Rate", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_3, 25, 17, 4, true , Fl_as_Fl, "0.0" , "RPM/s", 1, 3, 0, 0.0, 100000, 0.0)); //SIGNED, FLOAT
             parameterArray.Add("Jitter Current Multiplier", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_3, 25, 21, 4, true , Fl_as_Fl, "0.0" , "x"    , 1, 3, 0, 0.1, 1000, 0.0)); //SIGNED, FLOAT
 
@@ -66,7 +66,7 @@ namespace SoldaDex
             parameterArray.Add("Forward RPM Command Max", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_4, 57, 1 , 4, true , Fl_as_Fl, "0"   , "RPM"  , 1, 3, 0, 0.0        , 100000        , 0.0)); //SIGNED, FLOAT
             parameterArray.Add("Reverse RPM Command Max", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_4, 57, 5 , 4, true , Fl_as_Fl, "0"   , "RPM"  , 1, 3, 0, 0.0        , 100000        , 0.0)); //SIGNED, FLOAT
             parameterArray.Add("Slew Up A", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_4, 57, 9 , 4, true , Fl_as_Fl, "0.00"   , "RPM/s"  , 1, 3, 0, -1000.0, 1000.0        , 0.0)); //SIGNED, FLOAT
-            parameterArray.Add("Slew Up B", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_4, 57, QBX_RX_STATE_ADDR_4, 4, true , Fl_as_Fl, "0"   , "RPM/s"  , 1, 3, 0, -1000000.0, 1000000.0        , 0.0)); //SIGNED, FLOAT
+            parameterArray.Add("Slew Up B", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_4, 57, 13, 4, true , Fl_as_Fl, "0"   , "RPM/s"  , 1, 3, 0, -1000000.0, 1000000.0        , 0.0)); //SIGNED, FLOAT
             parameterArray.Add("Slew Up MIN", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_4, 57, 17, 4, true , Fl_as_Fl, "0"   , "RPM/s"  , 1, 3, 0, 0.0, 10000000.0        , 0.0)); //SIGNED, FLOAT
             parameterArray.Add("Slew Up MAX", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_4, 57, 21, 4, true , Fl_as_Fl, "0"   , "RPM/s"  , 1, 3, 0, 0.0, 10000000.0        , 0.0)); //SIGNED, FLOAT
             parameterArray.Add("Slew Down A", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_4, 57, 25, 4, true , Fl_as_Fl, "0.00"   , "RPM/s"  , 1, 3, 0, -1000.0, 1000.0        , 0.0)); //SIGNED, FLOAT
@@ -82,7 +82,7 @@ namespace SoldaDex
             parameterArray.Add("KP Down A", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_5, 33, 1, 4, true , Fl_as_Fl, "0.000000"   , "A/RPM"  , 1, 3, 0, -1000.0, 1000.0        , 0.0)); //SIGNED, FLOAT
             parameterArray.Add("KP Down B", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_5, 33, 5, 4, true , Fl_as_Fl, "0.000000"   , "A/RPM"  , 1, 3, 0, -10000.0, 10000.0        , 0.0)); //SIGNED, FLOAT
             parameterArray.Add("KP Down MIN", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_5, 33, 9, 4, true , Fl_as_Fl, "0.000000"   , "A/RPM"  , 1, 3, 0, 0.0, 1000.0        , 0.0)); //SIGNED, FLOAT
-            parameterArray.Add("KP Down MAX", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_5, 33, QBX_RX_STATE_ADDR_4, 4, true , Fl_as_Fl, "0.000000"   , "A/RPM"  , 1, 3, 0, 0.0, 1000.0        , 0.0)); //SIGNED, FLOAT
+            parameterArray.Add("KP Down MAX", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_5, 33, 13, 4, true , Fl_as_Fl, "0.000000"   , "A/RPM"  , 1, 3, 0, 0.0, 1000.0        , 0.0)); //SIGNED, FLOAT
             parameterArray.Add("Max Phase Accel Current A", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_5, 33, 17, 4, true , Fl_as_Fl, "0.000", "A"   , 1, 3, 0, -10000.0, 10000.0        , 0.0)); //SIGNED, FLOAT
             parameterArray.Add("Max Phase Accel Current B", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_5, 33, 21, 4, true , Fl_as_Fl, "0.000", "A"   , 1, 3, 0, -10000.0, 10000.0        , 0.0)); //SIGNED, FLOAT
             parameterArray.Add("Max Phase Accel Current MIN", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_5, 33, 25, 4, true , Fl_as_Fl, "0.000", "A"   , 1, 3, 0, 0.0, 10000.0        , 0.0)); //SIGNED, FLOAT
@@ -92,7 +92,7 @@ namespace SoldaDex
             parameterArray.Add("Max Phase Regen Current A", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_6, 33, 1, 4, true , Fl_as_Fl, "0.000", "A"   , 1, 3, 0, -10000.0, 10000.0        , 0.0)); //SIGNED, FLOAT
             parameterArray.Add("Max Phase Regen Current B", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_6, 33, 5, 4, true , Fl_as_Fl, "0.000", "A"   , 1, 3, 0, -10000.0, 10000.0        , 0.0)); //SIGNED, FLOAT
             parameterArray.Add("Max Phase Regen Current MIN", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_6, 33, 9, 4, true , Fl_as_Fl, "0.000", "A"   , 1, 3, 0, 0.0, 10000.0        , 0.0)); //SIGNED, FLOAT
-            parameterArray.Add("Max Phase Regen Current MAX", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_6, 33, QBX_RX_STATE_ADDR_4, 4, true , Fl_as_Fl, "0.000", "A"   , 1, 3, 0, 0.0, 10000.0        , 0.0)); //SIGNED, FLOAT
+            parameterArray.Add("Max Phase Regen Current MAX", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_6, 33, 13, 4, true , Fl_as_Fl, "0.000", "A"   , 1, 3, 0, 0.0, 10000.0        , 0.0)); //SIGNED, FLOAT
             parameterArray.Add("RPM Min Startup", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_6, 33, 17, 4, true , Fl_as_Fl, "0"   , "RPM"   , 1, 3, 0, 0.0, 100000.0        , 0.0)); //SIGNED, FLOAT
             parameterArray.Add("RPM Integrator", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_6, 33, 21, 4, true , Fl_as_Fl, "0.000"   , "A/(RPM-s)"   , 1, 3, 0, 0.0, 100000.0        , 0.0)); //SIGNED, FLOAT
             parameterArray.Add("RPM Integrator Max", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_6, 33, 25, 4, true , Fl_as_Fl, "0.0"   , "A"   , 1, 3, 0, 0.0, 10000.0        , 0.0)); //SIGNED, FLOAT
@@ -102,14 +102,14 @@ namespace SoldaDex
             parameterArray.Add("DQ Park Filter", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_7, 21, 1, 4, true , Fl_as_Fl, "0.000" , "ms"       , 1, 3, 0, 0.0, 1000.0, 0.0)); //SIGNED, FLOAT
             parameterArray.Add("Q-Current Int", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_7, 21, 5, 4, true , Fl_as_Fl, "0.000" , "V/(A-s)"   , 1, 3, 0, 0.0, 100.0, 0.0)); //SIGNED, FLOAT
             parameterArray.Add("D-Current Int", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_7, 21, 9, 4, true , Fl_as_Fl, "0.000" , "V/(A-s)"   , 1, 3, 0, 0.0, 100.0, 0.0)); //SIGNED, FLOAT
-            parameterArray.Add("RPM Deriv Filt", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_7, 21, QBX_RX_STATE_ADDR_4, 4, true , Fl_as_Fl, "0.0" , "ms"       , 1, 3, 0, 0.0, 1000.0, 0.0)); //SIGNED, FLOAT
+            parameterArray.Add("RPM Deriv Filt", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_7, 21, 13, 4, true , Fl_as_Fl, "0.0" , "ms"       , 1, 3, 0, 0.0, 1000.0, 0.0)); //SIGNED, FLOAT
             parameterArray.Add("Super-Diff", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_7, 21, 17, 4, true , Fl_as_Fl, "0.0000" , "Vs^3/RPM", 1, 3, 0, 0.0, 100.0, 0.0)); //SIGNED, FLOAT
 
             //PARAMETER PACKET 8 (STANDARD)
             parameterArray.Add("Flux VIR HPF", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_8, 33,  1, 4, true , Fl_as_Fl, "0.0"       , "ms"        , 1, 3, 0, 0.0, 1000.0, 0.0)); //SIGNED, FLOAT
             parameterArray.Add("Flux VIR LPF A", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_8, 33,  5, 4, true , Fl_as_Fl, "0.000"     , "ms"        , 1, 3, 0, -1000.0, 1000.0, 0.0)); //SIGNED, FLOAT
             parameterArray.Add("Flux VIR LPF B", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_8, 33,  9, 4, true , Fl_as_Fl, "0.0"       , "ms"        , 1, 3, 0, -1000.0, 1000.0, 0.0)); //SIGNED, FLOAT
-            parameterArray.Add("Flux VIR LPF MIN", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_8, 33, QBX_RX_STATE_ADDR_4, 4, true , Fl_as_Fl, "0.0"       , "ms"        , 1, 3, 0, 0.0, 1000.0, 0.0)); //SIGNED, FLOAT
+            parameterArray.Add("Flux VIR LPF MIN", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_8, 33, 13, 4, true , Fl_as_Fl, "0.0"       , "ms"        , 1, 3, 0, 0.0, 1000.0, 0.0)); //SIGNED, FLOAT
             parameterArray.Add("Flux VIR LPF MAX", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_8, 33, 17, 4, true , Fl_as_Fl, "0.0"       , "ms"        , 1, 3, 0, 0.0, 1000.0, 0.0)); //SIGNED, FLOAT
             parameterArray.Add("Angle Filter", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_8, 33, 21, 4, true , Fl_as_Fl, "0.0"       , "ms"        , 1, 3, 0, 0.0, 1000.0, 0.0)); //SIGNED, FLOAT
             parameterArray.Add("Speed Filter", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_8, 33, 25, 4, true , Fl_as_Fl, "0.0"       , "ms"        , 1, 3, 0, 0.0, 1000.0, 0.0)); //SIGNED, FLOAT
@@ -119,7 +119,7 @@ namespace SoldaDex
             parameterArray.Add("Input Throttle Mode", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_9, 41, 1, 1, false, 1, "0"   , "NA"   , 0, 3, 0, 0.0, 255, 0.0)); //UNIGNED, FLOAT
             parameterArray.Add("Input Throttle Min", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_9, 41, 2 , 4, true , Fl_as_Fl, "0"   , ""     , 1, 3, 0, 0.0        , 10000000      , 0.0)); //SIGNED, FLOAT
             parameterArray.Add("Input Throttle Max", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_9, 41, 6 , 4, true , Fl_as_Fl, "0"   , ""     , 1, 3, 0, 0.0        , 10000000      , 0.0)); //SIGNED, FLOAT
-            parameterArray.Add("Input Throttle Zero Neutral", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_9, 41, QBX_RX_STATE_ADDR_1, 4, true , Fl_as_Fl, "0"   , ""     , 1, 3, 0, 0.0        , 10000000      , 0.0)); //SIGNED, FLOAT
+            parameterArray.Add("Input Throttle Zero Neutral", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_9, 41, 10, 4, true , Fl_as_Fl, "0"   , ""     , 1, 3, 0, 0.0        , 10000000      , 0.0)); //SIGNED, FLOAT
             parameterArray.Add("Input Throttle Deadband", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_9, 41, 14, 4, true , Fl_as_Fl, "0"   , "+/-"  , 1, 3, 0, 0.0        , 10000000        , 0.0)); //SIGNED, FLOAT
             parameterArray.Add("Sensored Mode", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_9, 41, 18, 1, false, 1, "0"   , "NA"   , 0, 3, 0, 0.0, 255, 0.0)); //UNIGNED, FLOAT
             parameterArray.Add("Sensored Offset", new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_9, 41, 19, 4, true , Fl_as_Fl, "0.0000"   , ""     , 1, 3, 0, -10000000000.0        , 10000000000      , 0.0)); //SIGNED, FLOAT
@@ -144,8 +144,8 @@ namespace SoldaDex
             parameterArray.Add("Autotune Resistance", new ParameterStructure(0.0, QX_ADDR_AUTOTUNE_STATUS    , 33, 2 , 4, true, Fl_as_Fl, "0" , "NA", 0, 3, 0, 0.0, 255 , 0.0)); //SIGNED, FLOAT
             parameterArray.Add("Autotune Resistance Flags", new ParameterStructure(0.0, QX_ADDR_AUTOTUNE_STATUS    , 33, 6 , 1, false, 1, "0" , "NA", 0, 3, 0, 0.0, 255 , 0.0)); //UNSIGNED, INTEGER
             parameterArray.Add("Autotune Inductance", new ParameterStructure(0.0, QX_ADDR_AUTOTUNE_STATUS    , 33, 7 , 4, true, Fl_as_Fl, "0" , "NA", 0, 3, 0, 0.0, 255 , 0.0)); //SIGNED, FLOAT
-            parameterArray.Add("Autotune Inductance Flags", new ParameterStructure(0.0, QX_ADDR_AUTOTUNE_STATUS    , 33, QBX_RX_STATE_ADDR_2, 1, false, 1, "0" , "NA", 0, 3, 0, 0.0, 255 , 0.0)); //UNSIGNED, INTEGER
-            parameterArray.Add("Autotune KV", new ParameterStructure(0.0, QX_ADDR_AUTOTUNE_STATUS    , 33, QBX_RX_STATE_ADDR_3, 4, true, Fl_as_Fl, "0" , "NA", 0, 3, 0, 0.0, 255 , 0.0)); //SIGNED, FLOAT
+            parameterArray.Add("Autotune Inductance Flags", new ParameterStructure(0.0, QX_ADDR_AUTOTUNE_STATUS    , 33, 11, 1, false, 1, "0" , "NA", 0, 3, 0, 0.0, 255 , 0.0)); //UNSIGNED, INTEGER
+            parameterArray.Add("Autotune KV", new ParameterStructure(0.0, QX_ADDR_AUTOTUNE_STATUS    , 33, 12, 4, true, Fl_as_Fl, "0" , "NA", 0, 3, 0, 0.0, 255 , 0.0)); //SIGNED, FLOAT
             parameterArray.Add("Autotune KV Flags", new ParameterStructure(0.0, QX_ADDR_AUTOTUNE_STATUS    , 33, 16, 1, false, 1, "0" , "NA", 0, 3, 0, 0.0, 255 , 0.0)); //UNSIGNED, INTEGER
             parameterArray.Add("Autotune Pole Pairs", new ParameterStructure(0.0, QX_ADDR_AUTOTUNE_STATUS    , 33, 17, 1, false, 1, "0" , "NA", 0, 3, 0, 0.0, 254 , 0.0)); //UNSIGNED, INTEGER
             parameterArray.Add("Autotune Pole Pairs Flags", new ParameterStructure(0.0, QX_ADDR_AUTOTUNE_STATUS    , 33, 18, 1, false, 1, "0" , "NA", 0, 3, 0, 0.0, 254 , 0.0)); //UNSIGNED, INTEGER

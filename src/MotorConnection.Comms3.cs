@@ -32,8 +32,8 @@ namespace SoldaDex
             parameterArray.Add("Phase Offset", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 35, 25, 4, true, Fl_as_Fl, "0.0", "Deg", 0, 3));
             parameterArray.Add("Electrical Angle", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 35, 29, 4, true, Fl_as_Fl, "0.0", "Deg", 0, 3));
 
-            parameterArray.Add("Highspeed Status", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 35, 33, 1, false, UP_BP8, "0", "na", 1, 3, 0, 0, 255));
-            parameterArray.Add("General Status", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 35, 34, 1, false, UP_BP8, "0", "na", 1, 3, 0, 0, 255));
+            parameterArray.Add("Highspeed Status", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 35, 33, 1, false, 1, "0", "na", 1, 3, 0, 0, 255));
+            parameterArray.Add("General Status", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 35, 34, 1, false, 1, "0", "na", 1, 3, 0, 0, 255));
 
 
 
@@ -48,7 +48,7 @@ namespace SoldaDex
 
             parameterArray.Add("Fastloop Freq",new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2,26,  1, 4, true,  Fl_as_Fl, "0",     "Hz", 1, 3, 0, 0, 1000000.0));
             parameterArray.Add("Slowloop Freq",new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2,26,  5, 4, true,  Fl_as_Fl, "0",     "Hz", 1, 3, 0, 0, 1000000.0));
-            parameterArray.Add("Pole Pairs",new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2,26,  9, 1, false, UP_BP8, "0", "Pairs", 1, 3, 0, 1, 255));
+            parameterArray.Add("Pole Pairs",new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2,26,  9, 1, false, 1, "0", "Pairs", 1, 3, 0, 1, 255));
             parameterArray.Add("Resistance",new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2,26, 10, 4, true,  Fl_as_Fl, "0.00", "mOhms", 1, 3, 0, 1, 100000));
             parameterArray.Add("Inductance",new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2,26, 14, 4, true,  Fl_as_Fl, "0.00", "uH", 1, 3, 0, 1, 100000));
             parameterArray.Add("KV",new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2,26,  18, 4, true,  Fl_as_Fl, "0.000000", "Vp/RPM", 1, 3, 0, 0, 1.0));
@@ -135,17 +135,17 @@ namespace SoldaDex
 
 
             parameterArray.Add("Speed Command", new ParameterStructure(0, QX_ADDR_COMMAND_PACKET_RPM,  5, 1, 4, true,  Fl_as_Fl, "0", "RPM", 0, 3, 0, 0, 100000.0));
-            parameterArray.Add("Highspeed Memory", new ParameterStructure(0, QX_ADDR_HIGHSPEED_MEM_SIZE, 5, 1 , 4, false, UP_BP8, "0", "NA", 0, 3, 0, 0, 4.294967296E9));
+            parameterArray.Add("Highspeed Memory", new ParameterStructure(0, QX_ADDR_HIGHSPEED_MEM_SIZE, 5, 1 , 4, false, 1, "0", "NA", 0, 3, 0, 0, 4.294967296E9));
 
-            parameterArray.Add("Autotune Status", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 19, 1, 1, false, UP_BP8, "0", "NA", 0, 3, 0, 0, 255));        
+            parameterArray.Add("Autotune Status", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 19, 1, 1, false, 1, "0", "NA", 0, 3, 0, 0, 255));        
             parameterArray.Add("Autotune Resistance", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 19, 2, 4, true, Fl_as_Fl, "0", "NA", 0, 3, 0, 0, 255));
-            parameterArray.Add("Autotune Resistance Flags", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 19, 6, 1, false, UP_BP8, "0", "NA", 0, 3, 0, 0, 255));
+            parameterArray.Add("Autotune Resistance Flags", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 19, 6, 1, false, 1, "0", "NA", 0, 3, 0, 0, 255));
             parameterArray.Add("Autotune Inductance", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 19, 7, 4, true, Fl_as_Fl, "0", "NA", 0, 3, 0, 0, 255));
-            parameterArray.Add("Autotune Inductance Flags", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 19, 11, 1, false, UP_BP8, "0", "NA", 0, 3, 0, 0, 255));
+            parameterArray.Add("Autotune Inductance Flags", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 19, 11, 1, false, 1, "0", "NA", 0, 3, 0, 0, 255));
             parameterArray.Add("Autotune KV", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 19, 12, 4, true, Fl_as_Fl, "0", "NA", 0, 3, 0, 0, 255));
-            parameterArray.Add("Autotune KV Flags", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 19, 16, 1, false, UP_BP8, "0", "NA", 0, 3, 0, 0, 255));
-            parameterArray.Add("Autotune Pole Pairs", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 19, 17, 1, false, UP_BP8, "0", "NA", 0, 3, 0, 0, 254));
-            parameterArray.Add("Autotune Pole Pairs Flags", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 19, 18, 1, false, UP_BP8, "0", "NA", 0, 3, 0, 0, 254));
+            parameterArray.Add("Autotune KV Flags", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 19, 16, 1, false, 1, "0", "NA", 0, 3, 0, 0, 255));
+            parameterArray.Add("Autotune Pole Pairs", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 19, 17, 1, false, 1, "0", "NA", 0, 3, 0, 0, 254));
+            parameterArray.Add("Autotune Pole Pairs Flags", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 19, 18, 1, false, 1, "0", "NA", 0, 3, 0, 0, 254));
             
 
             parameterSets.Add("Board Settings", new string[] {"V Scale",

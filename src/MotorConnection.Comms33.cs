@@ -12,14 +12,14 @@ namespace SoldaDex
             parameterArray.Add("Flux A", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 47, 21, 4, true, Fl_as_Fl, "0.00", "Wb", 0, 3, 0, 0, 0, 0));
             parameterArray.Add("Flux B", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 47, 25, 4, true, Fl_as_Fl, "0.00", "Wb", 0, 3, 0, 0, 0, 0));
             parameterArray.Add("Flux C", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 47, 29, 4, true, Fl_as_Fl, "0.00", "Wb", 0, 3, 0, 0, 0, 0));
-            parameterArray.Add("Highspeed Status", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 47, 33, 1, false, Uint_as_Uint, "0", "na", 1, 3, 0, 0, 255, 0));
-            parameterArray.Add("General Status", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 47, 34, 1, false, Uint_as_Uint, "0", "na", 1, 3, 0, 0, 255, 0));
-            parameterArray.Add("Control Mode Status", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 47, 35, 1, false, Uint_as_Uint, "0", "na", 1, 3, 0, 0, 255, 0));
+            parameterArray.Add("Highspeed Status", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 47, 33, 1, false, 1, "0", "na", 1, 3, 0, 0, 255, 0));
+            parameterArray.Add("General Status", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 47, 34, 1, false, 1, "0", "na", 1, 3, 0, 0, 255, 0));
+            parameterArray.Add("Control Mode Status", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 47, 35, 1, false, 1, "0", "na", 1, 3, 0, 0, 255, 0));
             parameterArray.Add("Raw Throttle Level", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 47, 36, 4, true, Fl_as_Fl, "0", "", 1, 3, 0, 0, 1e8, 0));
             parameterArray.Add("DC Current (Estimated)", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 47, 40, 4, true, Fl_as_Fl, "0.00", "", 1, 3, 0, 0, 1e8, 0));
-            parameterArray.Add("Slowloop State", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 47, 44, 1, false, Uint_as_Uint, "0", "", 1, 3, 0, 0, 255, 0));
-            parameterArray.Add("Fastloop State", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 47, 45, 1, false, Uint_as_Uint, "0", "", 1, 3, 0, 0, 255, 0));
-            parameterArray.Add("Fault State", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 47, 46, 1, false, Uint_as_Uint, "0", "", 1, 3, 0, 0, 255, 0));
+            parameterArray.Add("Slowloop State", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 47, 44, 1, false, 1, "0", "", 1, 3, 0, 0, 255, 0));
+            parameterArray.Add("Fastloop State", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 47, 45, 1, false, 1, "0", "", 1, 3, 0, 0, 255, 0));
+            parameterArray.Add("Fault State", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 47, 46, 1, false, 1, "0", "", 1, 3, 0, 0, 255, 0));
 
             parameterArray.Add("Q-Current Command", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 49, 1, 4, true, Fl_as_Fl, "0.00", "A", 0, 3, 0, 0, 0, 0));
             parameterArray.Add("Q-Current Measured", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 49, 5, 4, true, Fl_as_Fl, "0.00", "A", 0, 3, 0, 0, 0, 0));
@@ -38,9 +38,9 @@ namespace SoldaDex
             parameterArray.Add("Overvoltage Foldback Start", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 36, 5, 4, true, Fl_as_Fl, "0.0", "V", 1, 3, 0, 0, 1000, 0));
             parameterArray.Add("Undervoltage Cutoff", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 36, 9, 4, true, Fl_as_Fl, "0.0", "V", 1, 3, 0, 0, 1000, 0));
             parameterArray.Add("Undervoltage Foldback Start", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 36, 13, 4, true, Fl_as_Fl, "0.0", "V", 1, 3, 0, 0, 1000, 0));
-            parameterArray.Add("Control Mode", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 36, 17, 1, false, Uint_as_Uint, "0", "", 0, 3, 0, 0, 255, 0));
-            parameterArray.Add("Sensorless Speed-Mode Startup", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 36, 18, 1, false, Uint_as_Uint, "0", "", 0, 3, 0, 0, 255, 0));
-            parameterArray.Add("Sensorless Torque-Mode Startup", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 36, 19, 1, false, Uint_as_Uint, "0", "", 1, 3, 0, 0, 255, 0));
+            parameterArray.Add("Control Mode", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 36, 17, 1, false, 1, "0", "", 0, 3, 0, 0, 255, 0));
+            parameterArray.Add("Sensorless Speed-Mode Startup", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 36, 18, 1, false, 1, "0", "", 0, 3, 0, 0, 255, 0));
+            parameterArray.Add("Sensorless Torque-Mode Startup", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 36, 19, 1, false, 1, "0", "", 1, 3, 0, 0, 255, 0));
             parameterArray.Add("Max Battery Draw", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 36, 20, 4, true, Fl_as_Fl, "0.0", "A", 1, 3, 0, 0, 10000, 0));
             parameterArray.Add("Max Battery Regen", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 36, 24, 4, true, Fl_as_Fl, "0.0", "A", 1, 3, 0, 0, 10000, 0));
             parameterArray.Add("ESC Temp Cutoff", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 36, 28, 4, true, Fl_as_Fl, "0.0", "Deg C", 1, 3, 0, -100, 120, 0));
@@ -48,7 +48,7 @@ namespace SoldaDex
             //motor line
             parameterArray.Add("Fastloop Freq", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2, 42, 1, 4, true, Fl_as_Fl, "0", "Hz", 1, 3, 0, 0, 1000000, 0));
             parameterArray.Add("Slowloop Freq", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2, 42, 5, 4, true, Fl_as_Fl, "0", "Hz", 1, 3, 0, 0, 1000000, 0));
-            parameterArray.Add("Pole Pairs", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2, 42, 9, 1, false, Uint_as_Uint, "0", "Pairs", 1, 3, 0, 1, 255, 0));
+            parameterArray.Add("Pole Pairs", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2, 42, 9, 1, false, 1, "0", "Pairs", 1, 3, 0, 1, 255, 0));
             parameterArray.Add("Resistance", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2, 42, 10, 4, true, Fl_as_Fl, "0.00", "mOhms", 1, 3, 0, 1, 100000, 0));
             parameterArray.Add("Inductance", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2, 42, 14, 4, true, Fl_as_Fl, "0.00", "uH", 1, 3, 0, 1, 100000, 0));
             parameterArray.Add("KV", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2, 42, 18, 4, true, Fl_as_Fl, "0.000000", "Vp/RPM", 1, 3, 0, 0, 1, 0));
@@ -125,44 +125,44 @@ namespace SoldaDex
             parameterArray.Add("Angle P Gain", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_8, 41, 33, 4, true, Fl_as_Fl, "0.00", "RPM/Deg", 1, 3, 0, 0, 10000, 0));
             parameterArray.Add("Angle D Gain", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_8, 41, 37, 4, true, Fl_as_Fl, "0.00", "RPM-command/RPM", 1, 3, 0, 0, 1000, 0));
             //new Input Throttle Settings
-            parameterArray.Add("Input Throttle Mode", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 45, 1, 1, false, Uint_as_Uint, "0", "NA", 0, 3, 0, 0, 255, 0));
+            parameterArray.Add("Input Throttle Mode", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 45, 1, 1, false, 1, "0", "NA", 0, 3, 0, 0, 255, 0));
             parameterArray.Add("Input Throttle Min", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 45, 2, 4, true, Fl_as_Fl, "0", "", 1, 3, 0, 0, 10000000, 0));
             parameterArray.Add("Input Throttle Max", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 45, 6, 4, true, Fl_as_Fl, "0", "", 1, 3, 0, 0, 10000000, 0));
             parameterArray.Add("Input Throttle Zero Neutral", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 45, 10, 4, true, Fl_as_Fl, "0", "", 1, 3, 0, 0, 10000000, 0));
             parameterArray.Add("Input Throttle Deadband", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 45, 14, 4, true, Fl_as_Fl, "0", "+/-", 1, 3, 0, 0, 10000000, 0));
-            parameterArray.Add("Sensored Mode", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 45, 18, 1, false, Uint_as_Uint, "0", "NA", 0, 3, 0, 0, 255, 0));
+            parameterArray.Add("Sensored Mode", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 45, 18, 1, false, 1, "0", "NA", 0, 3, 0, 0, 255, 0));
             parameterArray.Add("Sensored Offset", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 45, 19, 4, true, Fl_as_Fl, "0.0000", "", 1, 3, 0, -10000000000.0, 10000000000.0, 0));
-            parameterArray.Add("Sensored Hall Code", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 45, 23, 1, false, Uint_as_Uint, "0", "NA", 0, 3, 0, 0, 255, 0));
+            parameterArray.Add("Sensored Hall Code", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 45, 23, 1, false, 1, "0", "NA", 0, 3, 0, 0, 255, 0));
             parameterArray.Add("Sensored Abs. Encoder Min", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 45, 24, 4, true, Fl_as_Fl, "0.0000", "", 1, 3, 0, 0, 1000000000, 0));
             parameterArray.Add("Sensored Abs. Encoder Max", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 45, 28, 4, true, Fl_as_Fl, "0.0000", "", 1, 3, 0, 0, 1000000000, 0));
             parameterArray.Add("Sensorless Transition Start", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 45, 32, 4, true, Fl_as_Fl, "0.0000", "RPM", 1, 3, 0, 0, 1000000000, 0));
             parameterArray.Add("Sensorless Transition End", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 45, 36, 4, true, Fl_as_Fl, "0.0000", "RPM", 1, 3, 0, 0, 1000000000, 0));
-            parameterArray.Add("Sensored vs. Sensorless", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 45, 40, 1, false, Uint_as_Uint, "0", "", 1, 3, 0, 0, 255, 0));
+            parameterArray.Add("Sensored vs. Sensorless", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 45, 40, 1, false, 1, "0", "", 1, 3, 0, 0, 255, 0));
             parameterArray.Add("Quadrature Cal Current", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 45, 41, 4, true, Fl_as_Fl, "0.0", "A", 1, 3, 0, 0, 200, 0));
 
             parameterArray.Add("Speed Command", new ParameterStructure(0, QX_ADDR_COMMAND_PACKET_RPM, 5, 1, 4, true, Fl_as_Fl, "0", "RPM", 0, 3, 0, 0, 100000, 0));
-            parameterArray.Add("Highspeed Memory", new ParameterStructure(0, QX_ADDR_HIGHSPEED_MEM_SIZE, 5, 1, 4, false, Uint_as_Uint, "0", "NA", 0, 3, 0, 0, 4294967296.0, 0));
+            parameterArray.Add("Highspeed Memory", new ParameterStructure(0, QX_ADDR_HIGHSPEED_MEM_SIZE, 5, 1, 4, false, 1, "0", "NA", 0, 3, 0, 0, 4294967296.0, 0));
             //[Comms_Mod33] ________ Autotune Parameters _________________
 
             
-            parameterArray.Add("Autotune Status", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 33, 1, 1, false, Uint_as_Uint, "0", "NA", 0, 3, 0, 0, 255, 0));
+            parameterArray.Add("Autotune Status", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 33, 1, 1, false, 1, "0", "NA", 0, 3, 0, 0, 255, 0));
             parameterArray.Add("Autotune Resistance", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 33, 2, 4, true, Fl_as_Fl, "0", "NA", 0, 3, 0, 0, 255, 0));
-            parameterArray.Add("Autotune Resistance Flags", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 33, 6, 1, false, Uint_as_Uint, "0", "NA", 0, 3, 0, 0, 255, 0));
+            parameterArray.Add("Autotune Resistance Flags", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 33, 6, 1, false, 1, "0", "NA", 0, 3, 0, 0, 255, 0));
             parameterArray.Add("Autotune Inductance", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 33, 7, 4, true, Fl_as_Fl, "0", "NA", 0, 3, 0, 0, 255, 0));
-            parameterArray.Add("Autotune Inductance Flags", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 33, 11, 1, false, Uint_as_Uint, "0", "NA", 0, 3, 0, 0, 255, 0));
-            parameterArray.Add("Autotune Pole Pairs", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 33, 12, 1, false, Uint_as_Uint, "0", "NA", 0, 3, 0, 0, 254, 0));
-            parameterArray.Add("Autotune Pole Pairs Flags", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 33, 13, 1, false, Uint_as_Uint, "0", "NA", 0, 3, 0, 0, 254, 0));
+            parameterArray.Add("Autotune Inductance Flags", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 33, 11, 1, false, 1, "0", "NA", 0, 3, 0, 0, 255, 0));
+            parameterArray.Add("Autotune Pole Pairs", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 33, 12, 1, false, 1, "0", "NA", 0, 3, 0, 0, 254, 0));
+            parameterArray.Add("Autotune Pole Pairs Flags", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 33, 13, 1, false, 1, "0", "NA", 0, 3, 0, 0, 254, 0));
             parameterArray.Add("Autotune Encoder Offset", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 33, 14, 4, true, Fl_as_Fl, "0", "NA", 0, 3, 0, -100000000000.0, 100000000000.0, 0));
-            parameterArray.Add("Autotune Encoder Arrangement", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 33, 18, 1, false, Uint_as_Uint, "0", "NA", 0, 3, 0, 0, 255, 0));
-            parameterArray.Add("Autotune Encoder Flags", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 33, 19, 1, false, Uint_as_Uint, "0", "NA", 0, 3, 0, 0, 255, 0));
+            parameterArray.Add("Autotune Encoder Arrangement", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 33, 18, 1, false, 1, "0", "NA", 0, 3, 0, 0, 255, 0));
+            parameterArray.Add("Autotune Encoder Flags", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 33, 19, 1, false, 1, "0", "NA", 0, 3, 0, 0, 255, 0));
             parameterArray.Add("Autotune Encoder Minimum", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 33, 20, 4, true, Fl_as_Fl, "0", "NA", 0, 3, 0, -1000000000000.0, 1000000000000.0, 0));
             parameterArray.Add("Autotune Encoder Maximum", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 33, 24, 4, true, Fl_as_Fl, "0", "NA", 0, 3, 0, -1000000000000.0, 1000000000000.0, 0));
             parameterArray.Add("Autotune Resistance Set", new ParameterStructure(0, QX_ADDR_AUTOTUNE_RESISTANCE, 6, 1, 4, true, Fl_as_Fl, "0", "NA", 0, 3, 0, 0, 255, 0));
-            parameterArray.Add("Autotune Resistance Flags Set", new ParameterStructure(0, QX_ADDR_AUTOTUNE_RESISTANCE, 6, 5, 1, false, Uint_as_Uint, "0", "NA", 0, 3, 0, 0, 255, 0));
+            parameterArray.Add("Autotune Resistance Flags Set", new ParameterStructure(0, QX_ADDR_AUTOTUNE_RESISTANCE, 6, 5, 1, false, 1, "0", "NA", 0, 3, 0, 0, 255, 0));
             parameterArray.Add("Autotune Inductance Set", new ParameterStructure(0, QX_ADDR_AUTOTUNE_INDUCTANCE, 6, 1, 4, true, Fl_as_Fl, "0", "NA", 0, 3, 0, 0, 255, 0));
-            parameterArray.Add("Autotune Inductance Flags Set", new ParameterStructure(0, QX_ADDR_AUTOTUNE_INDUCTANCE, 6, 5, 1, false, Uint_as_Uint, "0", "NA", 0, 3, 0, 0, 255, 0));
-            parameterArray.Add("Autotune Pole Pairs Set", new ParameterStructure(0, QX_ADDR_AUTOTUNE_POLE_PAIRS, 3, 1, 1, false, Uint_as_Uint, "0", "NA", 0, 3, 0, 0, 254, 0));
-            parameterArray.Add("Autotune Pole Pairs Flags Set", new ParameterStructure(0, QX_ADDR_AUTOTUNE_POLE_PAIRS, 3, 2, 1, false, Uint_as_Uint, "0", "NA", 0, 3, 0, 0, 254, 0));
+            parameterArray.Add("Autotune Inductance Flags Set", new ParameterStructure(0, QX_ADDR_AUTOTUNE_INDUCTANCE, 6, 5, 1, false, 1, "0", "NA", 0, 3, 0, 0, 255, 0));
+            parameterArray.Add("Autotune Pole Pairs Set", new ParameterStructure(0, QX_ADDR_AUTOTUNE_POLE_PAIRS, 3, 1, 1, false, 1, "0", "NA", 0, 3, 0, 0, 254, 0));
+            parameterArray.Add("Autotune Pole Pairs Flags Set", new ParameterStructure(0, QX_ADDR_AUTOTUNE_POLE_PAIRS, 3, 2, 1, false, 1, "0", "NA", 0, 3, 0, 0, 254, 0));
 
             parameterSets.Add("A. Control", new string[] { "Control Mode", "Current Command Offset A", "Current Command Offset B", "Current Command Offset MIN", "Current Command Offset MAX" });
             if (support_throttle)

@@ -51,7 +51,7 @@ namespace SoldaDex
       parameterArray.Add("DC Voltage",                    new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1,  52,  1,     4, true,       Fl_as_Fl,       "0.00",     "V",    0,  3,          0,              0,      0,      0));
       parameterArray.Add("DC Current",                    new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1,  52,  5,     4, true,       Fl_as_Fl,       "0.00",     "A",    0,  3,          0,              0,      0,      0));
       parameterArray.Add("Phase A Current",               new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1,  52,  9,     4, true,       Fl_as_Fl,       "0.00",     "A",    0,  3,          0,              0,      0,      0));
-      parameterArray.Add("Phase B Current",               new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1,  52,  QBX_RX_STATE_ADDR_4,    4, true,       Fl_as_Fl,       "0.00",     "A",    0,  3,          0,              0,      0,      0));
+      parameterArray.Add("Phase B Current",               new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1,  52,  13,    4, true,       Fl_as_Fl,       "0.00",     "A",    0,  3,          0,              0,      0,      0));
       parameterArray.Add("Phase C Current",               new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1,  52,  17,    4, true,       Fl_as_Fl,       "0.00",     "A",    0,  3,          0,              0,      0,      0));
       parameterArray.Add("Flux A",                        new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1,  52,  21,    4, true,       Fl_as_Fl,       "0.00",     "Wb",   0,  3,          0,              0,      0,      0));
       parameterArray.Add("Flux B",                        new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1,  52,  25,    4, true,       Fl_as_Fl,       "0.00",     "Wb",   0,  3,          0,              0,      0,      0));
@@ -70,7 +70,7 @@ namespace SoldaDex
       parameterArray.Add("Q-Current Command",             new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2,  49,  1,     4, true,       Fl_as_Fl,       "0.00",     "A",    0,  3,          0,              0,      0,      0));
       parameterArray.Add("Q-Current Measured",            new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2,  49,  5,     4, true,       Fl_as_Fl,       "0.00",     "A",    0,  3,          0,              0,      0,      0));
       parameterArray.Add("D-Current Command",             new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2,  49,  9,     4, true,       Fl_as_Fl,       "0.00",     "A",    0,  3,          0,              0,      0,      0));
-      parameterArray.Add("D-Current Measured",            new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2,  49,  QBX_RX_STATE_ADDR_4,    4, true,       Fl_as_Fl,       "0.00",     "A",    0,  3,          0,              0,      0,      0));
+      parameterArray.Add("D-Current Measured",            new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2,  49,  13,    4, true,       Fl_as_Fl,       "0.00",     "A",    0,  3,          0,              0,      0,      0));
       parameterArray.Add("Speed",                         new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2,  49,  17,    4, true,       Fl_as_Fl,       "0.00",     "RPM",  0,  3,          0,              0,      0,      0));
       parameterArray.Add("Magnitude",                     new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2,  49,  21,    4, true,       Fl_as_Fl,       "0.00",     "Bits", 0,  3,          0,              0,      0,      0));
       parameterArray.Add("Phase Offset",                  new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2,  49,  25,    4, true,       Fl_as_Fl,       "0.0",      "Deg",  0,  3,          0,              0,      0,      0));
@@ -84,7 +84,7 @@ namespace SoldaDex
       parameterArray.Add("Overvoltage Cutoff",            new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1,    36,  1,      4, true,       Fl_as_Fl,       "0.0",   "V",      1,  3,   0,       0,       1000,     0));
       parameterArray.Add("Overvoltage Foldback Start",    new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1,    36,  5,      4, true,       Fl_as_Fl,       "0.0",   "V",      1,  3,   0,       0,       1000,     0));
       parameterArray.Add("Undervoltage Cutoff",           new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1,    36,  9,      4, true,       Fl_as_Fl,       "0.0",   "V",      1,  3,   0,       0,       1000,     0));
-      parameterArray.Add("Undervoltage Foldback Start",   new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1,    36,  QBX_RX_STATE_ADDR_4,     4, true,       Fl_as_Fl,       "0.0",   "V",      1,  3,   0,       0,       1000,     0));
+      parameterArray.Add("Undervoltage Foldback Start",   new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1,    36,  13,     4, true,       Fl_as_Fl,       "0.0",   "V",      1,  3,   0,       0,       1000,     0));
       parameterArray.Add("Control Mode",                  new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1,    36, 17,      1, false,      1,              "0",     "",       0,  3,   0,       0,       255,      0));
       parameterArray.Add("Sensorless Speed-Mode Startup", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1,    36, 18,      1, false,      1,              "0",     "",       0,  3,   0,       0,       255,      0));
       parameterArray.Add("Sensorless Torque-Mode Startup", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1,    36, 19,      1, false,      1,              "0",     "",       1,  3,   0,       0,       255,      0));
@@ -96,7 +96,7 @@ namespace SoldaDex
       parameterArray.Add("Pole Pairs",                    new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2,    38,  1,      1,  false,      1,               "0",    "Pairs",  1,  3,   0,       1,       255,      0));
       parameterArray.Add("Resistance",                    new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2,    38,  2,      4,  true,       Fl_as_Fl,        "0.00", "mOhms",  1,  3,   0,       1,       100000,     0));
       parameterArray.Add("Inductance",                    new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2,    38,  6,      4,  true,       Fl_as_Fl,        "0.00", "uH",     1,  3,   0,       1,       100000,     0));
-      parameterArray.Add("KV",                            new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2,    38,  QBX_RX_STATE_ADDR_1,     4,  true,       Fl_as_Fl,        "0.000000", "Vp/RPM", 1,  3,   0,       0,       1,     0));
+      parameterArray.Add("KV",                            new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2,    38,  10,     4,  true,       Fl_as_Fl,        "0.000000", "Vp/RPM", 1,  3,   0,       0,       1,     0));
       parameterArray.Add("Forward RPM Foldback Start",    new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2,    38, 14,      4,  true,       Fl_as_Fl,        "0.0",  "RPM",  1,  3,   0,       0,       100000,     0));
       parameterArray.Add("Forward RPM Foldback End",      new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2,    38, 18,      4,  true,       Fl_as_Fl,        "0.0",  "RPM",  1,  3,   0,       0,       100000,     0));
       parameterArray.Add("Reverse RPM Foldback Start",    new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2,    38, 22,      4,  true,       Fl_as_Fl,        "0.0",  "RPM",  1,  3,   0,       0,       100000,     0));
@@ -107,7 +107,7 @@ namespace SoldaDex
       parameterArray.Add("RPM Closed Loop 1",             new ParameterStructure(0, QX_ADDR_PARAM_PACKET_3,    37,  1,      4,  true,       Fl_as_Fl,        "0",    "RPM",  1,  3,   0,       0,       100000,     0));
       parameterArray.Add("RPM Closed Loop 2",             new ParameterStructure(0, QX_ADDR_PARAM_PACKET_3,    37,  5,      4,  true,       Fl_as_Fl,        "0",    "RPM",  1,  3,   0,       0,       100000,     0));
       parameterArray.Add("Jitter Frequency",              new ParameterStructure(0, QX_ADDR_PARAM_PACKET_3,    37,  9,      4,  true,       Fl_as_Fl,        "0",    "Hz",   1,  3,   0,       0,       100000,     0));
-      parameterArray.Add("Ramp Current",                  new ParameterStructure(0, QX_ADDR_PARAM_PACKET_3,    37,  QBX_RX_STATE_ADDR_4,     4,  true,       Fl_as_Fl,       "0.0",  "A",      1,  3,   0,       0,       10000,     0));
+      parameterArray.Add("Ramp Current",                  new ParameterStructure(0, QX_ADDR_PARAM_PACKET_3,    37,  13,     4,  true,       Fl_as_Fl,       "0.0",  "A",      1,  3,   0,       0,       10000,     0));
       parameterArray.Add("Ramp Rate",                     new ParameterStructure(0, QX_ADDR_PARAM_PACKET_3,    37, 17,      4,  true,       Fl_as_Fl,        "0.0", "RPM/s",  1,  3,   0,       0,       100000,     0));
       parameterArray.Add("Jitter Current Multiplier",     new ParameterStructure(0, QX_ADDR_PARAM_PACKET_3,    37, 21,      4,  true,       Fl_as_Fl,       "0.0",  "x",      1,  3,   0,       0.1,       1000,     0));
       parameterArray.Add("Jitter Advancement Time",       new ParameterStructure(0, QX_ADDR_PARAM_PACKET_3,    37, 25,      4,  true,       Fl_as_Fl,       "0.0",  "ms",     1,  3,   0,       0,       10000,     0));
@@ -117,7 +117,7 @@ namespace SoldaDex
       parameterArray.Add("Forward RPM Command Max",       new ParameterStructure(0, QX_ADDR_PARAM_PACKET_4,    57,  1,      4,  true,       Fl_as_Fl,        "0",   "RPM",   1,  3,   0,   0,       100000,     0));
       parameterArray.Add("Reverse RPM Command Max",       new ParameterStructure(0, QX_ADDR_PARAM_PACKET_4,    57,  5,      4,  true,       Fl_as_Fl,        "0",    "RPM",  1,  3,   0,   0,       100000,     0));
       parameterArray.Add("Slew Up A",                     new ParameterStructure(0, QX_ADDR_PARAM_PACKET_4,    57,  9,      4,  true,       Fl_as_Fl,        "0.00", "RPM/s",  1,  3,  0,  -1000,    1000,     0));
-      parameterArray.Add("Slew Up B",                     new ParameterStructure(0, QX_ADDR_PARAM_PACKET_4,    57,  QBX_RX_STATE_ADDR_4,    4,  true,       Fl_as_Fl,        "0",    "RPM/s",  1,  3,  0, -1000000,  1000000,     0));
+      parameterArray.Add("Slew Up B",                     new ParameterStructure(0, QX_ADDR_PARAM_PACKET_4,    57,  13,    4,  true,       Fl_as_Fl,        "0",    "RPM/s",  1,  3,  0, -1000000,  1000000,     0));
       parameterArray.Add("Slew Up MIN",                   new ParameterStructure(0, QX_ADDR_PARAM_PACKET_4,    57, 17,      4,  true,       Fl_as_Fl,        "0",    "RPM/s",  1,  3,  0,  0,        10000000,  0));
       parameterArray.Add("Slew Up MAX",                   new ParameterStructure(0, QX_ADDR_PARAM_PACKET_4,    57, 21,      4,  true,       Fl_as_Fl,        "0",    "RPM/s",  1,  3,  0,  0,        10000000,  0));
       parameterArray.Add("Slew Down A",                   new ParameterStructure(0, QX_ADDR_PARAM_PACKET_4,    57, 25,      4,  true,       Fl_as_Fl,        "0.00", "RPM/s",  1,  3,  0,  -1000,    1000,     0));
@@ -132,7 +132,7 @@ namespace SoldaDex
       parameterArray.Add("KP Down A",                     new ParameterStructure(0, QX_ADDR_PARAM_PACKET_5,    33,  1,      4,  true,       Fl_as_Fl,        "0.000000", "A/RPM",  1,  3,  0,   -1000,     1000, 0));
       parameterArray.Add("KP Down B",                     new ParameterStructure(0, QX_ADDR_PARAM_PACKET_5,    33,  5,      4,  true,       Fl_as_Fl,        "0.000000", "A/RPM",  1,  3,  0,   -10000,   10000, 0));
       parameterArray.Add("KP Down MIN",                   new ParameterStructure(0, QX_ADDR_PARAM_PACKET_5,    33,  9,      4,  true,       Fl_as_Fl,        "0.000000", "A/RPM",  1,  3,  0,    0,       1000, 0));
-      parameterArray.Add("KP Down MAX",                   new ParameterStructure(0, QX_ADDR_PARAM_PACKET_5,    33,  QBX_RX_STATE_ADDR_4,     4,  true,       Fl_as_Fl,        "0.000000", "A/RPM",  1,  3,  0,    0,       1000, 0));
+      parameterArray.Add("KP Down MAX",                   new ParameterStructure(0, QX_ADDR_PARAM_PACKET_5,    33,  13,     4,  true,       Fl_as_Fl,        "0.000000", "A/RPM",  1,  3,  0,    0,       1000, 0));
       parameterArray.Add("Max Phase Accel Current A",     new ParameterStructure(0, QX_ADDR_PARAM_PACKET_5,    33, 17,      4,  true,       Fl_as_Fl,       "0.000", "A",     1,  3,   0,   -10000,     10000, 0));
       parameterArray.Add("Max Phase Accel Current B",     new ParameterStructure(0, QX_ADDR_PARAM_PACKET_5,    33, 21,      4,  true,       Fl_as_Fl,       "0.000", "A",     1,  3,   0,   -10000,     10000, 0));
       parameterArray.Add("Max Phase Accel Current MIN",   new ParameterStructure(0, QX_ADDR_PARAM_PACKET_5,    33, 25,      4,  true,       Fl_as_Fl,       "0.000", "A",     1,  3,   0,    0,       10000, 0));
@@ -141,7 +141,7 @@ namespace SoldaDex
       parameterArray.Add("Max Phase Regen Current A",     new ParameterStructure(0, QX_ADDR_PARAM_PACKET_6,    41,  1,      4,  true,       Fl_as_Fl,       "0.000", "A",     1,  3,   0,   -10000,   10000, 0));
       parameterArray.Add("Max Phase Regen Current B",     new ParameterStructure(0, QX_ADDR_PARAM_PACKET_6,    41,  5,      4,  true,       Fl_as_Fl,       "0.000", "A",     1,  3,   0,   -10000,  10000, 0));
       parameterArray.Add("Max Phase Regen Current MIN",   new ParameterStructure(0, QX_ADDR_PARAM_PACKET_6,    41,  9,      4,  true,       Fl_as_Fl,       "0.000", "A",     1,  3,   0,    0,      10000, 0));
-      parameterArray.Add("Max Phase Regen Current MAX",   new ParameterStructure(0, QX_ADDR_PARAM_PACKET_6,    41,  QBX_RX_STATE_ADDR_4,    4,  true,       Fl_as_Fl,       "0.000", "A",     1,  3,   0,    0,      10000, 0));
+      parameterArray.Add("Max Phase Regen Current MAX",   new ParameterStructure(0, QX_ADDR_PARAM_PACKET_6,    41,  13,    4,  true,       Fl_as_Fl,       "0.000", "A",     1,  3,   0,    0,      10000, 0));
       parameterArray.Add("RPM Integrator",                new ParameterStructure(0, QX_ADDR_PARAM_PACKET_6,    41, 17,      4,  true,       Fl_as_Fl,       "0.000", "A/(RPM-s)",  1,  3,  0,    0,       100000, 0));
       parameterArray.Add("RPM Integrator Max",            new ParameterStructure(0, QX_ADDR_PARAM_PACKET_6,    41, 21,      4,  true,       Fl_as_Fl,       "0.0", "A",       1,   3,  0,    0,       10000, 0));
       parameterArray.Add("Thrust Drag",                   new ParameterStructure(0, QX_ADDR_PARAM_PACKET_6,    41, 25,      4,  true,       Fl_as_Fl,       "0.000000000", "A/RPM^2", 1,  3,  0,   0,       1, 0));
@@ -154,7 +154,7 @@ namespace SoldaDex
 
       parameterArray.Add("Q-Current Int A",               new ParameterStructure(0, QX_ADDR_PARAM_PACKET_7,    61,  5,      4,  true,       Fl_as_Fl,       "0.000", "V/(A-s)",  1,  3,  0,  -100000,   100000, 0));
       parameterArray.Add("Q-Current Int B",               new ParameterStructure(0, QX_ADDR_PARAM_PACKET_7,    61,  9,      4,  true,       Fl_as_Fl,       "0.000", "V/(A-s)",  1,  3,  0,  -100000,   100000, 0));
-      parameterArray.Add("Q-Current Int MIN",             new ParameterStructure(0, QX_ADDR_PARAM_PACKET_7,    61,  QBX_RX_STATE_ADDR_4,    4,  true,       Fl_as_Fl,       "0.000", "V/(A-s)",  1,  3,  0,   0,        10000, 0));
+      parameterArray.Add("Q-Current Int MIN",             new ParameterStructure(0, QX_ADDR_PARAM_PACKET_7,    61,  13,    4,  true,       Fl_as_Fl,       "0.000", "V/(A-s)",  1,  3,  0,   0,        10000, 0));
       parameterArray.Add("Q-Current Int MAX",             new ParameterStructure(0, QX_ADDR_PARAM_PACKET_7,    61, 17,      4,  true,       Fl_as_Fl,       "0.000", "V/(A-s)",  1,  3,  0,   0,        10000, 0));
       parameterArray.Add("D-Current Int A",               new ParameterStructure(0, QX_ADDR_PARAM_PACKET_7,    61, 21,      4,  true,       Fl_as_Fl,       "0.000", "V/(A-s)",  1,  3,  0,  -100000,   100000, 0));
       parameterArray.Add("D-Current Int B",               new ParameterStructure(0, QX_ADDR_PARAM_PACKET_7,    61, 25,      4,  true,       Fl_as_Fl,       "0.000", "V/(A-s)",  1,  3,  0,  -100000,   100000, 0));
@@ -170,7 +170,7 @@ namespace SoldaDex
       parameterArray.Add("Flux VIR HPF",                  new ParameterStructure(0, QX_ADDR_PARAM_PACKET_8,    41,  1,      4,  true,       Fl_as_Fl,       "0.0",   "ms",    1,  3,   0,   0,    1000,     0));
       parameterArray.Add("Flux VIR LPF A",                new ParameterStructure(0, QX_ADDR_PARAM_PACKET_8,    41,  5,      4,  true,       Fl_as_Fl,       "0.000", "ms",    1,  3,   0,   -1000,    1000,     0));
       parameterArray.Add("Flux VIR LPF B",                new ParameterStructure(0, QX_ADDR_PARAM_PACKET_8,    41,  9,      4,  true,       Fl_as_Fl,       "0.0", "ms",    1,  3,   0,   -1000,    1000,     0));
-      parameterArray.Add("Flux VIR LPF MIN",              new ParameterStructure(0, QX_ADDR_PARAM_PACKET_8,    41, QBX_RX_STATE_ADDR_4,    4,  true,       Fl_as_Fl,       "0.0", "ms",    1,  3,   0,   0,       1000,     0));
+      parameterArray.Add("Flux VIR LPF MIN",              new ParameterStructure(0, QX_ADDR_PARAM_PACKET_8,    41, 13,    4,  true,       Fl_as_Fl,       "0.0", "ms",    1,  3,   0,   0,       1000,     0));
       parameterArray.Add("Flux VIR LPF MAX",              new ParameterStructure(0, QX_ADDR_PARAM_PACKET_8,    41, 17,      4,  true,       Fl_as_Fl,       "0.0", "ms",    1,  3,   0,   0,       1000,     0));
       parameterArray.Add("Sensorless Angle Filter",       new ParameterStructure(0, QX_ADDR_PARAM_PACKET_8,    41, 21,      4,  true,       Fl_as_Fl,       "0.0", "ms",    1,  3,   0,   0,       1000,     0));
       parameterArray.Add("Speed Filter",                  new ParameterStructure(0, QX_ADDR_PARAM_PACKET_8,    41, 25,      4,  true,       Fl_as_Fl,       "0.000", "ms",    1,  3,   0,   0,       1000,     0));
@@ -181,7 +181,7 @@ namespace SoldaDex
       parameterArray.Add("Input Throttle Mode",           new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9,    45, 1,    1,   false,      1,               "0",       "NA", 0,  3,    0,    0,       255, 0));
       parameterArray.Add("Input Throttle Min",            new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9,    45, 2,    4,   true,       Fl_as_Fl,        "0",        "",  1,  3,    0,    0,       10000000, 0));
       parameterArray.Add("Input Throttle Max",            new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9,    45, 6,    4,   true,       Fl_as_Fl,        "0",        "",  1,  3,    0,    0,       10000000, 0));
-      parameterArray.Add("Input Throttle Zero Neutral",   new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9,    45, QBX_RX_STATE_ADDR_1,   4,   true,       Fl_as_Fl,        "0",        "",  1,  3,    0,    0,       10000000, 0));
+      parameterArray.Add("Input Throttle Zero Neutral",   new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9,    45, 10,   4,   true,       Fl_as_Fl,        "0",        "",  1,  3,    0,    0,       10000000, 0));
       parameterArray.Add("Input Throttle Deadband",       new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9,    45, 14,    4,   true,      Fl_as_Fl,        "0",        "+/-",  1,  3,   0,    0,       10000000, 0));
       parameterArray.Add("Sensored Mode",                 new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9,    45, 18,    1,   false,      1,               "0",       "NA", 0,  3,    0,    0,       255, 0));
       parameterArray.Add("Sensored Offset",               new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9,    45, 19,    4,   true,       Fl_as_Fl,        "0.0000",   "", 1,  3,    0,    -10000000000,       10000000000, 0));
@@ -202,9 +202,9 @@ namespace SoldaDex
       parameterArray.Add("Autotune Resistance",           new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS,   37,  2,     4, true,       Fl_as_Fl,       "0",     "NA",    0,  3,    0,     0,        255, 0));
       parameterArray.Add("Autotune Resistance Flags",     new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS,   37,  6,     1, false,      1,              "0",     "NA",    0,  3,    0,     0,        255, 0));
       parameterArray.Add("Autotune Inductance",           new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS,   37,  7,     4, true,       Fl_as_Fl,       "0",     "NA",    0,  3,    0,     0,        255, 0));
-      parameterArray.Add("Autotune Inductance Flags",     new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS,   37,  QBX_RX_STATE_ADDR_2,     1, false,      1,              "0",     "NA",    0,  3,    0,     0,        255, 0));
-      parameterArray.Add("Autotune Pole Pairs",           new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS,   37,  QBX_RX_STATE_ADDR_3,     1, false,      1,              "0",     "NA",    0,  3,    0,     0,        254, 0));
-      parameterArray.Add("Autotune Pole Pairs Flags",     new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS,   37,  QBX_RX_STATE_ADDR_4,     1, false,      1,              "0",     "NA",    0,  3,    0,     0,        254, 0));
+      parameterArray.Add("Autotune Inductance Flags",     new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS,   37,  11,     1, false,      1,              "0",     "NA",    0,  3,    0,     0,        255, 0));
+      parameterArray.Add("Autotune Pole Pairs",           new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS,   37,  12,     1, false,      1,              "0",     "NA",    0,  3,    0,     0,        254, 0));
+      parameterArray.Add("Autotune Pole Pairs Flags",     new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS,   37,  13,     1, false,      1,              "0",     "NA",    0,  3,    0,     0,        254, 0));
       parameterArray.Add("Autotune Encoder Offset",       new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS,   37, 14,     4, true,       Fl_as_Fl,       "0",     "NA",    0,  3,    0, -100000000000,        100000000000, 0));
       parameterArray.Add("Autotune Encoder Arrangement",  new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS,   37, 18,     1, false,      1,              "0",     "NA",    0,  3,    0,     0,        255, 0));
       parameterArray.Add("Autotune Encoder Flags",        new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS,   37, 19,     1, false,      1,              "0",     "NA",    0,  3,    0,     0,        255, 0));

@@ -70,17 +70,17 @@ namespace SoldaDex
             parameterArray.Add("Flux B", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, 25, 4, true, Fl_as_Fl, "0.00", "Wb", 0, 3));
             parameterArray.Add("Flux C", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, 29, 4, true, Fl_as_Fl, "0.00", "Wb", 0, 3));
 
-            parameterArray.Add("Highspeed Status", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, 33, 1, false, fs_to_fs, "0", "na", 1, 3, 0, 0, 255));
-            parameterArray.Add("General Status", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, 34, 1, false, fs_to_fs, "0", "na", 1, 3, 0, 0, 255));
-            parameterArray.Add("Control Mode Status", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, 35, 1, false, fs_to_fs, "0", "na", 1, 3, 0, 0, 255));
+            parameterArray.Add("Highspeed Status", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, 33, 1, false, 1, "0", "na", 1, 3, 0, 0, 255));
+            parameterArray.Add("General Status", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, 34, 1, false, 1, "0", "na", 1, 3, 0, 0, 255));
+            parameterArray.Add("Control Mode Status", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, 35, 1, false, 1, "0", "na", 1, 3, 0, 0, 255));
 
             parameterArray.Add("Raw Throttle Level", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, 36, 4, true, Fl_as_Fl, "0", "", 1, 3, 0, 0, 1e8));
             parameterArray.Add("DC Current (Estimated)", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, 40, 4, true, Fl_as_Fl, "0.00", "", 1, 3, 0, 0, 1e8));
 
-            parameterArray.Add("Slowloop State", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, 44, 1, false, fs_to_fs, "0", "", 1, 3, 0, 0, 255));
-            parameterArray.Add("Fastloop State", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, 45, 1, false, fs_to_fs, "0", "", 1, 3, 0, 0, 255));
-            parameterArray.Add("Fault State", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, 46, 1, false, fs_to_fs, "0", "", 1, 3, 0, 0, 255));
-            parameterArray.Add("Soft Fault State", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, 47, 1, false, fs_to_fs, "0", "", 1, 3, 0, 0, 255));
+            parameterArray.Add("Slowloop State", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, 44, 1, false, 1, "0", "", 1, 3, 0, 0, 255));
+            parameterArray.Add("Fastloop State", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, 45, 1, false, 1, "0", "", 1, 3, 0, 0, 255));
+            parameterArray.Add("Fault State", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, 46, 1, false, 1, "0", "", 1, 3, 0, 0, 255));
+            parameterArray.Add("Soft Fault State", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, 47, 1, false, 1, "0", "", 1, 3, 0, 0, 255));
             //01_Throttle
             parameterArray.Add("Raw Brake Level", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, 48, 4, true, Fl_as_Fl, "0", "", 1, 3, 0, -100000000000, 100000000000));
 
@@ -116,9 +116,9 @@ namespace SoldaDex
             parameterArray.Add("Undervoltage Cutoff", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 37, 9, 4, true, Fl_as_Fl, "0.0", "V", 1, 3, 0, 0, 1000));
             parameterArray.Add("Undervoltage Foldback Start", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 37, 13, 4, true, Fl_as_Fl, "0.0", "V", 1, 3, 0, 0, 1000));
 
-            parameterArray.Add("Control Mode", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 37, 17, 1, false, fs_to_fs, "0", "", 0, 3, 0, 0, 255));
-            parameterArray.Add("Sensorless Speed-Mode Startup", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 37, 18, 1, false, fs_to_fs, "0", "", 0, 3, 0, 0, 255));
-            parameterArray.Add("Sensorless Torque-Mode Startup", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 37, 19, 1, false, fs_to_fs, "0", "", 1, 3, 0, 0, 255));
+            parameterArray.Add("Control Mode", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 37, 17, 1, false, 1, "0", "", 0, 3, 0, 0, 255));
+            parameterArray.Add("Sensorless Speed-Mode Startup", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 37, 18, 1, false, 1, "0", "", 0, 3, 0, 0, 255));
+            parameterArray.Add("Sensorless Torque-Mode Startup", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 37, 19, 1, false, 1, "0", "", 1, 3, 0, 0, 255));
 
             parameterArray.Add("Max Battery Draw", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 37, 20, 4, true, Fl_as_Fl, "0.0", "A", 1, 3, 0, 0, 10000));
             parameterArray.Add("Max Battery Regen", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 37, 24, 4, true, Fl_as_Fl, "0.0", "A", 1, 3, 0, 0, 10000));
@@ -126,9 +126,9 @@ namespace SoldaDex
             parameterArray.Add("ESC Temp Cutoff", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 37, 28, 4, true, Fl_as_Fl, "0.0", "Deg C", 1, 3, 0, -100, 120));
             parameterArray.Add("ESC Temp Foldback Start", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 37, 32, 4, true, Fl_as_Fl, "0.0", "Deg C", 1, 3, 0, -100, 120));
 
-            parameterArray.Add("Direction Reverse", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 37, 36, 1, false, fs_to_fs, "0", "N/A", 1, 3, 0, 0, 1));
+            parameterArray.Add("Direction Reverse", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 37, 36, 1, false, 1, "0", "N/A", 1, 3, 0, 0, 1));
             //01_MotorSettings
-            parameterArray.Add("Pole Pairs", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2, 38, 1, 1, false, fs_to_fs, "0", "Pairs", 1, 3, 0, 1, 255));
+            parameterArray.Add("Pole Pairs", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2, 38, 1, 1, false, 1, "0", "Pairs", 1, 3, 0, 1, 255));
             parameterArray.Add("Resistance", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2, 38, 2, 4, true, Fl_as_Fl, "0.00", "mOhms", 1, 3, 0, 1, 100000));
             parameterArray.Add("Inductance", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2, 38, 6, 4, true, Fl_as_Fl, "0.00", "uH", 1, 3, 0, 1, 100000));
             parameterArray.Add("KV", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2, 38, 10, 4, true, Fl_as_Fl, "0.000000", "Vp/RPM", 1, 3, 0, 0, 1));
@@ -217,20 +217,20 @@ namespace SoldaDex
             parameterArray.Add("Angle P Gain", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_8, 41, 33, 4, true, Fl_as_Fl, "0.00", "RPM/Deg", 1, 3, 0, 0, 10000));
             parameterArray.Add("Angle D Gain", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_8, 41, 37, 4, true, Fl_as_Fl, "0.00", "RPM-command/RPM", 1, 3, 0, 0, 1000));
             //09 Parameters
-            parameterArray.Add("Input Throttle Mode", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, 1, 1, false, fs_to_fs, "0", "NA", 0, 3, 0, 0, 255));
+            parameterArray.Add("Input Throttle Mode", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, 1, 1, false, 1, "0", "NA", 0, 3, 0, 0, 255));
             parameterArray.Add("Input Throttle Min", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, 2, 4, true, Fl_as_Fl, "0", "", 1, 3, 0, 0, 1e7));
             parameterArray.Add("Input Throttle Max", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, 6, 4, true, Fl_as_Fl, "0", "", 1, 3, 0, 0, 1e7));
             parameterArray.Add("Input Throttle Zero Neutral", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, 10, 4, true, Fl_as_Fl, "0", "", 1, 3, 0, 0, 1e7));
             parameterArray.Add("Input Throttle Deadband", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, 14, 4, true, Fl_as_Fl, "0", "+/-", 1, 3, 0, 0, 1e7));
-            parameterArray.Add("Throttle Expo", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, 18, 1, false, fs_to_fs, "0", "%", 1, 3, 0, 0, 100));
-            parameterArray.Add("Sensored Mode", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, 19, 1, false, fs_to_fs, "0", "NA", 0, 3, 0, 0, 255));
+            parameterArray.Add("Throttle Expo", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, 18, 1, false, 1, "0", "%", 1, 3, 0, 0, 100));
+            parameterArray.Add("Sensored Mode", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, 19, 1, false, 1, "0", "NA", 0, 3, 0, 0, 255));
             parameterArray.Add("Sensored Offset", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, 20, 4, true, Fl_as_Fl, "0.0000", "", 1, 3, 0, -10000000000, 10000000000));
-            parameterArray.Add("Sensored Hall Code", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, 24, 1, false, fs_to_fs, "0", "NA", 0, 3, 0, 0, 255));
+            parameterArray.Add("Sensored Hall Code", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, 24, 1, false, 1, "0", "NA", 0, 3, 0, 0, 255));
             parameterArray.Add("Sensored Abs. Encoder Min", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, 25, 4, true, Fl_as_Fl, "0.0000", "", 1, 3, 0, 0, 1000000000));
             parameterArray.Add("Sensored Abs. Encoder Max", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, 29, 4, true, Fl_as_Fl, "0.0000", "", 1, 3, 0, 0, 1000000000));
             parameterArray.Add("Sensorless Transition Start", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, 33, 4, true, Fl_as_Fl, "0.0000", "RPM", 1, 3, 0, 0, 1000000000));
             parameterArray.Add("Sensorless Transition End", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, 37, 4, true, Fl_as_Fl, "0.0000", "RPM", 1, 3, 0, 0, 1000000000));
-            parameterArray.Add("Sensored vs. Sensorless", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, 41, 1, false, fs_to_fs, "0", "", 1, 3, 0, 0, 255));
+            parameterArray.Add("Sensored vs. Sensorless", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, 41, 1, false, 1, "0", "", 1, 3, 0, 0, 255));
             parameterArray.Add("Quadrature Cal Current", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, 42, 4, true, Fl_as_Fl, "0.0", "A", 1, 3, 0, 0, 200));
             //11: parameters / IMU
             parameterArray.Add("Wheelie Angle Offset", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_11, 50, 1, 4, true, Fl_as_Fl, "0.0", "", 1, 3, 0, -180, 180));
@@ -246,43 +246,43 @@ namespace SoldaDex
             parameterArray.Add("Z(Ximu)", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_11, 50, 37, 4, true, Fl_as_Fl, "0.0000", "", 1, 3, 0, -1, 1));
             parameterArray.Add("Z(Yimu)", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_11, 50, 41, 4, true, Fl_as_Fl, "0.0000", "", 1, 3, 0, -1, 1));
             parameterArray.Add("Z(Zimu)", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_11, 50, 45, 4, true, Fl_as_Fl, "0.0000", "", 1, 3, 0, -1, 1));
-            parameterArray.Add("Enable Wheelie Mode (Torque modes only)", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_11, 50, 49, 1, false, fs_to_fs, "0", "", 1, 3, 0, 0, 1));
+            parameterArray.Add("Enable Wheelie Mode (Torque modes only)", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_11, 50, 49, 1, false, 1, "0", "", 1, 3, 0, 0, 1));
 
             //////////////////////////////////////////
             //Command Packet Parametric Variables
 
             //00_Commands
             parameterArray.Add("Speed Command", new ParameterStructure(0, QX_ADDR_COMMAND_PACKET_RPM, 5, 1, 4, true, Fl_as_Fl, "0", "RPM", 0, 3, 0, 0, 100000));
-            parameterArray.Add("Highspeed Memory", new ParameterStructure(0, QX_ADDR_HIGHSPEED_MEM_SIZE, 5, 1, 4, false, fs_to_fs, "0", "NA", 0, 3, 0, 0, 4294967296));
+            parameterArray.Add("Highspeed Memory", new ParameterStructure(0, QX_ADDR_HIGHSPEED_MEM_SIZE, 5, 1, 4, false, 1, "0", "NA", 0, 3, 0, 0, 4294967296));
 
             //Autotune Variables
             //Status
-            parameterArray.Add("Autotune Status", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, 1, 1, false, fs_to_fs, "0", "NA", 0, 3, 0, 0, 255));
+            parameterArray.Add("Autotune Status", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, 1, 1, false, 1, "0", "NA", 0, 3, 0, 0, 255));
             parameterArray.Add("Autotune Resistance", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, 2, 4, true, Fl_as_Fl, "0", "NA", 0, 3, 0, 0, 255));
-            parameterArray.Add("Autotune Resistance Flags", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, 6, 1, false, fs_to_fs, "0", "NA", 0, 3, 0, 0, 255));
+            parameterArray.Add("Autotune Resistance Flags", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, 6, 1, false, 1, "0", "NA", 0, 3, 0, 0, 255));
             parameterArray.Add("Autotune Inductance", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, 7, 4, true, Fl_as_Fl, "0", "NA", 0, 3, 0, 0, 255));
-            parameterArray.Add("Autotune Inductance Flags", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, 11, 1, false, fs_to_fs, "0", "NA", 0, 3, 0, 0, 255));
-            parameterArray.Add("Autotune Pole Pairs", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, 12, 1, false, fs_to_fs, "0", "NA", 0, 3, 0, 0, 254));
-            parameterArray.Add("Autotune Pole Pairs Flags", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, 13, 1, false, fs_to_fs, "0", "NA", 0, 3, 0, 0, 254));
+            parameterArray.Add("Autotune Inductance Flags", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, 11, 1, false, 1, "0", "NA", 0, 3, 0, 0, 255));
+            parameterArray.Add("Autotune Pole Pairs", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, 12, 1, false, 1, "0", "NA", 0, 3, 0, 0, 254));
+            parameterArray.Add("Autotune Pole Pairs Flags", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, 13, 1, false, 1, "0", "NA", 0, 3, 0, 0, 254));
             parameterArray.Add("Autotune Encoder Offset", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, 14, 4, true, Fl_as_Fl, "0", "NA", 0, 3, 0, -100000000000, 100000000000));
-            parameterArray.Add("Autotune Encoder Arrangement", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, 18, 1, false, fs_to_fs, "0", "NA", 0, 3, 0, 0, 255));
-            parameterArray.Add("Autotune Encoder Flags", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, 19, 1, false, fs_to_fs, "0", "NA", 0, 3, 0, 0, 255));
+            parameterArray.Add("Autotune Encoder Arrangement", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, 18, 1, false, 1, "0", "NA", 0, 3, 0, 0, 255));
+            parameterArray.Add("Autotune Encoder Flags", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, 19, 1, false, 1, "0", "NA", 0, 3, 0, 0, 255));
             parameterArray.Add("Autotune Encoder Minimum", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, 20, 4, true, Fl_as_Fl, "0", "NA", 0, 3, 0, -1000000000000, 1000000000000));
             parameterArray.Add("Autotune Encoder Maximum", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, 24, 4, true, Fl_as_Fl, "0", "NA", 0, 3, 0, -1000000000000, 1000000000000));
             parameterArray.Add("Autotune FOC Inductance", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, 28, 4, true, Fl_as_Fl, "0", "NA", 0, 3, 0, 0, 100000000000));
             parameterArray.Add("Autotune FOC KV", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, 32, 4, true, Fl_as_Fl, "0", "NA", 0, 3, 0, 0, 100000000000));
-            parameterArray.Add("Autotune FOC Flags", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, 36, 1, false, fs_to_fs, "0", "NA", 0, 3, 0, 0, 255));
+            parameterArray.Add("Autotune FOC Flags", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, 36, 1, false, 1, "0", "NA", 0, 3, 0, 0, 255));
             ////////////////////////////////////
             //Setting autotune parameters
             //00_Resistance
             parameterArray.Add("Autotune Resistance Set", new ParameterStructure(0, QX_ADDR_AUTOTUNE_RESISTANCE, 6, 1, 4, true, Fl_as_Fl, "0", "NA", 0, 3, 0, 0, 255));
-            parameterArray.Add("Autotune Resistance Flags Set", new ParameterStructure(0, QX_ADDR_AUTOTUNE_RESISTANCE, 6, 5, 1, false, fs_to_fs, "0", "NA", 0, 3, 0, 0, 255));
+            parameterArray.Add("Autotune Resistance Flags Set", new ParameterStructure(0, QX_ADDR_AUTOTUNE_RESISTANCE, 6, 5, 1, false, 1, "0", "NA", 0, 3, 0, 0, 255));
             //01_Inductance
             parameterArray.Add("Autotune Inductance Set", new ParameterStructure(0, QX_ADDR_AUTOTUNE_INDUCTANCE, 6, 1, 4, true, Fl_as_Fl, "0", "NA", 0, 3, 0, 0, 255));
-            parameterArray.Add("Autotune Inductance Flags Set", new ParameterStructure(0, QX_ADDR_AUTOTUNE_INDUCTANCE, 6, 5, 1, false, fs_to_fs, "0", "NA", 0, 3, 0, 0, 255));
+            parameterArray.Add("Autotune Inductance Flags Set", new ParameterStructure(0, QX_ADDR_AUTOTUNE_INDUCTANCE, 6, 5, 1, false, 1, "0", "NA", 0, 3, 0, 0, 255));
             //02_PolePairs
-            parameterArray.Add("Autotune Pole Pairs Set", new ParameterStructure(0, QX_ADDR_AUTOTUNE_POLE_PAIRS, 3, 1, 1, false, fs_to_fs, "0", "NA", 0, 3, 0, 0, 254));
-            parameterArray.Add("Autotune Pole Pairs Flags Set", new ParameterStructure(0, QX_ADDR_AUTOTUNE_POLE_PAIRS, 3, 2, 1, false, fs_to_fs, "0", "NA", 0, 3, 0, 0, 254));
+            parameterArray.Add("Autotune Pole Pairs Set", new ParameterStructure(0, QX_ADDR_AUTOTUNE_POLE_PAIRS, 3, 1, 1, false, 1, "0", "NA", 0, 3, 0, 0, 254));
+            parameterArray.Add("Autotune Pole Pairs Flags Set", new ParameterStructure(0, QX_ADDR_AUTOTUNE_POLE_PAIRS, 3, 2, 1, false, 1, "0", "NA", 0, 3, 0, 0, 254));
             //Parameter groups: parameterSets.Add("Group Name", new string[]{"Param1", "Param2", ...})
             ///////////////////////////////////
             //Control

@@ -13,7 +13,7 @@ namespace SoldaDex
             parameterArray.Add("DC Voltage",          new ParameterStructure(0.0, QX_ADDR_TELEMETRY_PACKET_1, 36, 0x01, 4, true, Fl_as_Fl, "0.00", "V",                0, 0x03, 0, 0, 0, 0.0));
             parameterArray.Add("DC Current",          new ParameterStructure(0.0, QX_ADDR_TELEMETRY_PACKET_1, 36, 0x05, 4, true, Fl_as_Fl, "0.00", "A",                0, 0x03, 0, 0, 0, 0.0));
             parameterArray.Add("Phase A Current",     new ParameterStructure(0.0, QX_ADDR_TELEMETRY_PACKET_1, 36, 0x09, 4, true, Fl_as_Fl, "0.00", "A",                0, 0x03, 0, 0, 0, 0.0));
-            parameterArray.Add("Phase B Current",     new ParameterStructure(0.0, QX_ADDR_TELEMETRY_PACKET_1, 36, QBX_RX_STATE_ADDR_4, 4, true, Fl_as_Fl, "0.00", "A", 0, 0x03, 0, 0, 0, 0.0));
+            parameterArray.Add("Phase B Current",     new ParameterStructure(0.0, QX_ADDR_TELEMETRY_PACKET_1, 36, 13, 4, true, Fl_as_Fl, "0.00", "A", 0, 0x03, 0, 0, 0, 0.0));
             parameterArray.Add("Phase C Current",     new ParameterStructure(0.0, QX_ADDR_TELEMETRY_PACKET_1, 36, 0x11, 4, true, Fl_as_Fl, "0.00", "A",                0, 0x03, 0, 0, 0, 0.0));
             parameterArray.Add("Flux A",              new ParameterStructure(0.0, QX_ADDR_TELEMETRY_PACKET_1, 36, 0x15, 4, true, Fl_as_Fl, "0.00", "Wb",               0, 0x03, 0, 0, 0, 0.0));
             parameterArray.Add("Flux B",              new ParameterStructure(0.0, QX_ADDR_TELEMETRY_PACKET_1, 36, 0x19, 4, true, Fl_as_Fl, "0.00", "Wb",               0, 0x03, 0, 0, 0, 0.0));
@@ -25,7 +25,7 @@ namespace SoldaDex
             parameterArray.Add("Q-Current Command",         new ParameterStructure(0.0, QX_ADDR_TELEMETRY_PACKET_2, 37, 0x01, 4, true, Fl_as_Fl, "0.00", "A",                0, 0x03, 0, 0, 0, 0.0));
             parameterArray.Add("Q-Current Measured",        new ParameterStructure(0.0, QX_ADDR_TELEMETRY_PACKET_2, 37, 0x05, 4, true, Fl_as_Fl, "0.00", "A",                0, 0x03, 0, 0, 0, 0.0));
             parameterArray.Add("D-Current Command",         new ParameterStructure(0.0, QX_ADDR_TELEMETRY_PACKET_2, 37, 0x09, 4, true, Fl_as_Fl, "0.00", "A",                0, 0x03, 0, 0, 0, 0.0));
-            parameterArray.Add("D-Current Measured",        new ParameterStructure(0.0, QX_ADDR_TELEMETRY_PACKET_2, 37, QBX_RX_STATE_ADDR_4, 4, true, Fl_as_Fl, "0.00", "A", 0, 0x03, 0, 0, 0, 0.0));
+            parameterArray.Add("D-Current Measured",        new ParameterStructure(0.0, QX_ADDR_TELEMETRY_PACKET_2, 37, 13, 4, true, Fl_as_Fl, "0.00", "A", 0, 0x03, 0, 0, 0, 0.0));
             parameterArray.Add("Speed",                     new ParameterStructure(0.0, QX_ADDR_TELEMETRY_PACKET_2, 37, 0x11, 4, true, Fl_as_Fl, "0.00", "RPM",              0, 0x03, 0, 0, 0, 0.0));
             parameterArray.Add("Magnitude",                 new ParameterStructure(0.0, QX_ADDR_TELEMETRY_PACKET_2, 37, 0x15, 4, true, Fl_as_Fl, "0.00", "Bits",             0, 0x03, 0, 0, 0, 0.0));
             parameterArray.Add("Phase Offset",              new ParameterStructure(0.0, QX_ADDR_TELEMETRY_PACKET_2, 37, 0x19, 4, true, Fl_as_Fl, "0.0", "Deg",               0, 0x03, 0, 0, 0, 0.0));
@@ -35,14 +35,14 @@ namespace SoldaDex
             parameterArray.Add("Overvoltage",                new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_1, 19, 0x01, 4, true, Fl_as_Fl, "0.0", "V",                1, 0x03, 0, 0, 1000, 0.0));
             parameterArray.Add("Undervoltage",               new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_1, 19, 0x05, 4, true, Fl_as_Fl, "0.0", "V",                1, 0x03, 0, 0, 1000, 0.0));
             parameterArray.Add("Control Mode",               new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_1, 19, 0x09, 1, false, 1, "0","",                          0, 0x03, 0, 0, 255, 0.0));
-            parameterArray.Add("Sensorless Speed Startup",   new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_1, 19, QBX_RX_STATE_ADDR_1, 1, false, 1, "0","",           0, 0x03, 0, 0, 255, 0.0));
-            parameterArray.Add("Max Battery Draw",           new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_1, 19, QBX_RX_STATE_ADDR_2, 4, true, Fl_as_Fl, "0.0", "A", 1, 0x03, 0, 0, 10000, 0.0));
+            parameterArray.Add("Sensorless Speed Startup",   new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_1, 19, 10, 1, false, 1, "0","",           0, 0x03, 0, 0, 255, 0.0));
+            parameterArray.Add("Max Battery Draw",           new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_1, 19, 11, 4, true, Fl_as_Fl, "0.0", "A", 1, 0x03, 0, 0, 10000, 0.0));
             parameterArray.Add("Max Battery Regen",          new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_1, 19, 0x0F, 4, true, Fl_as_Fl, "0.0", "A",                1, 0x03, 0, 0, 10000, 0.0));
 
             parameterArray.Add("Fastloop Freq",          new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_2, 26, 0x01, 4, true, Fl_as_Fl, "0","Hz",                   1, 0x03, 0, 0, 1e6, 0.0));
             parameterArray.Add("Slowloop Freq",          new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_2, 26, 0x05, 4, true, Fl_as_Fl, "0","Hz",                   1, 0x03, 0, 0, 1e6, 0.0));
             parameterArray.Add("Pole Pairs",             new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_2, 26, 0x09, 1, false, 1, "0", "Pairs",                     1, 0x03, 0, 1, 255, 0.0));
-            parameterArray.Add("Resistance",             new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_2, 26, QBX_RX_STATE_ADDR_1, 4, true, Fl_as_Fl, "0.00", "mOhms", 1, 0x03, 0, 1, 100000, 0.0));
+            parameterArray.Add("Resistance",             new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_2, 26, 10, 4, true, Fl_as_Fl, "0.00", "mOhms", 1, 0x03, 0, 1, 100000, 0.0));
             parameterArray.Add("Inductance",             new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_2, 26, 0x0E, 4, true, Fl_as_Fl, "0.00", "uH",               1, 0x03, 0, 1, 100000, 0.0));
             parameterArray.Add("KV",                     new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_2, 26, 0x12, 4, true, Fl_as_Fl, "0.000000", "Vp/RPM",       1, 0x03, 0, 0, 1, 0.0));
             parameterArray.Add("Current HPF",            new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_2, 26, 0x16, 4, true, Fl_as_Fl, "0.0" ,"Degrees",           1, 0x03, 0, 0, 45, 0.0));
@@ -50,13 +50,13 @@ namespace SoldaDex
             parameterArray.Add("RPM Closed Loop 1",      new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_3, 21, 0x01, 4, true, Fl_as_Fl, "0", "RPM",                 1, 0x03, 0, 0, 100000, 0.0));
             parameterArray.Add("RPM Closed Loop 2",      new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_3, 21, 0x05, 4, true, Fl_as_Fl, "0", "RPM",                 1, 0x03, 0, 0, 100000, 0.0));
             parameterArray.Add("Jitter Frequency",       new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_3, 21, 0x09, 4, true, Fl_as_Fl, "0", "Hz",                  1, 0x03, 0, 0, 100000, 0.0));
-            parameterArray.Add("Ramp Current",           new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_3, 21, QBX_RX_STATE_ADDR_4, 4, true, Fl_as_Fl, "0.0","A",   1, 0x03, 0, 0, 10000, 0.0));
+            parameterArray.Add("Ramp Current",           new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_3, 21, 13, 4, true, Fl_as_Fl, "0.0","A",   1, 0x03, 0, 0, 10000, 0.0));
             parameterArray.Add("Ramp Rate",              new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_3, 21, 0x11, 4, true, Fl_as_Fl, "0.0","RPM/s",              1, 0x03, 0, 0, 100000, 0.0));
 
             parameterArray.Add("Max RPM Positive",       new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_4, 57, 0x01, 4, true, Fl_as_Fl, "0", "RPM",                 1, 0x03, 0, 0, 100000, 0.0));
             parameterArray.Add("Max RPM Negative",       new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_4, 57, 0x05, 4, true, Fl_as_Fl, "0", "RPM",                 1, 0x03, 0, -100000, 0, 0.0));
             parameterArray.Add("Slew Up A",              new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_4, 57, 0x09, 4, true, Fl_as_Fl, "0.00", "RPM/s",            1, 0x03, 0, -1000, 1000, 0.0));
-            parameterArray.Add("Slew Up B",              new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_4, 57, QBX_RX_STATE_ADDR_4, 4, true, Fl_as_Fl, "0","RPM/s", 1, 0x03, 0, -1000000, 1000000, 0.0));
+            parameterArray.Add("Slew Up B",              new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_4, 57, 13, 4, true, Fl_as_Fl, "0","RPM/s", 1, 0x03, 0, -1000000, 1000000, 0.0));
             parameterArray.Add("Slew Up MIN",            new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_4, 57, 0x11, 4, true, Fl_as_Fl, "0", "RPM/s",               1, 0x03, 0, 0, 1e7, 0.0));
             parameterArray.Add("Slew Up MAX",            new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_4, 57, 0x15, 4, true, Fl_as_Fl, "0", "RPM/s",               1, 0x03, 0, 0, 1e7, 0.0));
             parameterArray.Add("Slew Down A",            new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_4, 57, 0x19, 4, true, Fl_as_Fl, "0.00", "RPM/s",            1, 0x03, 0, -1000, 1000, 0.0));
@@ -70,7 +70,7 @@ namespace SoldaDex
             parameterArray.Add("KP Down A",              new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_5, 33, 0x01, 4, true, Fl_as_Fl, "0.000000", "A/RPM",        1, 0x03, 0, -1000, 1000, 0.0));
             parameterArray.Add("KP Down B",              new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_5, 33, 0x05, 4, true, Fl_as_Fl, "0.000000", "A/RPM",        1, 0x03, 0, -10000, 10000, 0.0));
             parameterArray.Add("KP Down MIN",            new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_5, 33, 0x09, 4, true, Fl_as_Fl, "0.000000", "A/RPM",        1, 0x03, 0, 0, 1000, 0.0));
-            parameterArray.Add("KP Down MAX",            new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_5, 33, QBX_RX_STATE_ADDR_4, 4, true, Fl_as_Fl, "0.000000", "A/RPM", 1, 0x03, 0, 0, 1000, 0.0));
+            parameterArray.Add("KP Down MAX",            new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_5, 33, 13, 4, true, Fl_as_Fl, "0.000000", "A/RPM", 1, 0x03, 0, 0, 1000, 0.0));
             parameterArray.Add("Max Phase Accel Current A",      new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_5, 33, 0x11, 4, true, Fl_as_Fl, "0.000","A",          1, 0x03, 0, -10000, 10000, 0.0));
             parameterArray.Add("Max Phase Accel Current B",      new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_5, 33, 0x15, 4, true, Fl_as_Fl, "0.000","A",          1, 0x03, 0, -10000, 10000, 0.0));
             parameterArray.Add("Max Phase Accel Current MIN",    new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_5, 33, 0x19, 4, true, Fl_as_Fl, "0.000","A",          1, 0x03, 0, 0, 10000, 0.0));
@@ -78,7 +78,7 @@ namespace SoldaDex
             parameterArray.Add("Max Phase Regen Current A",      new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_6, 33, 0x01, 4, true, Fl_as_Fl, "0.000","A",          1, 0x03, 0, -10000, 10000, 0.0));
             parameterArray.Add("Max Phase Regen Current B",      new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_6, 33, 0x05, 4, true, Fl_as_Fl, "0.000","A",          1, 0x03, 0, -10000, 10000, 0.0));
             parameterArray.Add("Max Phase Regen Current MIN",    new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_6, 33, 0x09, 4, true, Fl_as_Fl, "0.000","A",          1, 0x03, 0, 0, 10000, 0.0));
-            parameterArray.Add("Max Phase Regen Current MAX",    new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_6, 33, QBX_RX_STATE_ADDR_4, 4, true, Fl_as_Fl, "0.000","A", 1, 0x03, 0, 0, 10000, 0.0));
+            parameterArray.Add("Max Phase Regen Current MAX",    new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_6, 33, 13, 4, true, Fl_as_Fl, "0.000","A", 1, 0x03, 0, 0, 10000, 0.0));
             parameterArray.Add("RPM Min Startup",        new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_6, 33, 0x11, 4, true, Fl_as_Fl, "0", "RPM",                 1, 0x03, 0, 0, 100000, 0.0));
             parameterArray.Add("RPM Integrator",         new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_6, 33, 0x15, 4, true, Fl_as_Fl, "0.000","A/(RPM-s)",        1, 0x03, 0, 0, 100000, 0.0));
             parameterArray.Add("RPM Integrator Max",     new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_6, 33, 0x19, 4, true, Fl_as_Fl, "0.0","A",                  1, 0x03, 0, 0, 10000, 0.0));
@@ -87,13 +87,13 @@ namespace SoldaDex
             parameterArray.Add("DQ Park Filter",        new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_7, 21, 0x01, 4, true, Fl_as_Fl, "0.000","ms",                1, 0x03, 0, 0, 1000, 0.0));
             parameterArray.Add("Q-Current Int",         new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_7, 21, 0x05, 4, true, Fl_as_Fl, "0.000","V/(A-s)",           1, 0x03, 0, 0, 100, 0.0));
             parameterArray.Add("D-Current Int",         new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_7, 21, 0x09, 4, true, Fl_as_Fl, "0.000","V/(A-s)",           1, 0x03, 0, 0, 100, 0.0));
-            parameterArray.Add("RPM Deriv Filt",        new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_7, 21, QBX_RX_STATE_ADDR_4, 4, true, Fl_as_Fl, "0.0","ms",   1, 0x03, 0, 0, 1000, 0.0));
+            parameterArray.Add("RPM Deriv Filt",        new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_7, 21, 13, 4, true, Fl_as_Fl, "0.0","ms",   1, 0x03, 0, 0, 1000, 0.0));
             parameterArray.Add("Super-Diff",            new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_7, 21, 0x11, 4, true, Fl_as_Fl, "0.0000","Vs^3/RPM",         1, 0x03, 0, 0, 100, 0.0));
 
             parameterArray.Add("Flux VIR HPF",          new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_8, 33, 0x01, 4, true, Fl_as_Fl, "0.0","ms",                  1, 0x03, 0, 0, 1000, 0.0));
             parameterArray.Add("Flux VIR LPF A",        new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_8, 33, 0x05, 4, true, Fl_as_Fl, "0.000","ms",                1, 0x03, 0, -1000, 1000, 0.0));
             parameterArray.Add("Flux VIR LPF B",        new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_8, 33, 0x09, 4, true, Fl_as_Fl, "0.0","ms",                  1, 0x03, 0, -1000, 1000, 0.0));
-            parameterArray.Add("Flux VIR LPF MIN",      new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_8, 33, QBX_RX_STATE_ADDR_4, 4, true, Fl_as_Fl, "0.0","ms",   1, 0x03, 0, 0, 1000, 0.0));
+            parameterArray.Add("Flux VIR LPF MIN",      new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_8, 33, 13, 4, true, Fl_as_Fl, "0.0","ms",   1, 0x03, 0, 0, 1000, 0.0));
             parameterArray.Add("Flux VIR LPF MAX",      new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_8, 33, 0x11, 4, true, Fl_as_Fl, "0.0","ms",                  1, 0x03, 0, 0, 1000, 0.0));
             parameterArray.Add("Angle Filter",          new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_8, 33, 0x15, 4, true, Fl_as_Fl, "0.0","ms",                  1, 0x03, 0, 0, 1000, 0.0));
             parameterArray.Add("Speed Filter",          new ParameterStructure(0.0, QX_ADDR_PARAM_PACKET_8, 33, 0x19, 4, true, Fl_as_Fl, "0.0","ms",                  1, 0x03, 0, 0, 1000, 0.0));
@@ -108,8 +108,8 @@ namespace SoldaDex
             parameterArray.Add("Autotune Resistance", new ParameterStructure(0.0, QX_ADDR_AUTOTUNE_STATUS, 19, 0x02, 4, true, Fl_as_Fl, "0", "NA", 0, 0x03, 0, 0, 255, 0.0));
             parameterArray.Add("Autotune Resistance Flags", new ParameterStructure(0.0, QX_ADDR_AUTOTUNE_STATUS, 19, 0x06, 1, false, 1, "0", "NA", 0, 0x03, 0, 0, 255, 0.0));
             parameterArray.Add("Autotune Inductance", new ParameterStructure(0.0, QX_ADDR_AUTOTUNE_STATUS, 19, 0x07, 4, true, Fl_as_Fl, "0", "NA", 0, 0x03, 0, 0, 255, 0.0));
-            parameterArray.Add("Autotune Inductance Flags", new ParameterStructure(0.0, QX_ADDR_AUTOTUNE_STATUS, 19, QBX_RX_STATE_ADDR_2, 1, false, 1, "0", "NA", 0, 0x03, 0, 0, 255, 0.0));
-            parameterArray.Add("Autotune KV", new ParameterStructure(0.0, QX_ADDR_AUTOTUNE_STATUS, 19, QBX_RX_STATE_ADDR_3, 4, true, Fl_as_Fl, "0", "NA", 0, 0x03, 0, 0, 255, 0.0));
+            parameterArray.Add("Autotune Inductance Flags", new ParameterStructure(0.0, QX_ADDR_AUTOTUNE_STATUS, 19, 11, 1, false, 1, "0", "NA", 0, 0x03, 0, 0, 255, 0.0));
+            parameterArray.Add("Autotune KV", new ParameterStructure(0.0, QX_ADDR_AUTOTUNE_STATUS, 19, 12, 4, true, Fl_as_Fl, "0", "NA", 0, 0x03, 0, 0, 255, 0.0));
             parameterArray.Add("Autotune KV Flags", new ParameterStructure(0.0, QX_ADDR_AUTOTUNE_STATUS, 19, 0x10, 1, false, 1, "0", "NA", 0, 0x03, 0, 0, 255, 0.0));
             parameterArray.Add("Autotune Pole Pairs", new ParameterStructure(0.0, QX_ADDR_AUTOTUNE_STATUS, 19, 0x11, 1, false, 1, "0", "NA", 0, 0x03, 0, 0, 254, 0.0));
             parameterArray.Add("Autotune Pole Pairs Flags", new ParameterStructure(0.0, QX_ADDR_AUTOTUNE_STATUS, 19, 0x12, 1, false, 1, "0", "NA", 0, 0x03, 0, 0, 254, 0.0));

@@ -502,8 +502,8 @@ namespace SoldaDex
 
                 byte[] parsed_data = new byte[11];
 
-                parsed_data[0] = TX_AUTOTUNE_PWM_OVERRIDE_STOP;
-                parsed_data[1] = TX_AUTOTUNE_PWM_OVERRIDE_STOP;
+                parsed_data[0] = 0xFF;
+                parsed_data[1] = 0xFF;
 
                 txQBX(QX_ADDR_LOG_DOWNLOAD_LISTING_REQUEST, parsed_data, 2, false);
                 transmit_log_download_listing_request = false;

@@ -10,11 +10,6 @@ namespace SoldaDex
         private static uint[] transmit_send_param_packet_addr = new uint[] { 1002u, 1003u, 1004u, 1005u, 1006u, 1007u, 1008u, 1009u, 1111u, 1112u, 1113u };
 
         private static Byte Fl_as_Fl = 0;
-        private static Byte Uint_as_Uint = 1;
-        private static Byte UP_BP8 = 1;
-        private static Byte fs_to_fs = 1;
-        private static bool CHARRAY_TO_FLOAT = true;
-        private static bool CHARRAY_TO_UINT = false;
 
         public struct ParameterStructure
         {
@@ -85,18 +80,6 @@ namespace SoldaDex
                 this.greater_than_nless_than = greater_than_nless_than;
                 this.or_equal_to = or_equal_to;
                 this.param_b = param_b;
-            }
-        }
-
-        public static class GARREREN2ToComputerAttribs
-        {
-            public static class GARREREN2ToComputerAttribsDirectory
-            {
-                public enum ToComputerAttribs
-                {
-                    ParameterView = 1000,
-                    Graphing = 1001
-                }
             }
         }
 
