@@ -22,27 +22,27 @@ namespace SoldaDex
             // the properties of the EventArgs class
             // See: https://msdn.microsoft.com/en-us/library/windows/apps/windows.devices.bluetooth.advertisement.bluetoothleadvertisementreceivedeventargs.aspx
 
-            var foo = eventArgs.Advertisement.LocalName.ToString();
-            if (foo == "")
+            var local_name = eventArgs.Advertisement.LocalName.ToString();
+            if (local_name == "")
                 return;
             
             BluetoothLEDevice ble_device = await BluetoothLEDevice.FromBluetoothAddressAsync(eventArgs.BluetoothAddress);
 
             lock (scan_results)
             {
-                if (scan_results.Keys.Contains(foo))
+                if (scan_results.Keys.Contains(local_name))
                 {
-                    if (scan_results[foo].timeout == 0 && scan_results[foo].Show == false)
+                    if (scan_results[local_name].timeout == 0 && scan_results[local_name].Show == false)
                     {
-                        scan_results[foo].Show = true;
+                        scan_results[local_name].Show = true;
                     }
-                    scan_results[foo].RSSI = eventArgs.RawSignalStrengthInDBm;
-                    scan_results[foo].timeout = 6;
-                    scan_results[foo].locked = false;
+                    scan_results[local_name].RSSI = eventArgs.RawSignalStrengthInDBm;
+                    scan_results[local_name].timeout = 6;
+                    scan_results[local_name].locked = false;
                 }
                 else
                 {
-                    scan_results.Add(foo, new TaltaVel.TaltaVel.ScanResult(ble_device, eventArgs.RawSignalStrengthInDBm));
+                    scan_results.Add(local_name, new TaltaVel.TaltaVel.ScanResult(ble_device, eventArgs.RawSignalStrengthInDBm));
                 }
             }
         }

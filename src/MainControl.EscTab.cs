@@ -47,17 +47,17 @@ namespace SoldaDex
             welcomePic.Image = SoldaDex.Properties.Resources.Welcome;
             welcomePic.Size = SoldaDex.Properties.Resources.Welcome.Size;
             welcomePage.Controls.Add(welcomePic);
-            Panel jaldetia_paint = new Panel();
-            jaldetia_paint.Width = motor_control_tabpage.Width - 7;
-            jaldetia_paint.Height = motor_control_tabpage.Height - 28;
-            jaldetia_paint.BackColor = tab_lighter_gray;
-            jaldetia_paint.AutoScroll = true;
-            jaldetia_paint.Name = "TelemetryPanel" + motor_count.ToString();
-            telemPage.Controls.Add(jaldetia_paint);
+            Panel telemetry_panel = new Panel();
+            telemetry_panel.Width = motor_control_tabpage.Width - 7;
+            telemetry_panel.Height = motor_control_tabpage.Height - 28;
+            telemetry_panel.BackColor = tab_lighter_gray;
+            telemetry_panel.AutoScroll = true;
+            telemetry_panel.Name = "TelemetryPanel" + motor_count.ToString();
+            telemPage.Controls.Add(telemetry_panel);
             Label logQtyLbl = new Label();
             logQtyLbl.ForeColor = Color.White;
             logQtyLbl.Text = "Quantity of data logs:";
-            logQtyLbl.Location = new Point(5, PATCH_VERSION);
+            logQtyLbl.Location = new Point(5, 11);
             highspeedPage.Controls.Add(logQtyLbl);
             ComboBox logQuantityCombo = new System.Windows.Forms.ComboBox();
             logQuantityCombo.Name = "LogQuantityCombo" + motor_count.ToString();
@@ -357,7 +357,7 @@ namespace SoldaDex
             controlVariableLbl.Width = 400;
             controlVariableLbl.Name = "ControlVariable" + motor_count.ToString();
             controlVariableLbl.ForeColor = Color.White;
-            controlVariableLbl.Location = new Point(5, PATCH_VERSION);
+            controlVariableLbl.Location = new Point(5, 11);
             functionGenPage.Controls.Add(controlVariableLbl);
             
             TabControl functionGenTabControl = new TabControl();

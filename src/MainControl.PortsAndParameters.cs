@@ -287,28 +287,28 @@ namespace SoldaDex
                 
             }
 
-            bool FailedConstantsTest = false;
+            bool rule_failed = false;
 
 			foreach(KeyValuePair<string, MotorConnection.RuleStructure> keyValuePair in listOfMotors[motor_idx].ruleArray)
             {
-                decimal ParamaData = parameter_handler.downloadDisplayedNumericParameter(keyValuePair.Value.param_a, motor_idx.ToString()).value;
-                decimal ConstData = parameter_handler.downloadDisplayedNumericParameter(keyValuePair.Value.param_b, motor_idx.ToString()).value;
+                decimal param_a_value = parameter_handler.downloadDisplayedNumericParameter(keyValuePair.Value.param_a, motor_idx.ToString()).value;
+                decimal param_b_value = parameter_handler.downloadDisplayedNumericParameter(keyValuePair.Value.param_b, motor_idx.ToString()).value;
                 if (keyValuePair.Value.greater_than_nless_than)
 				{
                     if (keyValuePair.Value.or_equal_to)
                     {
-						if (ParamaData < ConstData)
+						if (param_a_value < param_b_value)
 						{
 							MessageBox.Show("Parameter '" + keyValuePair.Value.param_a + "' must be greater than or equal to parameter '" + keyValuePair.Value.param_b + "'. Not sending parameters!");
-                            FailedConstantsTest = true;
+                            rule_failed = true;
                         }
 					}
                     else
 					{
-						if (ParamaData <= ConstData)
+						if (param_a_value <= param_b_value)
 						{
 							MessageBox.Show("Parameter '" + keyValuePair.Value.param_a + "' must be greater than parameter '" + keyValuePair.Value.param_b + "'. Not sending parameters!");
-							FailedConstantsTest = true;
+							rule_failed = true;
 						}
 					}
 				}
@@ -316,23 +316,23 @@ namespace SoldaDex
 				{
 					if (keyValuePair.Value.or_equal_to)
 					{
-						if (ParamaData > ConstData)
+						if (param_a_value > param_b_value)
 						{
 							MessageBox.Show("Parameter '" + keyValuePair.Value.param_a + "' must be less than or equal to parameter '" + keyValuePair.Value.param_b + "'. Not sending parameters!");
-							FailedConstantsTest = true;
+							rule_failed = true;
 						}
 					}
 					else
 					{
-						if (ParamaData >= ConstData)
+						if (param_a_value >= param_b_value)
 						{
 							MessageBox.Show("Parameter '" + keyValuePair.Value.param_a + "' must be less than parameter '" + keyValuePair.Value.param_b + "'. Not sending parameters!");
-							FailedConstantsTest = true;
+							rule_failed = true;
 						}
 					}
 				}
             }
-			if (!FailedConstantsTest)
+			if (!rule_failed)
 			{
                 listOfMotors[motor_idx].transmit_send_param_packet_rel_zero_poll[0] = true;
 

@@ -71,7 +71,7 @@ namespace SoldaDex
         public void handleQBXPayload()
         {
 
-            UInt32 millic = 0;
+            UInt32 raw_value = 0;
             UInt32 addr = 0;
             UInt32 idx;
             UInt32 bptr;
@@ -90,7 +90,7 @@ namespace SoldaDex
 
                     //Check if there's an associated set
 
-                    bool fuckery = false;
+                    bool in_parameter_set = false;
 
                     foreach (KeyValuePair<String, ParameterStructure> item in parameterArray)
                     {
@@ -99,11 +99,11 @@ namespace SoldaDex
                            
                             if (item.Value.scale == 0) 
                             {
-                                millic = qbx_rx_payload_buffer[3 + item.Value.os];
-                                millic |= (UInt32)qbx_rx_payload_buffer[2 + item.Value.os] << 8;
-                                millic |= (UInt32)qbx_rx_payload_buffer[1 + item.Value.os] << 16;
-                                millic |= (UInt32)qbx_rx_payload_buffer[0 + item.Value.os] << 24;
-                                parameterData[item.Key] = binaryToFloat(millic);
+                                raw_value = qbx_rx_payload_buffer[3 + item.Value.os];
+                                raw_value |= (UInt32)qbx_rx_payload_buffer[2 + item.Value.os] << 8;
+                                raw_value |= (UInt32)qbx_rx_payload_buffer[1 + item.Value.os] << 16;
+                                raw_value |= (UInt32)qbx_rx_payload_buffer[0 + item.Value.os] << 24;
+                                parameterData[item.Key] = binaryToFloat(raw_value);
                             }
                             else if (item.Value.size == 1 && item.Value.su == false) //Unsigned 1 byte
                             {
@@ -111,20 +111,20 @@ namespace SoldaDex
                             }
                             else if (item.Value.size == 4 && item.Value.su == false) //Unsigned 4 bytes
                             {
-                                millic = qbx_rx_payload_buffer[3 + item.Value.os];
-                                millic |= (UInt32)qbx_rx_payload_buffer[2 + item.Value.os] << 8;
-                                millic |= (UInt32)qbx_rx_payload_buffer[1 + item.Value.os] << 16;
-                                millic |= (UInt32)qbx_rx_payload_buffer[0 + item.Value.os] << 24;
-                                parameterData[item.Key] = millic;
+                                raw_value = qbx_rx_payload_buffer[3 + item.Value.os];
+                                raw_value |= (UInt32)qbx_rx_payload_buffer[2 + item.Value.os] << 8;
+                                raw_value |= (UInt32)qbx_rx_payload_buffer[1 + item.Value.os] << 16;
+                                raw_value |= (UInt32)qbx_rx_payload_buffer[0 + item.Value.os] << 24;
+                                parameterData[item.Key] = raw_value;
                             }
-                            if(fuckery == false)
+                            if(in_parameter_set == false)
                             {
                                 //check if there is a set containing this parameter, if so, mark the set as being connected
                                 foreach (KeyValuePair<String, String[]> item2 in parameterSets)
                                 {
                                     if (item2.Value.Contains(item.Key))
                                     {
-                                        fuckery = true;
+                                        in_parameter_set = true;
                                     }
 
                                 }
@@ -133,7 +133,7 @@ namespace SoldaDex
                         }
                     }
 
-                    if(fuckery == true)
+                    if(in_parameter_set == true)
                     {
                         int addrscan = -1;
                         for (int i = 0; i < transmit_send_param_packet_addr.Count(); i++)
@@ -205,10 +205,10 @@ namespace SoldaDex
                         else
                         {
 
-                            millic = qbx_rx_payload_buffer[6];
-                            millic |= (UInt32)qbx_rx_payload_buffer[5] << 8;
-                            millic |= (UInt32)qbx_rx_payload_buffer[4] << 16;
-                            millic |= (UInt32)qbx_rx_payload_buffer[3] << 24;
+                            raw_value = qbx_rx_payload_buffer[6];
+                            raw_value |= (UInt32)qbx_rx_payload_buffer[5] << 8;
+                            raw_value |= (UInt32)qbx_rx_payload_buffer[4] << 16;
+                            raw_value |= (UInt32)qbx_rx_payload_buffer[3] << 24;
                             addr = qbx_rx_payload_buffer[1];
                             addr |= (UInt32)qbx_rx_payload_buffer[0] << 8;
                             logstr = "Mem Addr: ";
@@ -221,9 +221,9 @@ namespace SoldaDex
                             }
 
                             logstr += "|  ";
-                            logstr += ((millic - (millic % 60)) / 60);
+                            logstr += ((raw_value - (raw_value % 60)) / 60);
                             logstr += "m ";
-                            logstr += millic % 60;
+                            logstr += raw_value % 60;
                             logstr += "s";
 
 
@@ -272,11 +272,11 @@ namespace SoldaDex
                         if (addr == log_download_address)
                         {
 
-                            millic = qbx_rx_payload_buffer[6];
-                            millic |= (UInt32)qbx_rx_payload_buffer[5] << 8;
-                            millic |= (UInt32)qbx_rx_payload_buffer[4] << 16;
-                            millic |= (UInt32)qbx_rx_payload_buffer[3] << 24;
-                            log_download_length_in_blocks = millic;
+                            raw_value = qbx_rx_payload_buffer[6];
+                            raw_value |= (UInt32)qbx_rx_payload_buffer[5] << 8;
+                            raw_value |= (UInt32)qbx_rx_payload_buffer[4] << 16;
+                            raw_value |= (UInt32)qbx_rx_payload_buffer[3] << 24;
+                            log_download_length_in_blocks = raw_value;
 
 
                             while (transmitting_packet == true) { }
@@ -320,11 +320,11 @@ namespace SoldaDex
                             addr |= (UInt32)qbx_rx_payload_buffer[0] << 8;
                             if (addr == log_download_address)
                             {
-                                millic = qbx_rx_payload_buffer[5];
-                                millic |= (UInt32)qbx_rx_payload_buffer[4] << 8;
-                                millic |= (UInt32)qbx_rx_payload_buffer[3] << 16;
-                                millic |= (UInt32)qbx_rx_payload_buffer[2] << 24;
-                                if (millic == log_download_counter_packets)
+                                raw_value = qbx_rx_payload_buffer[5];
+                                raw_value |= (UInt32)qbx_rx_payload_buffer[4] << 8;
+                                raw_value |= (UInt32)qbx_rx_payload_buffer[3] << 16;
+                                raw_value |= (UInt32)qbx_rx_payload_buffer[2] << 24;
+                                if (raw_value == log_download_counter_packets)
                                 {
                                     //scroll back through the payload and add it to the packets
                                     for (UInt16 i = 0; i < 1024; i++)
@@ -364,11 +364,11 @@ namespace SoldaDex
 
                 case 0x0413: // Highspeed receive address & metadata for a block of data to transmit
                     highspeed_download_quantity = qbx_rx_payload_buffer[5];
-                    millic = (UInt32)qbx_rx_payload_buffer[4];
-                    millic |= (UInt32)qbx_rx_payload_buffer[3] << 8;
-                    millic |= (UInt32)qbx_rx_payload_buffer[2] << 16;
-                    millic |= (UInt32)qbx_rx_payload_buffer[1] << 24;
-                    highspeed_download_size = millic;
+                    raw_value = (UInt32)qbx_rx_payload_buffer[4];
+                    raw_value |= (UInt32)qbx_rx_payload_buffer[3] << 8;
+                    raw_value |= (UInt32)qbx_rx_payload_buffer[2] << 16;
+                    raw_value |= (UInt32)qbx_rx_payload_buffer[1] << 24;
+                    highspeed_download_size = raw_value;
                     highspeed_download_idx = 0;
                     highspeed_download = new float[highspeed_download_quantity, highspeed_download_size / highspeed_download_quantity];
 
@@ -435,28 +435,28 @@ namespace SoldaDex
 
                     bool exitmode = false;
 
-                    millic = (UInt32)qbx_rx_payload_buffer[4];
-                    millic |= (UInt32)qbx_rx_payload_buffer[3] << 8;
-                    millic |= (UInt32)qbx_rx_payload_buffer[2] << 16;
-                    millic |= (UInt32)qbx_rx_payload_buffer[1] << 24;
+                    raw_value = (UInt32)qbx_rx_payload_buffer[4];
+                    raw_value |= (UInt32)qbx_rx_payload_buffer[3] << 8;
+                    raw_value |= (UInt32)qbx_rx_payload_buffer[2] << 16;
+                    raw_value |= (UInt32)qbx_rx_payload_buffer[1] << 24;
 
                     UInt32 ik;
 
-                    idx = millic;
+                    idx = raw_value;
 
                     for (ik = 0; ik < 256; ik++)
                     {
-                        millic = (UInt32)qbx_rx_payload_buffer[8 + (4 * ik)];
-                        millic |= (UInt32)qbx_rx_payload_buffer[7 + (4 * ik)] << 8;
-                        millic |= (UInt32)qbx_rx_payload_buffer[6 + (4 * ik)] << 16;
-                        millic |= (UInt32)qbx_rx_payload_buffer[5 + (4 * ik)] << 24;
+                        raw_value = (UInt32)qbx_rx_payload_buffer[8 + (4 * ik)];
+                        raw_value |= (UInt32)qbx_rx_payload_buffer[7 + (4 * ik)] << 8;
+                        raw_value |= (UInt32)qbx_rx_payload_buffer[6 + (4 * ik)] << 16;
+                        raw_value |= (UInt32)qbx_rx_payload_buffer[5 + (4 * ik)] << 24;
 
                         UInt32 downloadmode = ((idx + (ik)) - ((idx + (ik)) % highspeed_download_quantity)) / highspeed_download_quantity;
                         
 
                         if(downloadmode < (highspeed_download_size / highspeed_download_quantity))
                         {
-                            highspeed_download[(idx + (ik)) % highspeed_download_quantity, downloadmode] = binaryToFloat(millic);
+                            highspeed_download[(idx + (ik)) % highspeed_download_quantity, downloadmode] = binaryToFloat(raw_value);
 
                         }
                         else
@@ -755,15 +755,15 @@ namespace SoldaDex
             transmitting_packet = false;
 
 
-            string stt = "";
-            for (UInt16 tzy = 0; tzy < printpos; tzy++)
+            string frame_text = "";
+            for (UInt16 byte_index = 0; byte_index < printpos; byte_index++)
             {
-                stt = stt + ((Byte)printbuffer[tzy]).ToString() + ", ";
+                frame_text = frame_text + ((Byte)printbuffer[byte_index]).ToString() + ", ";
 
             }
 
 
-            Console.WriteLine(stt);
+            Console.WriteLine(frame_text);
 
             return 0;
         }
