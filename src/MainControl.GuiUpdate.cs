@@ -213,13 +213,13 @@ namespace SoldaDex
 
                             if (((TabControl)tabData.Controls.Find("MotorTab" + tab_key, true).First()).TabPages.ContainsKey("FunctionGenerator" + tab_key))
                             {
-                                if (listOfMotors[int.Parse((string)tab_key)].parameterData.ContainsKey("Control Mode Status"))
+                                if (listOfMotors[int.Parse(tab_key)].parameterData.ContainsKey("Control Mode Status"))
                                 {
-                                    if (listOfMotors[int.Parse((string)tab_key)].parameterData["Control Mode Status"] != listOfMotors[int.Parse(tab_key)].function_gen_tab_last_configured_for)
+                                    if (listOfMotors[int.Parse(tab_key)].parameterData["Control Mode Status"] != listOfMotors[int.Parse(tab_key)].function_gen_tab_last_configured_for)
                                     {
-                                        int mode = (int)listOfMotors[int.Parse((string)tab_key)].parameterData["Control Mode Status"];
+                                        int mode = (int)listOfMotors[int.Parse(tab_key)].parameterData["Control Mode Status"];
                                         this.setupFunctionGenerator(tab_key, mode);
-                                        listOfMotors[int.Parse((string)tab_key)].function_gen_tab_last_configured_for = mode;
+                                        listOfMotors[int.Parse(tab_key)].function_gen_tab_last_configured_for = mode;
                                     }
                                 }
                             }
@@ -229,15 +229,15 @@ namespace SoldaDex
                             // highspeed stuff now
                             if (((TabControl)tabData.Controls.Find("MotorTab" + tab_key, true).First()).TabPages.ContainsKey("HighspeedPage" + tab_key))
                             {
-                                if (listOfMotors[int.Parse((string)tab_key)].parameterData.ContainsKey("Highspeed Status"))
+                                if (listOfMotors[int.Parse(tab_key)].parameterData.ContainsKey("Highspeed Status"))
                                 {
-                                    ((Label)tabData.Controls.Find("LogStatusData" + tab_key, true).First()).Text = highspeed_telemetry[((int)listOfMotors[int.Parse((string)tab_key)].parameterData["Highspeed Status"])];
+                                    ((Label)tabData.Controls.Find("LogStatusData" + tab_key, true).First()).Text = highspeed_telemetry[((int)listOfMotors[int.Parse(tab_key)].parameterData["Highspeed Status"])];
                                 }
-                                if (listOfMotors[int.Parse((string)tab_key)].parameterData.ContainsKey("Highspeed Memory"))
+                                if (listOfMotors[int.Parse(tab_key)].parameterData.ContainsKey("Highspeed Memory"))
                                 {
-                                    ((Label)tabData.Controls.Find("HighspeedSampleStorage" + tab_key, true).First()).Text = listOfMotors[int.Parse((string)tab_key)].parameterData["Highspeed Memory"].ToString();
+                                    ((Label)tabData.Controls.Find("HighspeedSampleStorage" + tab_key, true).First()).Text = listOfMotors[int.Parse(tab_key)].parameterData["Highspeed Memory"].ToString();
                                 }
-                                ((ProgressBar)tabData.Controls.Find("LogProgress" + tab_key, true).First()).Value = (int)listOfMotors[int.Parse((string)tab_key)].highspeed_download_progress;
+                                ((ProgressBar)tabData.Controls.Find("LogProgress" + tab_key, true).First()).Value = (int)listOfMotors[int.Parse(tab_key)].highspeed_download_progress;
 
                             }
 
@@ -253,31 +253,31 @@ namespace SoldaDex
                             }
 
 
-                            while (listOfMotors[int.Parse((string)tab_key)].log_download_new_items.Count > 0)
+                            while (listOfMotors[int.Parse(tab_key)].log_download_new_items.Count > 0)
                             {
-                                string item = listOfMotors[int.Parse((string)tab_key)].log_download_new_items[0];
+                                string item = listOfMotors[int.Parse(tab_key)].log_download_new_items[0];
                                 ((ListBox)tabData.Controls.Find("LogListBox" + tab_key, true).First()).Items.Add(item);
-                                listOfMotors[int.Parse((string)tab_key)].log_download_new_items.Remove(item);
+                                listOfMotors[int.Parse(tab_key)].log_download_new_items.Remove(item);
                             }
 
                             if (tabData.Controls.Find("LogLoadProgressBar" + tab_key, true).Count() > 0)
                             {
-                                ((ProgressBar)tabData.Controls.Find("LogLoadProgressBar" + tab_key, true).First()).Value = listOfMotors[int.Parse((string)tab_key)].log_download_progress_u16_fs * 100 / 65536;
+                                ((ProgressBar)tabData.Controls.Find("LogLoadProgressBar" + tab_key, true).First()).Value = listOfMotors[int.Parse(tab_key)].log_download_progress_u16_fs * 100 / 65536;
 
                                 // lets get a indvidiable download progres if we are mid-log-download
-                                if (listOfMotors[int.Parse((string)tab_key)].log_download_length_in_blocks == 0)
+                                if (listOfMotors[int.Parse(tab_key)].log_download_length_in_blocks == 0)
                                 {
                                     ((ProgressBar)tabData.Controls.Find("LogDataDownloadProgressBar" + tab_key, true).First()).Value = 0;
                                 }
                                 else
                                 {
-                                    ((ProgressBar)tabData.Controls.Find("LogDataDownloadProgressBar" + tab_key, true).First()).Value = (int)(listOfMotors[int.Parse((string)tab_key)].log_download_counter_packets * 100u / (listOfMotors[int.Parse((string)tab_key)].log_download_length_in_blocks * 126u));
+                                    ((ProgressBar)tabData.Controls.Find("LogDataDownloadProgressBar" + tab_key, true).First()).Value = (int)(listOfMotors[int.Parse(tab_key)].log_download_counter_packets * 100u / (listOfMotors[int.Parse(tab_key)].log_download_length_in_blocks * 126u));
                                 }
                             }
 
-                            ((Label)tabData.Controls.Find("DriveFirmwareValueLBL" + tab_key, true).First()).Text = listOfMotors[int.Parse((string)tab_key)].motor_drive_firmware;
+                            ((Label)tabData.Controls.Find("DriveFirmwareValueLBL" + tab_key, true).First()).Text = listOfMotors[int.Parse(tab_key)].motor_drive_firmware;
 
-                            ((Label)tabData.Controls.Find("DriveModelValueLBL" + tab_key, true).First()).Text = listOfMotors[int.Parse((string)tab_key)].motor_drive_type;
+                            ((Label)tabData.Controls.Find("DriveModelValueLBL" + tab_key, true).First()).Text = listOfMotors[int.Parse(tab_key)].motor_drive_type;
 
                         }
                     }
@@ -333,7 +333,7 @@ namespace SoldaDex
                     {
                         foreach (var telem in listOfMotors[int.Parse(selected)].APPchartSetParameters)
                         {
-                            for (uint j = 0; (ulong)(j) < (ulong)((telem.Value).Count()); j++)
+                            for (uint j = 0; j < telem.Value.Count(); j++)
                             {
                                 if (listOfMotors[int.Parse(selected)].parameterArray[telem.Value[j]].scale == 0)
                                 {
@@ -351,92 +351,92 @@ namespace SoldaDex
                     if (listOfMotors[int.Parse(selected)].com_status == 1)
                     {
 
-                        if (listOfMotors[int.Parse((string)selected)].ov_indicator == true)
+                        if (listOfMotors[int.Parse(selected)].ov_indicator == true)
                         {
                             ((PictureBox)lookupControl("OVImage" + selected)).Image = Resources.State_OVGreen;
                             ((Label)lookupControl("OVText" + selected)).ForeColor = Color.LightGreen;
-                            if (listOfMotors[int.Parse((string)selected)].ov_yellow_bitmask != 0 && ((UInt32)(listOfMotors[int.Parse((string)selected)].parameterData[listOfMotors[int.Parse((string)selected)].ov_yellow_parameter]) & listOfMotors[int.Parse((string)selected)].ov_yellow_bitmask) != 0)
+                            if (listOfMotors[int.Parse(selected)].ov_yellow_bitmask != 0 && ((UInt32)(listOfMotors[int.Parse(selected)].parameterData[listOfMotors[int.Parse(selected)].ov_yellow_parameter]) & listOfMotors[int.Parse(selected)].ov_yellow_bitmask) != 0)
                             {
                                 ((PictureBox)lookupControl("OVImage" + selected)).Image = Resources.State_OVYellow;
                                 ((Label)lookupControl("OVText" + selected)).ForeColor = Color.Yellow;
                             }
-                            if (listOfMotors[int.Parse((string)selected)].ov_red_bitmask != 0 && ((UInt32)(listOfMotors[int.Parse((string)selected)].parameterData[listOfMotors[int.Parse((string)selected)].ov_red_parameter]) & listOfMotors[int.Parse((string)selected)].ov_red_bitmask) != 0)
+                            if (listOfMotors[int.Parse(selected)].ov_red_bitmask != 0 && ((UInt32)(listOfMotors[int.Parse(selected)].parameterData[listOfMotors[int.Parse(selected)].ov_red_parameter]) & listOfMotors[int.Parse(selected)].ov_red_bitmask) != 0)
                             {
                                 ((PictureBox)lookupControl("OVImage" + selected)).Image = Resources.State_OVRed;
                                 ((Label)lookupControl("OVText" + selected)).ForeColor = Color.Red;
                             }
 
                         }
-                        if (listOfMotors[int.Parse((string)selected)].oc_indicator == true)
+                        if (listOfMotors[int.Parse(selected)].oc_indicator == true)
                         {
                             ((PictureBox)lookupControl("OCImage" + selected)).Image = Resources.State_OCGreen;
                             ((Label)lookupControl("OCText" + selected)).ForeColor = Color.LightGreen;
-                            if (listOfMotors[int.Parse((string)selected)].oc_yellow_bitmask != 0 && ((UInt32)(listOfMotors[int.Parse((string)selected)].parameterData[listOfMotors[int.Parse((string)selected)].oc_yellow_parameter]) & listOfMotors[int.Parse((string)selected)].oc_yellow_bitmask) != 0)
+                            if (listOfMotors[int.Parse(selected)].oc_yellow_bitmask != 0 && ((UInt32)(listOfMotors[int.Parse(selected)].parameterData[listOfMotors[int.Parse(selected)].oc_yellow_parameter]) & listOfMotors[int.Parse(selected)].oc_yellow_bitmask) != 0)
                             {
                                 ((PictureBox)lookupControl("OCImage" + selected)).Image = Resources.State_OCYellow;
                                 ((Label)lookupControl("OCText" + selected)).ForeColor = Color.Yellow;
                             }
-                            if (listOfMotors[int.Parse((string)selected)].oc_red_bitmask != 0 && ((UInt32)(listOfMotors[int.Parse((string)selected)].parameterData[listOfMotors[int.Parse((string)selected)].oc_red_parameter]) & listOfMotors[int.Parse((string)selected)].oc_red_bitmask) != 0)
+                            if (listOfMotors[int.Parse(selected)].oc_red_bitmask != 0 && ((UInt32)(listOfMotors[int.Parse(selected)].parameterData[listOfMotors[int.Parse(selected)].oc_red_parameter]) & listOfMotors[int.Parse(selected)].oc_red_bitmask) != 0)
                             {
                                 ((PictureBox)lookupControl("OCImage" + selected)).Image = Resources.State_OCRed;
                                 ((Label)lookupControl("OCText" + selected)).ForeColor = Color.Red;
                             }
                         }
-                        if (listOfMotors[int.Parse((string)selected)].uv_indicator == true)
+                        if (listOfMotors[int.Parse(selected)].uv_indicator == true)
                         {
                             ((PictureBox)lookupControl("UVImage" + selected)).Image = Resources.State_UVGreen;
                             ((Label)lookupControl("UVText" + selected)).ForeColor = Color.LightGreen;
-                            if (listOfMotors[int.Parse((string)selected)].uv_yellow_bitmask != 0 && ((UInt32)(listOfMotors[int.Parse((string)selected)].parameterData[listOfMotors[int.Parse((string)selected)].uv_yellow_parameter]) & listOfMotors[int.Parse((string)selected)].uv_yellow_bitmask) != 0)
+                            if (listOfMotors[int.Parse(selected)].uv_yellow_bitmask != 0 && ((UInt32)(listOfMotors[int.Parse(selected)].parameterData[listOfMotors[int.Parse(selected)].uv_yellow_parameter]) & listOfMotors[int.Parse(selected)].uv_yellow_bitmask) != 0)
                             {
                                 ((PictureBox)lookupControl("UVImage" + selected)).Image = Resources.State_UVYellow;
                                 ((Label)lookupControl("UVText" + selected)).ForeColor = Color.Yellow;
                             }
-                            if (listOfMotors[int.Parse((string)selected)].uv_red_bitmask != 0 && ((UInt32)(listOfMotors[int.Parse((string)selected)].parameterData[listOfMotors[int.Parse((string)selected)].uv_red_parameter]) & listOfMotors[int.Parse((string)selected)].uv_red_bitmask) != 0)
+                            if (listOfMotors[int.Parse(selected)].uv_red_bitmask != 0 && ((UInt32)(listOfMotors[int.Parse(selected)].parameterData[listOfMotors[int.Parse(selected)].uv_red_parameter]) & listOfMotors[int.Parse(selected)].uv_red_bitmask) != 0)
                             {
                                 ((PictureBox)lookupControl("UVImage" + selected)).Image = Resources.State_UVRed;
                                 ((Label)lookupControl("UVText" + selected)).ForeColor = Color.Red;
                             }
                         }
-                        if (listOfMotors[int.Parse((string)selected)].eeprom_indicator == true)
+                        if (listOfMotors[int.Parse(selected)].eeprom_indicator == true)
                         {
                             ((PictureBox)lookupControl("EEPROMImage" + selected)).Image = Resources.State_InitialConfigGreen;
                             ((Label)lookupControl("EEPROMText" + selected)).ForeColor = Color.LightGreen;
-                            if (listOfMotors[int.Parse((string)selected)].eeprom_yellow_bitmask != 0 && ((UInt32)(listOfMotors[int.Parse((string)selected)].parameterData[listOfMotors[int.Parse((string)selected)].eeprom_yellow_parameter]) & listOfMotors[int.Parse((string)selected)].eeprom_yellow_bitmask) != 0)
+                            if (listOfMotors[int.Parse(selected)].eeprom_yellow_bitmask != 0 && ((UInt32)(listOfMotors[int.Parse(selected)].parameterData[listOfMotors[int.Parse(selected)].eeprom_yellow_parameter]) & listOfMotors[int.Parse(selected)].eeprom_yellow_bitmask) != 0)
                             {
                                 ((PictureBox)lookupControl("EEPROMImage" + selected)).Image = Resources.State_InitialConfigYellow;
                                 ((Label)lookupControl("EEPROMText" + selected)).ForeColor = Color.Yellow;
                             }
-                            if (listOfMotors[int.Parse((string)selected)].eeprom_red_bitmask != 0 && ((UInt32)(listOfMotors[int.Parse((string)selected)].parameterData[listOfMotors[int.Parse((string)selected)].eeprom_red_parameter]) & listOfMotors[int.Parse((string)selected)].eeprom_red_bitmask) != 0)
+                            if (listOfMotors[int.Parse(selected)].eeprom_red_bitmask != 0 && ((UInt32)(listOfMotors[int.Parse(selected)].parameterData[listOfMotors[int.Parse(selected)].eeprom_red_parameter]) & listOfMotors[int.Parse(selected)].eeprom_red_bitmask) != 0)
                             {
                                 ((PictureBox)lookupControl("EEPROMImage" + selected)).Image = Resources.State_InitialConfigRed;
                                 ((Label)lookupControl("EEPROMText" + selected)).ForeColor = Color.Red;
                             }
                         }
-                        if (listOfMotors[int.Parse((string)selected)].temp_indicator == true)
+                        if (listOfMotors[int.Parse(selected)].temp_indicator == true)
                         {
                             ((PictureBox)lookupControl("TEMPImage" + selected)).Image = Resources.State_HotGreen; // will switch to yellow and red if needed
                             ((Label)lookupControl("TEMPText" + selected)).ForeColor = Color.LightGreen;
-                            if (listOfMotors[int.Parse((string)selected)].temp_yellow_bitmask != 0 && ((UInt32)(listOfMotors[int.Parse((string)selected)].parameterData[listOfMotors[int.Parse((string)selected)].temp_yellow_parameter]) & listOfMotors[int.Parse((string)selected)].temp_yellow_bitmask) != 0)
+                            if (listOfMotors[int.Parse(selected)].temp_yellow_bitmask != 0 && ((UInt32)(listOfMotors[int.Parse(selected)].parameterData[listOfMotors[int.Parse(selected)].temp_yellow_parameter]) & listOfMotors[int.Parse(selected)].temp_yellow_bitmask) != 0)
                             {
                                 ((PictureBox)lookupControl("TEMPImage" + selected)).Image = Resources.State_HotYellow;
                                 ((Label)lookupControl("TEMPText" + selected)).ForeColor = Color.Yellow;
                             }
-                            if (listOfMotors[int.Parse((string)selected)].temp_red_bitmask != 0 && ((UInt32)(listOfMotors[int.Parse((string)selected)].parameterData[listOfMotors[int.Parse((string)selected)].temp_red_parameter]) & listOfMotors[int.Parse((string)selected)].temp_red_bitmask) != 0)
+                            if (listOfMotors[int.Parse(selected)].temp_red_bitmask != 0 && ((UInt32)(listOfMotors[int.Parse(selected)].parameterData[listOfMotors[int.Parse(selected)].temp_red_parameter]) & listOfMotors[int.Parse(selected)].temp_red_bitmask) != 0)
                             {
                                 ((PictureBox)lookupControl("TEMPImage" + selected)).Image = Resources.State_HotRed;
                                 ((Label)lookupControl("TEMPText" + selected)).ForeColor = Color.Red;
                             }
                         }
-                        if (listOfMotors[int.Parse((string)selected)].selftest_indicator == true)
+                        if (listOfMotors[int.Parse(selected)].selftest_indicator == true)
                         {
                             ((PictureBox)lookupControl("SelfTestImage" + selected)).Image = Resources.State_SelfTestGreen;
                             ((Label)lookupControl("SelfTestText" + selected)).ForeColor = Color.LightGreen;
-                            if (listOfMotors[int.Parse((string)selected)].selftest_yellow_bitmask != 0 && ((UInt32)(listOfMotors[int.Parse((string)selected)].parameterData[listOfMotors[int.Parse((string)selected)].selftest_yellow_parameter]) & listOfMotors[int.Parse((string)selected)].selftest_yellow_bitmask) != 0)
+                            if (listOfMotors[int.Parse(selected)].selftest_yellow_bitmask != 0 && ((UInt32)(listOfMotors[int.Parse(selected)].parameterData[listOfMotors[int.Parse(selected)].selftest_yellow_parameter]) & listOfMotors[int.Parse(selected)].selftest_yellow_bitmask) != 0)
                             {
                                 ((PictureBox)lookupControl("SelfTestImage" + selected)).Image = Resources.State_SelfTestYellow;
                                 ((Label)lookupControl("SelfTestText" + selected)).ForeColor = Color.Yellow;
                             }
-                            if (listOfMotors[int.Parse((string)selected)].selftest_red_bitmask != 0 && ((UInt32)(listOfMotors[int.Parse((string)selected)].parameterData[listOfMotors[int.Parse((string)selected)].selftest_red_parameter]) & listOfMotors[int.Parse((string)selected)].selftest_red_bitmask) != 0)
+                            if (listOfMotors[int.Parse(selected)].selftest_red_bitmask != 0 && ((UInt32)(listOfMotors[int.Parse(selected)].parameterData[listOfMotors[int.Parse(selected)].selftest_red_parameter]) & listOfMotors[int.Parse(selected)].selftest_red_bitmask) != 0)
                             {
                                 ((PictureBox)lookupControl("SelfTestImage" + selected)).Image = Resources.State_SelfTestRed;
                                 ((Label)lookupControl("SelfTestText" + selected)).ForeColor = Color.Red;

@@ -27,8 +27,8 @@ namespace SoldaDex
             parameterArray.Add("Phase Offset",     new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 35, 25, 04, true, Fl_as_Fl, "0.0", "Deg", 0, 3, 0, 0, 0, 0));
             parameterArray.Add("Electrical Angle", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 35, 29, 04, true, Fl_as_Fl, "0.0", "Deg", 0, 3, 0, 0, 0, 0));
 
-            parameterArray.Add("Highspeed Status", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 35, 33, 01, false, (Byte)1, "0", "na", 1, 3, 0, 0, 255, 0));
-            parameterArray.Add("General Status",   new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 35, 34, 01, false, (Byte)1, "0", "na", 1, 3, 0, 0, 255, 0));
+            parameterArray.Add("Highspeed Status", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 35, 33, 01, false, 1, "0", "na", 1, 3, 0, 0, 255, 0));
+            parameterArray.Add("General Status",   new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 35, 34, 01, false, 1, "0", "na", 1, 3, 0, 0, 255, 0));
 
             parameterArray.Add("V Scale",      new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 29, 01, 04, true, Fl_as_Fl, "0.000", "V/LSB", 1, 3, 0, 0, 10, 0));
             parameterArray.Add("I Scale",      new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 29, 05, 04, true, Fl_as_Fl, "0.000", "A/LSB", 1, 3, 0, 0, 10, 0));
@@ -40,7 +40,7 @@ namespace SoldaDex
 
             parameterArray.Add("Fastloop Freq", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2, 26, 01, 04, true, Fl_as_Fl, "0", "Hz", 1, 3, 0, 0, 1000000, 0));
             parameterArray.Add("Slowloop Freq", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2, 26, 05, 04, true, Fl_as_Fl, "0", "Hz", 1, 3, 0, 0, 1000000, 0));
-            parameterArray.Add("Pole Pairs",    new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2, 26, 09, 01, false, (Byte)1, "0", "Pairs", 1, 3, 0, 1, 255, 0));
+            parameterArray.Add("Pole Pairs",    new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2, 26, 09, 01, false, 1, "0", "Pairs", 1, 3, 0, 1, 255, 0));
             parameterArray.Add("Resistance",    new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2, 26, 10, 04, true, Fl_as_Fl, "0.00", "mOhms", 1, 3, 0, 1, 100000, 0));
             parameterArray.Add("Inductance",    new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2, 26, 14, 04, true, Fl_as_Fl, "0.00", "uH", 1, 3, 0, 1, 100000, 0));
             parameterArray.Add("KV",            new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2, 26, 18, 04, true, Fl_as_Fl, "0.000000", "Vp/RPM", 1, 3, 0, 0, 1, 0));
@@ -96,15 +96,15 @@ namespace SoldaDex
             parameterArray.Add("Speed Filter", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_8, 33, 25, 04, true, Fl_as_Fl, "0.0", "ms", 1, 3, 0, 0, 1000, 0));
             parameterArray.Add("Minimum Diff Flux", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_8, 33, 29, 04, true, Fl_as_Fl, "0.000000", "Delta-Wb", 1, 3, 0, 0, 1, 0));
             parameterArray.Add("Speed Command", new ParameterStructure(0, QX_ADDR_COMMAND_PACKET_RPM, 5, 01, 04, true, Fl_as_Fl, "0", "RPM", 0, 3, 0, 0, 100000, 0));
-            parameterArray.Add("Highspeed Memory", new ParameterStructure(0, QX_ADDR_HIGHSPEED_MEM_SIZE, 5, 1, 04, false, (Byte)1, "0", "NA", 0, 3, 0, 0, ((Double)UInt32.MaxValue) + 1, 0));
+            parameterArray.Add("Highspeed Memory", new ParameterStructure(0, QX_ADDR_HIGHSPEED_MEM_SIZE, 5, 1, 04, false, 1, "0", "NA", 0, 3, 0, 0, ((Double)UInt32.MaxValue) + 1, 0));
 
-            parameterArray.Add("Autotune Status",            new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 17, 1, 01, false, (Byte)1, "0", "NA", 0, 3, 0, 0, 255, 0));
+            parameterArray.Add("Autotune Status",            new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 17, 1, 01, false, 1, "0", "NA", 0, 3, 0, 0, 255, 0));
             parameterArray.Add("Autotune Resistance",        new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 17, 2, 04, true, Fl_as_Fl, "0", "NA", 0, 3, 0, 0, 255, 0));
-            parameterArray.Add("Autotune Resistance Flags",  new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 17, 6, 01, false, (Byte)1, "0", "NA", 0, 3, 0, 0, 255, 0));
+            parameterArray.Add("Autotune Resistance Flags",  new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 17, 6, 01, false, 1, "0", "NA", 0, 3, 0, 0, 255, 0));
             parameterArray.Add("Autotune Inductance",        new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 17, 7, 04, true, Fl_as_Fl, "0", "NA", 0, 3, 0, 0, 255, 0));
-            parameterArray.Add("Autotune Inductance Flags",  new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 17, 11, 01, false, (Byte)1, "0", "NA", 0, 3, 0, 0, 255, 0));
+            parameterArray.Add("Autotune Inductance Flags",  new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 17, 11, 01, false, 1, "0", "NA", 0, 3, 0, 0, 255, 0));
             parameterArray.Add("Autotune KV",                new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 17, 12, 04, true, Fl_as_Fl, "0", "NA", 0, 3, 0, 0, 255, 0));
-            parameterArray.Add("Autotune KV Flags",          new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 17, 16, 01, false, (Byte)1, "0", "NA", 0, 3, 0, 0, 255, 0));
+            parameterArray.Add("Autotune KV Flags",          new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 17, 16, 01, false, 1, "0", "NA", 0, 3, 0, 0, 255, 0));
             
 
             parameterSets.Add("Board Settings", new String[]

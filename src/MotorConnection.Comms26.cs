@@ -27,9 +27,9 @@ namespace SoldaDex
             parameterArray.Add("Flux A", new ParameterStructure(0.000, QX_ADDR_TELEMETRY_PACKET_1, 40, 21, 4, true, Fl_as_Fl, "0.00", "Wb", 0, 3U, 0, 0, 0, 0));
             parameterArray.Add("Flux B", new ParameterStructure(0.000, QX_ADDR_TELEMETRY_PACKET_1, 40, 25, 4, true, Fl_as_Fl, "0.00", "Wb", 0, 3U, 0, 0, 0, 0));
             parameterArray.Add("Flux C", new ParameterStructure(0.000, QX_ADDR_TELEMETRY_PACKET_1, 40, 29, 4, true, Fl_as_Fl, "0.00", "Wb", 0, 3U, 0, 0, 0, 0));
-            parameterArray.Add("Highspeed Status", new ParameterStructure(0.000, QX_ADDR_TELEMETRY_PACKET_1, 40, 33, 1, false, 1, "0", "na", 1, 3U, 0, 0, (double)byte.MaxValue, 0));
-            parameterArray.Add("General Status", new ParameterStructure(0.000, QX_ADDR_TELEMETRY_PACKET_1, 40, 34, 1, false, 1, "0", "na", 1, 3U, 0, 0, (double)byte.MaxValue, 0));
-            parameterArray.Add("Control Mode Status", new ParameterStructure(0.000, QX_ADDR_TELEMETRY_PACKET_1, 40, 35, 1, false, 1, "0", "na", 1, 3U, 0, 0, (double)byte.MaxValue, 0));
+            parameterArray.Add("Highspeed Status", new ParameterStructure(0.000, QX_ADDR_TELEMETRY_PACKET_1, 40, 33, 1, false, 1, "0", "na", 1, 3U, 0, 0, byte.MaxValue, 0));
+            parameterArray.Add("General Status", new ParameterStructure(0.000, QX_ADDR_TELEMETRY_PACKET_1, 40, 34, 1, false, 1, "0", "na", 1, 3U, 0, 0, byte.MaxValue, 0));
+            parameterArray.Add("Control Mode Status", new ParameterStructure(0.000, QX_ADDR_TELEMETRY_PACKET_1, 40, 35, 1, false, 1, "0", "na", 1, 3U, 0, 0, byte.MaxValue, 0));
             parameterArray.Add("Raw Throttle Level", new ParameterStructure(0.000, QX_ADDR_TELEMETRY_PACKET_1, 40, 36, 4, true, Fl_as_Fl, "0", "", 1, 3U, 0, 0, 100000000.0, 0));
 
             // TELEMETRY PACKET 2
@@ -52,9 +52,9 @@ namespace SoldaDex
             parameterArray.Add("Overvoltage Foldback Start", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_1, 36 + 0, 5, 4, true, Fl_as_Fl, "0.0", "V", 1, 3U, 0, 0, 1000, 0));
             parameterArray.Add("Undervoltage Cutoff", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_1, 36 + 0, 9, 4, true, Fl_as_Fl, "0.0", "V", 1, 3U, 0, 0, 1000, 0));
             parameterArray.Add("Undervoltage Foldback Start", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_1, 36 + 0, 13, 4, true, Fl_as_Fl, "0.0", "V", 1, 3U, 0, 0, 1000, 0));
-            parameterArray.Add("Control Mode", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_1, 36 + 0, 17, 1, false, 1, "0", "", 0, 3U, 0, 0, (double)byte.MaxValue, 0));
-            parameterArray.Add("Sensorless Speed-Mode Startup", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_1, 36 + 0, 18, 1, false, 1, "0", "", 0, 3U, 0, 0, (double)byte.MaxValue, 0));
-            parameterArray.Add("Sensorless Torque-Mode Startup", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_1, 36 + 0, 19, 1, false, 1, "0", "", 1, 3U, 0, 0, (double)byte.MaxValue, 0));
+            parameterArray.Add("Control Mode", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_1, 36 + 0, 17, 1, false, 1, "0", "", 0, 3U, 0, 0, byte.MaxValue, 0));
+            parameterArray.Add("Sensorless Speed-Mode Startup", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_1, 36 + 0, 18, 1, false, 1, "0", "", 0, 3U, 0, 0, byte.MaxValue, 0));
+            parameterArray.Add("Sensorless Torque-Mode Startup", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_1, 36 + 0, 19, 1, false, 1, "0", "", 1, 3U, 0, 0, byte.MaxValue, 0));
             parameterArray.Add("Max Battery Draw", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_1, 36 + 0, 20, 4, true, Fl_as_Fl, "0.0", "A", 1, 3U, 0, 0, 10000, 0));
             parameterArray.Add("Max Battery Regen", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_1, 36 + 0, 24, 4, true, Fl_as_Fl, "0.0", "A", 1, 3U, 0, 0, 10000, 0));
             parameterArray.Add("ESC Temp Cutoff", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_1, 36 + 0, 28, 4, true, Fl_as_Fl, "0.0", "Deg C", 1, 3U, 0, -100, 120, 0));
@@ -64,7 +64,7 @@ namespace SoldaDex
 
             parameterArray.Add("Fastloop Freq", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_2, 42 + 0, 1, 4, true, Fl_as_Fl, "0", "Hz", 1, 3U, 0, 0, 1000000, 0));
             parameterArray.Add("Slowloop Freq", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_2, 42 + 0, 5, 4, true, Fl_as_Fl, "0", "Hz", 1, 3U, 0, 0, 1000000, 0));
-            parameterArray.Add("Pole Pairs", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_2, 42 + 0, 9, 1, false, 1, "0", "Pairs", 1, 3U, 0, 1, (double)byte.MaxValue, 0));
+            parameterArray.Add("Pole Pairs", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_2, 42 + 0, 9, 1, false, 1, "0", "Pairs", 1, 3U, 0, 1, byte.MaxValue, 0));
             parameterArray.Add("Resistance", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_2, 42 + 0, 10, 4, true, Fl_as_Fl, "0.00", "mOhms", 1, 3U, 0, 1, 100000, 0));
             parameterArray.Add("Inductance", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_2, 42 + 0, 14, 4, true, Fl_as_Fl, "0.00", "uH", 1, 3U, 0, 1, 100000, 0));
             parameterArray.Add("KV", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_2, 42 + 0, 18, 4, true, Fl_as_Fl, "0.000000", "Vp/RPM", 1, 3U, 0, 0, 1, 0));
@@ -155,19 +155,19 @@ namespace SoldaDex
 
             // PARAMETER PACKET 9
 
-            parameterArray.Add("Input Throttle Mode", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_9,   41, 1,  1, false, 1, "0", "NA", 0, 3U, 0, 0, (double)byte.MaxValue, 0));
+            parameterArray.Add("Input Throttle Mode", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_9,   41, 1,  1, false, 1, "0", "NA", 0, 3U, 0, 0, byte.MaxValue, 0));
             parameterArray.Add("Input Throttle Min", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_9,    41, 2,  4, true, Fl_as_Fl, "0", "", 1, 3U, 0, 0, 10000000, 0));
             parameterArray.Add("Input Throttle Max", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_9,    41, 6,  4, true, Fl_as_Fl, "0", "", 1, 3U, 0, 0, 10000000, 0));
             parameterArray.Add("Input Throttle Zero Neutral", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_9, 41, 10, 4, true, Fl_as_Fl, "0", "", 1, 3U, 0, 0, 10000000, 0));
             parameterArray.Add("Input Throttle Deadband", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_9, 41, 14, 4, true, Fl_as_Fl, "0", "+/-", 1, 3U, 0, 0, 10000000, 0));
-            parameterArray.Add("Sensored Mode", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_9,      41, 18, 1, false, 1, "0", "NA", 0, 3U, 0, 0, (double)byte.MaxValue, 0));
+            parameterArray.Add("Sensored Mode", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_9,      41, 18, 1, false, 1, "0", "NA", 0, 3U, 0, 0, byte.MaxValue, 0));
             parameterArray.Add("Sensored Offset", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_9,     41, 19, 4, true, Fl_as_Fl, "0.0000", "", 1, 3U, 0, -10000000000, 10000000000, 0));
-            parameterArray.Add("Sensored Hall Code", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_9,  41, 23, 1, false, 1, "0", "NA", 0, 3U, 0, 0, (double)byte.MaxValue, 0));
+            parameterArray.Add("Sensored Hall Code", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_9,  41, 23, 1, false, 1, "0", "NA", 0, 3U, 0, 0, byte.MaxValue, 0));
             parameterArray.Add("Sensored Abs. Encoder Min", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_9, 41, 24, 4, true, Fl_as_Fl, "0.0000", "", 1, 3U, 0, 0, 1000000000, 0));
             parameterArray.Add("Sensored Abs. Encoder Max", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_9, 41, 28, 4, true, Fl_as_Fl, "0.0000", "", 1, 3U, 0, 0, 1000000000, 0));
             parameterArray.Add("Sensorless Transition Start", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_9, 41, 32, 4, true, Fl_as_Fl, "0.0000", "RPM", 1, 3U, 0, 0, 1000000000, 0));
             parameterArray.Add("Sensorless Transition End", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_9, 41, 36, 4, true, Fl_as_Fl, "0.0000", "RPM", 1, 3U, 0, 0, 1000000000, 0));
-            parameterArray.Add("Sensored vs. Sensorless", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_9, 41, 40, 1, false, 1, "0", "", 1, 3U, 0, 0, (double)byte.MaxValue, 0));
+            parameterArray.Add("Sensored vs. Sensorless", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_9, 41, 40, 1, false, 1, "0", "", 1, 3U, 0, 0, byte.MaxValue, 0));
 
             // COMMAND PACKET RPM
 
@@ -179,31 +179,31 @@ namespace SoldaDex
 
             // AUTOTUNING STATUS
 
-            parameterArray.Add("Autotune Status", new ParameterStructure(0.000, QX_ADDR_AUTOTUNE_STATUS, 33, 1, 1, false, 1, "0", "NA", 0, 3U, 0, 0, (double)byte.MaxValue, 0));
-            parameterArray.Add("Autotune Resistance", new ParameterStructure(0.000, QX_ADDR_AUTOTUNE_STATUS, 33, 2, 4, true, Fl_as_Fl, "0", "NA", 0, 3U, 0, 0, (double)byte.MaxValue, 0));
-            parameterArray.Add("Autotune Resistance Flags", new ParameterStructure(0.000, QX_ADDR_AUTOTUNE_STATUS, 33, 6, 1, false, 1, "0", "NA", 0, 3U, 0, 0, (double)byte.MaxValue, 0));
-            parameterArray.Add("Autotune Inductance", new ParameterStructure(0.000, QX_ADDR_AUTOTUNE_STATUS, 33, 7, 4, true, Fl_as_Fl, "0", "NA", 0, 3U, 0, 0, (double)byte.MaxValue, 0));
-            parameterArray.Add("Autotune Inductance Flags", new ParameterStructure(0.000, QX_ADDR_AUTOTUNE_STATUS, 33, 11, 1, false, 1, "0", "NA", 0, 3U, 0, 0, (double)byte.MaxValue, 0));
-            parameterArray.Add("Autotune KV", new ParameterStructure(0.000, QX_ADDR_AUTOTUNE_STATUS, 33, 12, 4, true, Fl_as_Fl, "0", "NA", 0, 3U, 0, 0, (double)byte.MaxValue, 0));
-            parameterArray.Add("Autotune KV Flags", new ParameterStructure(0.000, QX_ADDR_AUTOTUNE_STATUS, 33, 16, 1, false, 1, "0", "NA", 0, 3U, 0, 0, (double)byte.MaxValue, 0));
+            parameterArray.Add("Autotune Status", new ParameterStructure(0.000, QX_ADDR_AUTOTUNE_STATUS, 33, 1, 1, false, 1, "0", "NA", 0, 3U, 0, 0, byte.MaxValue, 0));
+            parameterArray.Add("Autotune Resistance", new ParameterStructure(0.000, QX_ADDR_AUTOTUNE_STATUS, 33, 2, 4, true, Fl_as_Fl, "0", "NA", 0, 3U, 0, 0, byte.MaxValue, 0));
+            parameterArray.Add("Autotune Resistance Flags", new ParameterStructure(0.000, QX_ADDR_AUTOTUNE_STATUS, 33, 6, 1, false, 1, "0", "NA", 0, 3U, 0, 0, byte.MaxValue, 0));
+            parameterArray.Add("Autotune Inductance", new ParameterStructure(0.000, QX_ADDR_AUTOTUNE_STATUS, 33, 7, 4, true, Fl_as_Fl, "0", "NA", 0, 3U, 0, 0, byte.MaxValue, 0));
+            parameterArray.Add("Autotune Inductance Flags", new ParameterStructure(0.000, QX_ADDR_AUTOTUNE_STATUS, 33, 11, 1, false, 1, "0", "NA", 0, 3U, 0, 0, byte.MaxValue, 0));
+            parameterArray.Add("Autotune KV", new ParameterStructure(0.000, QX_ADDR_AUTOTUNE_STATUS, 33, 12, 4, true, Fl_as_Fl, "0", "NA", 0, 3U, 0, 0, byte.MaxValue, 0));
+            parameterArray.Add("Autotune KV Flags", new ParameterStructure(0.000, QX_ADDR_AUTOTUNE_STATUS, 33, 16, 1, false, 1, "0", "NA", 0, 3U, 0, 0, byte.MaxValue, 0));
             parameterArray.Add("Autotune Pole Pairs", new ParameterStructure(0.000, QX_ADDR_AUTOTUNE_STATUS, 33, 17, 1, false, 1, "0", "NA", 0, 3U, 0, 0, 254, 0));
             parameterArray.Add("Autotune Pole Pairs Flags", new ParameterStructure(0.000, QX_ADDR_AUTOTUNE_STATUS, 33, 18, 1, false, 1, "0", "NA", 0, 3U, 0, 0, 254, 0));
             parameterArray.Add("Autotune Encoder Offset", new ParameterStructure(0.000, QX_ADDR_AUTOTUNE_STATUS, 33, 19, 4, true, Fl_as_Fl, "0", "NA", 0, 3U, 0, -100000000000, 100000000000, 0));
-            parameterArray.Add("Autotune Encoder Arrangement", new ParameterStructure(0.000, QX_ADDR_AUTOTUNE_STATUS, 33, 23, 1, false, 1, "0", "NA", 0, 3U, 0, 0, (double)byte.MaxValue, 0));
-            parameterArray.Add("Autotune Encoder Flags", new ParameterStructure(0.000, QX_ADDR_AUTOTUNE_STATUS, 33, 24, 1, false, 1, "0", "NA", 0, 3U, 0, 0, (double)byte.MaxValue, 0));
+            parameterArray.Add("Autotune Encoder Arrangement", new ParameterStructure(0.000, QX_ADDR_AUTOTUNE_STATUS, 33, 23, 1, false, 1, "0", "NA", 0, 3U, 0, 0, byte.MaxValue, 0));
+            parameterArray.Add("Autotune Encoder Flags", new ParameterStructure(0.000, QX_ADDR_AUTOTUNE_STATUS, 33, 24, 1, false, 1, "0", "NA", 0, 3U, 0, 0, byte.MaxValue, 0));
             parameterArray.Add("Autotune Encoder Minimum", new ParameterStructure(0.000, QX_ADDR_AUTOTUNE_STATUS, 33, 25, 4, true, Fl_as_Fl, "0", "NA", 0, 3U, 0, -1000000000000, 1000000000000, 0));
             parameterArray.Add("Autotune Encoder Maximum", new ParameterStructure(0.000, QX_ADDR_AUTOTUNE_STATUS, 33, 29, 4, true, Fl_as_Fl, "0", "NA", 0, 3U, 0, -1000000000000, 1000000000000, 0));
 
             // AUTOTUNING RESULTS
 
-            parameterArray.Add("Autotune Resistance Set", new ParameterStructure(0.000, QX_ADDR_AUTOTUNE_RESISTANCE, 6, 1, 4, true, Fl_as_Fl, "0", "NA", 0, 3U, 0, 0, (double)byte.MaxValue, 0));
-            parameterArray.Add("Autotune Resistance Flags Set", new ParameterStructure(0.000, QX_ADDR_AUTOTUNE_RESISTANCE, 6, 5, 1, false, 1, "0", "NA", 0, 3U, 0, 0, (double)byte.MaxValue, 0));
+            parameterArray.Add("Autotune Resistance Set", new ParameterStructure(0.000, QX_ADDR_AUTOTUNE_RESISTANCE, 6, 1, 4, true, Fl_as_Fl, "0", "NA", 0, 3U, 0, 0, byte.MaxValue, 0));
+            parameterArray.Add("Autotune Resistance Flags Set", new ParameterStructure(0.000, QX_ADDR_AUTOTUNE_RESISTANCE, 6, 5, 1, false, 1, "0", "NA", 0, 3U, 0, 0, byte.MaxValue, 0));
 
-            parameterArray.Add("Autotune Inductance Set", new ParameterStructure(0.000, QX_ADDR_AUTOTUNE_INDUCTANCE, 6, 1, 4, true, Fl_as_Fl, "0", "NA", 0, 3U, 0, 0, (double)byte.MaxValue, 0));
-            parameterArray.Add("Autotune Inductance Flags Set", new ParameterStructure(0.000, QX_ADDR_AUTOTUNE_INDUCTANCE, 6, 5, 1, false, 1, "0", "NA", 0, 3U, 0, 0, (double)byte.MaxValue, 0));
+            parameterArray.Add("Autotune Inductance Set", new ParameterStructure(0.000, QX_ADDR_AUTOTUNE_INDUCTANCE, 6, 1, 4, true, Fl_as_Fl, "0", "NA", 0, 3U, 0, 0, byte.MaxValue, 0));
+            parameterArray.Add("Autotune Inductance Flags Set", new ParameterStructure(0.000, QX_ADDR_AUTOTUNE_INDUCTANCE, 6, 5, 1, false, 1, "0", "NA", 0, 3U, 0, 0, byte.MaxValue, 0));
 
-            parameterArray.Add("Autotune KV Set", new ParameterStructure(0.000, QX_ADDR_AUTOTUNE_KV, 6, 1, 4, true, Fl_as_Fl, "0", "NA", 0, 3U, 0, 0, (double)byte.MaxValue, 0));
-            parameterArray.Add("Autotune KV Flags Set", new ParameterStructure(0.000, QX_ADDR_AUTOTUNE_KV, 6, 5, 1, false, 1, "0", "NA", 0, 3U, 0, 0, (double)byte.MaxValue, 0));
+            parameterArray.Add("Autotune KV Set", new ParameterStructure(0.000, QX_ADDR_AUTOTUNE_KV, 6, 1, 4, true, Fl_as_Fl, "0", "NA", 0, 3U, 0, 0, byte.MaxValue, 0));
+            parameterArray.Add("Autotune KV Flags Set", new ParameterStructure(0.000, QX_ADDR_AUTOTUNE_KV, 6, 5, 1, false, 1, "0", "NA", 0, 3U, 0, 0, byte.MaxValue, 0));
 
             parameterArray.Add("Autotune Pole Pairs Set", new ParameterStructure(0.000, QX_ADDR_AUTOTUNE_POLE_PAIRS, 3, 1, 1, false, 1, "0", "NA", 0, 3U, 0, 0, 254, 0));
             parameterArray.Add("Autotune Pole Pairs Flags Set", new ParameterStructure(0.000, QX_ADDR_AUTOTUNE_POLE_PAIRS, 3, 2, 1, false, 1, "0", "NA", 0, 3U, 0, 0, 254, 0));
@@ -235,7 +235,7 @@ namespace SoldaDex
             APPchartSetMap.Add("01_DC State", new Int32[] { 0, 1 });
             APPchartSetAutoOffsets.Add("01_DC State", new Boolean[] { false, false});
             APPchartSetEnable.Add("01_DC State", new Boolean[] { true, true });
-            APPchartSetAttribs.Add("01_DC State", (short)1000);
+            APPchartSetAttribs.Add("01_DC State", 1000);
 
             APPchartSetParameters.Add("02_Throttle", new String[] { "Raw Throttle Level" });
             APPchartSetScales.Add("02_Throttle", new Double[] { 1000 });
@@ -243,7 +243,7 @@ namespace SoldaDex
             APPchartSetMap.Add("02_Throttle", new Int32[] { 0 });
             APPchartSetAutoOffsets.Add("02_Throttle", new Boolean[] { false });
             APPchartSetEnable.Add("02_Throttle", new Boolean[] { true });
-            APPchartSetAttribs.Add("02_Throttle", (short)1000);
+            APPchartSetAttribs.Add("02_Throttle", 1000);
 
             APPchartSetParameters.Add("03_DQ Currents", new String[] { "Q-Current Command", "Q-Current Measured", "D-Current Command", "D-Current Measured" });
             APPchartSetScales.Add("03_DQ Currents", new Double[] { 25, 25, 25, 25, });
@@ -251,7 +251,7 @@ namespace SoldaDex
             APPchartSetMap.Add("03_DQ Currents", new Int32[] { 0, 1, 2, 3 });
             APPchartSetAutoOffsets.Add("03_DQ Currents", new Boolean[] { false, false, false, false });
             APPchartSetEnable.Add("03_DQ Currents", new Boolean[] { true, true, true, true });
-            APPchartSetAttribs.Add("03_DQ Currents", (short)1001);
+            APPchartSetAttribs.Add("03_DQ Currents", 1001);
 
             APPchartSetParameters.Add("04_3-Phase Currents and Flux", new String[] { "Phase A Current", "Phase B Current", "Phase C Current", "Flux A", "Flux B", "Flux C" });
             APPchartSetScales.Add("04_3-Phase Currents and Flux", new Double[] { 25, 25, 25, 1000, 1000, 1000 });
@@ -259,7 +259,7 @@ namespace SoldaDex
             APPchartSetMap.Add("04_3-Phase Currents and Flux", new Int32[] { 0, 1, 2, 3, 4, 5 });
             APPchartSetAutoOffsets.Add("04_3-Phase Currents and Flux", new Boolean[] { false, false, false, false, false, false });
             APPchartSetEnable.Add("04_3-Phase Currents and Flux", new Boolean[] { true, true, true, true, true, true });
-            APPchartSetAttribs.Add("04_3-Phase Currents and Flux", (short)1000);
+            APPchartSetAttribs.Add("04_3-Phase Currents and Flux", 1000);
 
             APPchartSetParameters.Add("05_Operating Point", new String[] { "Speed", "Magnitude", "Phase Offset", "Electrical Angle", "Q Integrator Voltage", "D Integrator Voltage" });
             APPchartSetScales.Add("05_Operating Point", new Double[] { 1000, 256, 10, 90, 10, 10 });
@@ -267,7 +267,7 @@ namespace SoldaDex
             APPchartSetMap.Add("05_Operating Point", new Int32[] { 0, 1, 2, 3, 4, 5 });
             APPchartSetAutoOffsets.Add("05_Operating Point", new Boolean[] { false, false, false, false, false, false });
             APPchartSetEnable.Add("05_Operating Point", new Boolean[] { true, true, true, true, true, true });
-            APPchartSetAttribs.Add("05_Operating Point", (short)1001);
+            APPchartSetAttribs.Add("05_Operating Point", 1001);
 
             APPchartSetParameters.Add("06_Hardware", new String[] { "Temperature" });
             APPchartSetScales.Add("06_Hardware", new Double[] { 20 });
@@ -275,7 +275,7 @@ namespace SoldaDex
             APPchartSetMap.Add("06_Hardware", new Int32[] { 0 });
             APPchartSetAutoOffsets.Add("06_Hardware", new Boolean[] { false });
             APPchartSetEnable.Add("06_Hardware", new Boolean[] { true });
-            APPchartSetAttribs.Add("06_Hardware", (short)1001);
+            APPchartSetAttribs.Add("06_Hardware", 1001);
 
             parameterChoice.Add("Control Mode", new String[] { no_control_safety_state_string, speed_mode_string, "Torque With Reverse (+-A)", null_str, "Angle (deg)", null_str, null_str, null_str, "Torque Forward Only (+-A)" });
             parameterChoice.Add("Sensorless Speed-Mode Startup", new String[] { "Ramp Mode", "Jitter Start" });

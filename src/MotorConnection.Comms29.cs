@@ -239,7 +239,7 @@ namespace SoldaDex
             // Define 7 Chart Sets
 
             APPchartSetParameters.Add("01_DC State", new string[]{"DC Voltage", "DC Current (Estimated)" });
-            APPchartSetScales.Add("01_DC State", new Double[] { 10, (double)50 });
+            APPchartSetScales.Add("01_DC State", new Double[] { 10, 50 });
             APPchartSetOffsets.Add("01_DC State", new Double[2] { 0, 0 });
             APPchartSetMap.Add("01_DC State", new int[]{ 0,1 });
             APPchartSetAutoOffsets.Add("01_DC State", new bool[2]{ false, false});
@@ -255,7 +255,7 @@ namespace SoldaDex
             APPchartSetAttribs.Add("02_Throttle", 1000);
 
             APPchartSetParameters.Add("03_DQ Currents", new string[]{"Q-Current Command", "Q-Current Measured", "D-Current Command", "D-Current Measured" });
-            APPchartSetScales.Add("03_DQ Currents", new Double[] { (double)50, (double)50, (double)50, (double)50 });
+            APPchartSetScales.Add("03_DQ Currents", new Double[] { 50, 50, 50, 50 });
             APPchartSetOffsets.Add("03_DQ Currents", new Double[4] { 0, 0, 0, 0 });
             APPchartSetMap.Add("03_DQ Currents", new int[] { 0, 1, 2, 3 });
             APPchartSetAutoOffsets.Add("03_DQ Currents", new bool[] { false, false, false, false });
@@ -263,7 +263,7 @@ namespace SoldaDex
             APPchartSetAttribs.Add("03_DQ Currents", 1001);
 
             APPchartSetParameters.Add("04_3-Phase Currents and Flux", new string[]{"Phase A Current", "Phase B Current", "Phase C Current", "Flux A", "Flux B", "Flux C" });
-            APPchartSetScales.Add("04_3-Phase Currents and Flux", new Double[] { (double)50, (double)50, (double)50, (double)1000, (double)1000, (double)1000 });
+            APPchartSetScales.Add("04_3-Phase Currents and Flux", new Double[] { 50, 50, 50, 1000, 1000, 1000 });
             APPchartSetOffsets.Add("04_3-Phase Currents and Flux", new Double[6] { 0, 0, 0, 0, 0 ,0 });
             APPchartSetMap.Add("04_3-Phase Currents and Flux", new int[] { 0, 1, 2, 3, 4, 5});
             APPchartSetAutoOffsets.Add("04_3-Phase Currents and Flux", new bool[] { false, false, false, false, false, false });
@@ -271,7 +271,7 @@ namespace SoldaDex
             APPchartSetAttribs.Add("04_3-Phase Currents and Flux", 1000);
 
             APPchartSetParameters.Add("05_Operating Point", new string[]{"Speed", "Magnitude", "Phase Offset", "Electrical Angle", "Shaft Angle", "Q Integrator Voltage", "D Integrator Voltage" });
-            APPchartSetScales.Add("05_Operating Point", new Double[] { 1000, (double)256, (double)10, (double)90, (double)90, (double)10, (double)10 });
+            APPchartSetScales.Add("05_Operating Point", new Double[] { 1000, 256, 10, 90, 90, 10, 10 });
             APPchartSetOffsets.Add("05_Operating Point", new Double[7] { 0, 0, 0, 0, 0, 0 , 0 });
             APPchartSetMap.Add("05_Operating Point", new int[] { 0, 1, 2, 3, 4, 5, 6 });
             APPchartSetAutoOffsets.Add("05_Operating Point", new bool[] { false, false, false, false, false, false, false });

@@ -45,234 +45,234 @@ namespace SoldaDex
             /***************************************************/
             /****** Telemetry Packet U47 (Address 52) **********/
             /***************************************************/
-            parameterArray.Add("DC Voltage", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, (byte)(1), (byte)(4), true, Fl_as_Fl, "0.00", "V", 0, (long)(3), (long)(0), 0, 0, 0));
-            parameterArray.Add("DC Current", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, (byte)(5), (byte)(4), true, Fl_as_Fl, "0.00", "A", 0, (long)(3), (long)(0), 0, 0, 0));
-            parameterArray.Add("Phase A Current", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, (byte)(9), (byte)(4), true, Fl_as_Fl, "0.00", "A", 0, (long)(3), (long)(0), 0, 0, 0));
-            parameterArray.Add("Phase B Current", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, (byte)(13), (byte)(4), true, Fl_as_Fl, "0.00", "A", 0, (long)(3), (long)(0), 0, 0, 0));
-            parameterArray.Add("Phase C Current", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, (byte)(17), (byte)(4), true, Fl_as_Fl, "0.00", "A", 0, (long)(3), (long)(0), 0, 0, 0));
-            parameterArray.Add("Flux A", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, (byte)(21), (byte)(4), true, Fl_as_Fl, "0.00", "Wb", 0, (long)(3), (long)(0), 0, 0, 0));
-            parameterArray.Add("Flux B", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, (byte)(25), (byte)(4), true, Fl_as_Fl, "0.00", "Wb", 0, (long)(3), (long)(0), 0, 0, 0));
-            parameterArray.Add("Flux C", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, (byte)(29), (byte)(4), true, Fl_as_Fl, "0.00", "Wb", 0, (long)(3), (long)(0), 0, 0, 0));
-            parameterArray.Add("Highspeed Status", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, (byte)(33), (byte)(1), false, 1, "0", "na", 1, (long)(3), (long)(0), 0, 255, 0));
-            parameterArray.Add("General Status", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, (byte)(34), (byte)(1), false, 1, "0", "na", 1, (long)(3), (long)(0), 0, 255, 0));
-            parameterArray.Add("Control Mode Status", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, (byte)(35), (byte)(1), false, 1, "0", "na", 1, (long)(3), (long)(0), 0, 255, 0));
-            parameterArray.Add("Raw Throttle Level", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, (byte)(36), (byte)(4), true, Fl_as_Fl, "0", "", 1, (long)(3), (long)(0), 0, 100000000, 0));
-            parameterArray.Add("DC Current (Estimated)", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, (byte)(40), (byte)(4), true, Fl_as_Fl, "0.00", "", 1, (long)(3), (long)(0), 0, 100000000, 0));
-            parameterArray.Add("Slowloop State", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, (byte)(44), (byte)(1), false, 1, "0", "", 1, (long)(3), (long)(0), 0, 255, 0));
-            parameterArray.Add("Fastloop State", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, (byte)(45), (byte)(1), false, 1, "0", "", 1, (long)(3), (long)(0), 0, 255, 0));
-            parameterArray.Add("Fault State", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, (byte)(46), (byte)(1), false, 1, "0", "", 1, (long)(3), (long)(0), 0, 255, 0));
-            parameterArray.Add("Soft Fault State", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, (byte)(47), (byte)(1), false, 1, "0", "", 1, (long)(3), (long)(0), 0, 255, 0));
-            parameterArray.Add("Raw Brake Level", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, (byte)(48), (byte)(4), true, Fl_as_Fl, "0", "", 1, (long)(3), (long)(0), -100000000000, 100000000000, 0));
+            parameterArray.Add("DC Voltage", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, 1, 4, true, Fl_as_Fl, "0.00", "V", 0, 3, 0, 0, 0, 0));
+            parameterArray.Add("DC Current", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, 5, 4, true, Fl_as_Fl, "0.00", "A", 0, 3, 0, 0, 0, 0));
+            parameterArray.Add("Phase A Current", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, 9, 4, true, Fl_as_Fl, "0.00", "A", 0, 3, 0, 0, 0, 0));
+            parameterArray.Add("Phase B Current", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, 13, 4, true, Fl_as_Fl, "0.00", "A", 0, 3, 0, 0, 0, 0));
+            parameterArray.Add("Phase C Current", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, 17, 4, true, Fl_as_Fl, "0.00", "A", 0, 3, 0, 0, 0, 0));
+            parameterArray.Add("Flux A", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, 21, 4, true, Fl_as_Fl, "0.00", "Wb", 0, 3, 0, 0, 0, 0));
+            parameterArray.Add("Flux B", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, 25, 4, true, Fl_as_Fl, "0.00", "Wb", 0, 3, 0, 0, 0, 0));
+            parameterArray.Add("Flux C", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, 29, 4, true, Fl_as_Fl, "0.00", "Wb", 0, 3, 0, 0, 0, 0));
+            parameterArray.Add("Highspeed Status", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, 33, 1, false, 1, "0", "na", 1, 3, 0, 0, 255, 0));
+            parameterArray.Add("General Status", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, 34, 1, false, 1, "0", "na", 1, 3, 0, 0, 255, 0));
+            parameterArray.Add("Control Mode Status", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, 35, 1, false, 1, "0", "na", 1, 3, 0, 0, 255, 0));
+            parameterArray.Add("Raw Throttle Level", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, 36, 4, true, Fl_as_Fl, "0", "", 1, 3, 0, 0, 100000000, 0));
+            parameterArray.Add("DC Current (Estimated)", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, 40, 4, true, Fl_as_Fl, "0.00", "", 1, 3, 0, 0, 100000000, 0));
+            parameterArray.Add("Slowloop State", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, 44, 1, false, 1, "0", "", 1, 3, 0, 0, 255, 0));
+            parameterArray.Add("Fastloop State", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, 45, 1, false, 1, "0", "", 1, 3, 0, 0, 255, 0));
+            parameterArray.Add("Fault State", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, 46, 1, false, 1, "0", "", 1, 3, 0, 0, 255, 0));
+            parameterArray.Add("Soft Fault State", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, 47, 1, false, 1, "0", "", 1, 3, 0, 0, 255, 0));
+            parameterArray.Add("Raw Brake Level", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_1, 52, 48, 4, true, Fl_as_Fl, "0", "", 1, 3, 0, -100000000000, 100000000000, 0));
             /***************************************************/
             /****** Telemetry Packet U60 (Address 57) **********/
             /***************************************************/
-            parameterArray.Add("Q-Current Command", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 57, (byte)(1), (byte)(4), true, Fl_as_Fl, "0.00", "A", 0, (long)(3), (long)(0), 0, 0, 0));
-            parameterArray.Add("Q-Current Measured", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 57, (byte)(5), (byte)(4), true, Fl_as_Fl, "0.00", "A", 0, (long)(3), (long)(0), 0, 0, 0));
-            parameterArray.Add("D-Current Command", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 57, (byte)(9), (byte)(4), true, Fl_as_Fl, "0.00", "A", 0, (long)(3), (long)(0), 0, 0, 0));
-            parameterArray.Add("D-Current Measured", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 57, (byte)(13), (byte)(4), true, Fl_as_Fl, "0.00", "A", 0, (long)(3), (long)(0), 0, 0, 0));
-            parameterArray.Add("Speed", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 57, (byte)(17), (byte)(4), true, Fl_as_Fl, "0.00", "RPM", 0, (long)(3), (long)(0), 0, 0, 0));
-            parameterArray.Add("Magnitude", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 57, (byte)(21), (byte)(4), true, Fl_as_Fl, "0.00", "Bits", 0, (long)(3), (long)(0), 0, 0, 0));
-            parameterArray.Add("Phase Offset", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 57, (byte)(25), (byte)(4), true, Fl_as_Fl, "0.0", "Deg", 0, (long)(3), (long)(0), 0, 0, 0));
-            parameterArray.Add("Electrical Angle", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 57, (byte)(29), (byte)(4), true, Fl_as_Fl, "0.0", "Deg", 0, (long)(3), (long)(0), 0, 0, 0));
-            parameterArray.Add("ESC Temperature", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 57, (byte)(33), (byte)(4), true, Fl_as_Fl, "0.0", "Deg C", 0, (long)(3), (long)(0), 0, 0, 0));
-            parameterArray.Add("Q Integrator Voltage", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 57, (byte)(37), (byte)(4), true, Fl_as_Fl, "0.0", "V", 0, (long)(3), (long)(0), 0, 0, 0));
-            parameterArray.Add("D Integrator Voltage", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 57, (byte)(41), (byte)(4), true, Fl_as_Fl, "0.0", "V", 0, (long)(3), (long)(0), 0, 0, 0));
+            parameterArray.Add("Q-Current Command", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 57, 1, 4, true, Fl_as_Fl, "0.00", "A", 0, 3, 0, 0, 0, 0));
+            parameterArray.Add("Q-Current Measured", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 57, 5, 4, true, Fl_as_Fl, "0.00", "A", 0, 3, 0, 0, 0, 0));
+            parameterArray.Add("D-Current Command", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 57, 9, 4, true, Fl_as_Fl, "0.00", "A", 0, 3, 0, 0, 0, 0));
+            parameterArray.Add("D-Current Measured", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 57, 13, 4, true, Fl_as_Fl, "0.00", "A", 0, 3, 0, 0, 0, 0));
+            parameterArray.Add("Speed", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 57, 17, 4, true, Fl_as_Fl, "0.00", "RPM", 0, 3, 0, 0, 0, 0));
+            parameterArray.Add("Magnitude", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 57, 21, 4, true, Fl_as_Fl, "0.00", "Bits", 0, 3, 0, 0, 0, 0));
+            parameterArray.Add("Phase Offset", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 57, 25, 4, true, Fl_as_Fl, "0.0", "Deg", 0, 3, 0, 0, 0, 0));
+            parameterArray.Add("Electrical Angle", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 57, 29, 4, true, Fl_as_Fl, "0.0", "Deg", 0, 3, 0, 0, 0, 0));
+            parameterArray.Add("ESC Temperature", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 57, 33, 4, true, Fl_as_Fl, "0.0", "Deg C", 0, 3, 0, 0, 0, 0));
+            parameterArray.Add("Q Integrator Voltage", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 57, 37, 4, true, Fl_as_Fl, "0.0", "V", 0, 3, 0, 0, 0, 0));
+            parameterArray.Add("D Integrator Voltage", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 57, 41, 4, true, Fl_as_Fl, "0.0", "V", 0, 3, 0, 0, 0, 0));
 
             // For our submodule, the IMU was removed.
             // Keeping the below for the next motor.
-            parameterArray.Add("Shaft Angle", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 57, (byte)(45), (byte)(4), true, Fl_as_Fl, "0.000", "Deg", 0, (long)(3), (long)(0), 0, 0, 0));
-            parameterArray.Add("Pitch", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 57, (byte)(49), (byte)(4), true, Fl_as_Fl, "0.0", "Deg", 0, (long)(3), (long)(0), 0, 0, 0));
-            parameterArray.Add("Roll", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 57, (byte)(53), (byte)(4), true, Fl_as_Fl, "0.0", "Deg", 0, (long)(3), (long)(0), 0, 0, 0));
+            parameterArray.Add("Shaft Angle", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 57, 45, 4, true, Fl_as_Fl, "0.000", "Deg", 0, 3, 0, 0, 0, 0));
+            parameterArray.Add("Pitch", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 57, 49, 4, true, Fl_as_Fl, "0.0", "Deg", 0, 3, 0, 0, 0, 0));
+            parameterArray.Add("Roll", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_2, 57, 53, 4, true, Fl_as_Fl, "0.0", "Deg", 0, 3, 0, 0, 0, 0));
 
             /***************************************************/
             /****** Telemetry Packet U24 (Address 25) **********/
             /***************************************************/
-            parameterArray.Add("X IMU Accel", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_3, 25, (byte)(1), (byte)(4), true, Fl_as_Fl, "0.000", "G", 0, (long)(3), (long)(0), 0, 0, 0));
-            parameterArray.Add("Y IMU Accel", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_3, 25, (byte)(5), (byte)(4), true, Fl_as_Fl, "0.000", "G", 0, (long)(3), (long)(0), 0, 0, 0));
-            parameterArray.Add("Z IMU Accel", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_3, 25, (byte)(9), (byte)(4), true, Fl_as_Fl, "0.000", "G", 0, (long)(3), (long)(0), 0, 0, 0));
-            parameterArray.Add("X IMU Gyro", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_3, 25, (byte)(13), (byte)(4), true, Fl_as_Fl, "0.0", "Deg/s", 0, (long)(3), (long)(0), 0, 0, 0));
-            parameterArray.Add("Y IMU Gyro", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_3, 25, (byte)(17), (byte)(4), true, Fl_as_Fl, "0.0", "Deg/s", 0, (long)(3), (long)(0), 0, 0, 0));
-            parameterArray.Add("Z IMU Gyro", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_3, 25, (byte)(21), (byte)(4), true, Fl_as_Fl, "0.0", "Deg/s", 0, (long)(3), (long)(0), 0, 0, 0));
+            parameterArray.Add("X IMU Accel", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_3, 25, 1, 4, true, Fl_as_Fl, "0.000", "G", 0, 3, 0, 0, 0, 0));
+            parameterArray.Add("Y IMU Accel", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_3, 25, 5, 4, true, Fl_as_Fl, "0.000", "G", 0, 3, 0, 0, 0, 0));
+            parameterArray.Add("Z IMU Accel", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_3, 25, 9, 4, true, Fl_as_Fl, "0.000", "G", 0, 3, 0, 0, 0, 0));
+            parameterArray.Add("X IMU Gyro", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_3, 25, 13, 4, true, Fl_as_Fl, "0.0", "Deg/s", 0, 3, 0, 0, 0, 0));
+            parameterArray.Add("Y IMU Gyro", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_3, 25, 17, 4, true, Fl_as_Fl, "0.0", "Deg/s", 0, 3, 0, 0, 0, 0));
+            parameterArray.Add("Z IMU Gyro", new ParameterStructure(0, QX_ADDR_TELEMETRY_PACKET_3, 25, 21, 4, true, Fl_as_Fl, "0.0", "Deg/s", 0, 3, 0, 0, 0, 0));
             /***************************************************/
             /****** Parameter Packet U38 (Address 37) **********/
             /***************************************************/
-            parameterArray.Add("Overvoltage Cutoff", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 37, (byte)(1), (byte)(4), true, Fl_as_Fl, "0.0", "V", 1, (long)(3), (long)(0), 0, 1000, 0));
-            parameterArray.Add("Overvoltage Foldback Start", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 37, (byte)(5), (byte)(4), true, Fl_as_Fl, "0.0", "V", 1, (long)(3), (long)(0), 0, 1000, 0));
-            parameterArray.Add("Undervoltage Cutoff", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 37, (byte)(9), (byte)(4), true, Fl_as_Fl, "0.0", "V", 1, (long)(3), (long)(0), 0, 1000, 0));
-            parameterArray.Add("Undervoltage Foldback Start", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 37, (byte)(13), (byte)(4), true, Fl_as_Fl, "0.0", "V", 1, (long)(3), (long)(0), 0, 1000, 0));
-            parameterArray.Add("Control Mode", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 37, (byte)(17), (byte)(1), false, 1, "0", "", 0, (long)(3), (long)(0), 0, 255, 0));
-            parameterArray.Add("Sensorless Speed-Mode Startup", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 37, (byte)(18), (byte)(1), false, 1, "0", "", 0, (long)(3), (long)(0), 0, 255, 0));
-            parameterArray.Add("Sensorless Torque-Mode Startup", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 37, (byte)(19), (byte)(1), false, 1, "0", "", 1, (long)(3), (long)(0), 0, 255, 0));
-            parameterArray.Add("Max Battery Draw", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 37, (byte)(20), (byte)(4), true, Fl_as_Fl, "0.0", "A", 1, (long)(3), (long)(0), 0, 10000, 0));
-            parameterArray.Add("Max Battery Regen", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 37, (byte)(24), (byte)(4), true, Fl_as_Fl, "0.0", "A", 1, (long)(3), (long)(0), 0, 10000, 0));
-            parameterArray.Add("ESC Temp Cutoff", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 37, (byte)(28), (byte)(4), true, Fl_as_Fl, "0.0", "Deg C", 1, (long)(3), (long)(0), -100, 120, 0));
-            parameterArray.Add("ESC Temp Foldback Start", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 37, (byte)(32), (byte)(4), true, Fl_as_Fl, "0.0", "Deg C", 1, (long)(3), (long)(0), -100, 120, 0));
-            parameterArray.Add("Direction Reverse", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 37, (byte)(36), (byte)(1), false, 1, "0", "N/A", 1, (long)(3), (long)(0), 0, 1, 0));
+            parameterArray.Add("Overvoltage Cutoff", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 37, 1, 4, true, Fl_as_Fl, "0.0", "V", 1, 3, 0, 0, 1000, 0));
+            parameterArray.Add("Overvoltage Foldback Start", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 37, 5, 4, true, Fl_as_Fl, "0.0", "V", 1, 3, 0, 0, 1000, 0));
+            parameterArray.Add("Undervoltage Cutoff", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 37, 9, 4, true, Fl_as_Fl, "0.0", "V", 1, 3, 0, 0, 1000, 0));
+            parameterArray.Add("Undervoltage Foldback Start", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 37, 13, 4, true, Fl_as_Fl, "0.0", "V", 1, 3, 0, 0, 1000, 0));
+            parameterArray.Add("Control Mode", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 37, 17, 1, false, 1, "0", "", 0, 3, 0, 0, 255, 0));
+            parameterArray.Add("Sensorless Speed-Mode Startup", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 37, 18, 1, false, 1, "0", "", 0, 3, 0, 0, 255, 0));
+            parameterArray.Add("Sensorless Torque-Mode Startup", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 37, 19, 1, false, 1, "0", "", 1, 3, 0, 0, 255, 0));
+            parameterArray.Add("Max Battery Draw", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 37, 20, 4, true, Fl_as_Fl, "0.0", "A", 1, 3, 0, 0, 10000, 0));
+            parameterArray.Add("Max Battery Regen", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 37, 24, 4, true, Fl_as_Fl, "0.0", "A", 1, 3, 0, 0, 10000, 0));
+            parameterArray.Add("ESC Temp Cutoff", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 37, 28, 4, true, Fl_as_Fl, "0.0", "Deg C", 1, 3, 0, -100, 120, 0));
+            parameterArray.Add("ESC Temp Foldback Start", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 37, 32, 4, true, Fl_as_Fl, "0.0", "Deg C", 1, 3, 0, -100, 120, 0));
+            parameterArray.Add("Direction Reverse", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_1, 37, 36, 1, false, 1, "0", "N/A", 1, 3, 0, 0, 1, 0));
             /***************************************************/
             /****** Parameter Packet U39 (Address 38) **********/
             /***************************************************/
-            parameterArray.Add("Pole Pairs", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2, 38, (byte)(1), (byte)(1), false, 1, "0", "Pairs", 1, (long)(3), (long)(0), 1, 255, 0));
-            parameterArray.Add("Resistance", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2, 38, (byte)(2), (byte)(4), true, Fl_as_Fl, "0.00", "mOhms", 1, (long)(3), (long)(0), 1, 100000, 0));
-            parameterArray.Add("Inductance", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2, 38, (byte)(6), (byte)(4), true, Fl_as_Fl, "0.00", "uH", 1, (long)(3), (long)(0), 1, 100000, 0));
-            parameterArray.Add("KV", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2, 38, (byte)(10), (byte)(4), true, Fl_as_Fl, "0.000000", "Vp/RPM", 1, (long)(3), (long)(0), 0, 1, 0));
-            parameterArray.Add("Forward RPM Foldback Start", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2, 38, (byte)(14), (byte)(4), true, Fl_as_Fl, "0.0", "RPM", 1, (long)(3), (long)(0), 0, 100000, 0));
-            parameterArray.Add("Forward RPM Foldback End", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2, 38, (byte)(18), (byte)(4), true, Fl_as_Fl, "0.0", "RPM", 1, (long)(3), (long)(0), 0, 100000, 0));
-            parameterArray.Add("Reverse RPM Foldback Start", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2, 38, (byte)(22), (byte)(4), true, Fl_as_Fl, "0.0", "RPM", 1, (long)(3), (long)(0), 0, 100000, 0));
-            parameterArray.Add("Reverse RPM Foldback End", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2, 38, (byte)(26), (byte)(4), true, Fl_as_Fl, "0.0", "RPM", 1, (long)(3), (long)(0), 0, 100000, 0));
-            parameterArray.Add("Input Brake Min", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2, 38, (byte)(30), (byte)(4), true, Fl_as_Fl, "0", "", 1, (long)(3), (long)(0), 0, 10000000, 0));
-            parameterArray.Add("Input Brake Max", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2, 38, (byte)(34), (byte)(4), true, Fl_as_Fl, "0", "", 1, (long)(3), (long)(0), 0, 10000000, 0));
+            parameterArray.Add("Pole Pairs", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2, 38, 1, 1, false, 1, "0", "Pairs", 1, 3, 0, 1, 255, 0));
+            parameterArray.Add("Resistance", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2, 38, 2, 4, true, Fl_as_Fl, "0.00", "mOhms", 1, 3, 0, 1, 100000, 0));
+            parameterArray.Add("Inductance", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2, 38, 6, 4, true, Fl_as_Fl, "0.00", "uH", 1, 3, 0, 1, 100000, 0));
+            parameterArray.Add("KV", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2, 38, 10, 4, true, Fl_as_Fl, "0.000000", "Vp/RPM", 1, 3, 0, 0, 1, 0));
+            parameterArray.Add("Forward RPM Foldback Start", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2, 38, 14, 4, true, Fl_as_Fl, "0.0", "RPM", 1, 3, 0, 0, 100000, 0));
+            parameterArray.Add("Forward RPM Foldback End", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2, 38, 18, 4, true, Fl_as_Fl, "0.0", "RPM", 1, 3, 0, 0, 100000, 0));
+            parameterArray.Add("Reverse RPM Foldback Start", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2, 38, 22, 4, true, Fl_as_Fl, "0.0", "RPM", 1, 3, 0, 0, 100000, 0));
+            parameterArray.Add("Reverse RPM Foldback End", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2, 38, 26, 4, true, Fl_as_Fl, "0.0", "RPM", 1, 3, 0, 0, 100000, 0));
+            parameterArray.Add("Input Brake Min", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2, 38, 30, 4, true, Fl_as_Fl, "0", "", 1, 3, 0, 0, 10000000, 0));
+            parameterArray.Add("Input Brake Max", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_2, 38, 34, 4, true, Fl_as_Fl, "0", "", 1, 3, 0, 0, 10000000, 0));
             /***************************************************/
             /****** Parameter Packet U46 (Address 45) **********/
             /***************************************************/
-            parameterArray.Add("RPM Closed Loop 1", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_3, 45, (byte)(1), (byte)(4), true, Fl_as_Fl, "0", "RPM", 1, (long)(3), (long)(0), 0, 100000, 0));
-            parameterArray.Add("RPM Closed Loop 2", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_3, 45, (byte)(5), (byte)(4), true, Fl_as_Fl, "0", "RPM", 1, (long)(3), (long)(0), 0, 100000, 0));
-            parameterArray.Add("Jitter Frequency", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_3, 45, (byte)(9), (byte)(4), true, Fl_as_Fl, "0", "Hz", 1, (long)(3), (long)(0), 0, 100000, 0));
-            parameterArray.Add("Ramp Current", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_3, 45, (byte)(13), (byte)(4), true, Fl_as_Fl, "0.0", "A", 1, (long)(3), (long)(0), 0, 10000, 0));
-            parameterArray.Add("Ramp Rate", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_3, 45, (byte)(17), (byte)(4), true, Fl_as_Fl, "0.0", "RPM/s", 1, (long)(3), (long)(0), 0, 100000, 0));
-            parameterArray.Add("Jitter Current Multiplier", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_3, 45, (byte)(21), (byte)(4), true, Fl_as_Fl, "0.0", "x", 1, (long)(3), (long)(0), 0.1, 1000, 0));
-            parameterArray.Add("Jitter Advancement Time", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_3, 45, (byte)(25), (byte)(4), true, Fl_as_Fl, "0.0", "ms", 1, (long)(3), (long)(0), 0, 10000, 0));
-            parameterArray.Add("Current Command Offset", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_3, 45, (byte)(29), (byte)(4), true, Fl_as_Fl, "0.000", "A/(VDC * PWMdec)", 1, (long)(3), (long)(0), -100, 0, 0));
-            parameterArray.Add("Torque-Forward-Only Regen Foldback Start-Below PWM", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_3, 45, (byte)(33), (byte)(4), true, Fl_as_Fl, "0.00", "% PWM", 1, (long)(3), (long)(0), 0, 25, 0));
-            parameterArray.Add("Jitter Speed 1", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_3, 45, (byte)(37), (byte)(4), true, Fl_as_Fl, "0", "RPM", 1, (long)(3), (long)(0), 0, 100000, 0));
-            parameterArray.Add("Jitter Speed 2", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_3, 45, (byte)(41), (byte)(4), true, Fl_as_Fl, "0", "RPM", 1, (long)(3), (long)(0), 0, 100000, 0));
+            parameterArray.Add("RPM Closed Loop 1", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_3, 45, 1, 4, true, Fl_as_Fl, "0", "RPM", 1, 3, 0, 0, 100000, 0));
+            parameterArray.Add("RPM Closed Loop 2", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_3, 45, 5, 4, true, Fl_as_Fl, "0", "RPM", 1, 3, 0, 0, 100000, 0));
+            parameterArray.Add("Jitter Frequency", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_3, 45, 9, 4, true, Fl_as_Fl, "0", "Hz", 1, 3, 0, 0, 100000, 0));
+            parameterArray.Add("Ramp Current", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_3, 45, 13, 4, true, Fl_as_Fl, "0.0", "A", 1, 3, 0, 0, 10000, 0));
+            parameterArray.Add("Ramp Rate", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_3, 45, 17, 4, true, Fl_as_Fl, "0.0", "RPM/s", 1, 3, 0, 0, 100000, 0));
+            parameterArray.Add("Jitter Current Multiplier", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_3, 45, 21, 4, true, Fl_as_Fl, "0.0", "x", 1, 3, 0, 0.1, 1000, 0));
+            parameterArray.Add("Jitter Advancement Time", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_3, 45, 25, 4, true, Fl_as_Fl, "0.0", "ms", 1, 3, 0, 0, 10000, 0));
+            parameterArray.Add("Current Command Offset", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_3, 45, 29, 4, true, Fl_as_Fl, "0.000", "A/(VDC * PWMdec)", 1, 3, 0, -100, 0, 0));
+            parameterArray.Add("Torque-Forward-Only Regen Foldback Start-Below PWM", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_3, 45, 33, 4, true, Fl_as_Fl, "0.00", "% PWM", 1, 3, 0, 0, 25, 0));
+            parameterArray.Add("Jitter Speed 1", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_3, 45, 37, 4, true, Fl_as_Fl, "0", "RPM", 1, 3, 0, 0, 100000, 0));
+            parameterArray.Add("Jitter Speed 2", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_3, 45, 41, 4, true, Fl_as_Fl, "0", "RPM", 1, 3, 0, 0, 100000, 0));
             /***************************************************/
             /****** Parameter Packet U60 (Address 57) **********/
             /***************************************************/
-            parameterArray.Add("Forward RPM Command Max", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_4, 57, (byte)(1), (byte)(4), true, Fl_as_Fl, "0", "RPM", 1, (long)(3), (long)(0), 0, 100000, 0));
-            parameterArray.Add("Reverse RPM Command Max", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_4, 57, (byte)(5), (byte)(4), true, Fl_as_Fl, "0", "RPM", 1, (long)(3), (long)(0), 0, 100000, 0));
-            parameterArray.Add("Slew Up A", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_4, 57, (byte)(9), (byte)(4), true, Fl_as_Fl, "0.00", "RPM/s", 1, (long)(3), (long)(0), -1000, 1000, 0));
-            parameterArray.Add("Slew Up B", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_4, 57, (byte)(13), (byte)(4), true, Fl_as_Fl, "0", "RPM/s", 1, (long)(3), (long)(0), -1000000, 1000000, 0));
-            parameterArray.Add("Slew Up MIN", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_4, 57, (byte)(17), (byte)(4), true, Fl_as_Fl, "0", "RPM/s", 1, (long)(3), (long)(0), 0, 10000000, 0));
-            parameterArray.Add("Slew Up MAX", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_4, 57, (byte)(21), (byte)(4), true, Fl_as_Fl, "0", "RPM/s", 1, (long)(3), (long)(0), 0, 10000000, 0));
-            parameterArray.Add("Slew Down A", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_4, 57, (byte)(25), (byte)(4), true, Fl_as_Fl, "0.00", "RPM/s", 1, (long)(3), (long)(0), -1000, 1000, 0));
-            parameterArray.Add("Slew Down B", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_4, 57, (byte)(29), (byte)(4), true, Fl_as_Fl, "0", "RPM/s", 1, (long)(3), (long)(0), -1000000, 1000000, 0));
-            parameterArray.Add("Slew Down MIN", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_4, 57, (byte)(33), (byte)(4), true, Fl_as_Fl, "0", "RPM/s", 1, (long)(3), (long)(0), 0, 10000000, 0));
-            parameterArray.Add("Slew Down MAX", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_4, 57, (byte)(37), (byte)(4), true, Fl_as_Fl, "0", "RPM/s", 1, (long)(3), (long)(0), 0, 10000000, 0));
-            parameterArray.Add("KP Up A", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_4, 57, (byte)(41), (byte)(4), true, Fl_as_Fl, "0.000000", "A/RPM", 1, (long)(3), (long)(0), -1000, 1000, 0));
-            parameterArray.Add("KP Up B", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_4, 57, (byte)(45), (byte)(4), true, Fl_as_Fl, "0.000000", "A/RPM", 1, (long)(3), (long)(0), -10000, 10000, 0));
-            parameterArray.Add("KP Up MIN", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_4, 57, (byte)(49), (byte)(4), true, Fl_as_Fl, "0.000000", "A/RPM", 1, (long)(3), (long)(0), 0, 1000, 0));
-            parameterArray.Add("KP Up MAX", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_4, 57, (byte)(53), (byte)(4), true, Fl_as_Fl, "0.000000", "A/RPM", 1, (long)(3), (long)(0), 0, 1000, 0));
+            parameterArray.Add("Forward RPM Command Max", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_4, 57, 1, 4, true, Fl_as_Fl, "0", "RPM", 1, 3, 0, 0, 100000, 0));
+            parameterArray.Add("Reverse RPM Command Max", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_4, 57, 5, 4, true, Fl_as_Fl, "0", "RPM", 1, 3, 0, 0, 100000, 0));
+            parameterArray.Add("Slew Up A", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_4, 57, 9, 4, true, Fl_as_Fl, "0.00", "RPM/s", 1, 3, 0, -1000, 1000, 0));
+            parameterArray.Add("Slew Up B", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_4, 57, 13, 4, true, Fl_as_Fl, "0", "RPM/s", 1, 3, 0, -1000000, 1000000, 0));
+            parameterArray.Add("Slew Up MIN", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_4, 57, 17, 4, true, Fl_as_Fl, "0", "RPM/s", 1, 3, 0, 0, 10000000, 0));
+            parameterArray.Add("Slew Up MAX", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_4, 57, 21, 4, true, Fl_as_Fl, "0", "RPM/s", 1, 3, 0, 0, 10000000, 0));
+            parameterArray.Add("Slew Down A", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_4, 57, 25, 4, true, Fl_as_Fl, "0.00", "RPM/s", 1, 3, 0, -1000, 1000, 0));
+            parameterArray.Add("Slew Down B", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_4, 57, 29, 4, true, Fl_as_Fl, "0", "RPM/s", 1, 3, 0, -1000000, 1000000, 0));
+            parameterArray.Add("Slew Down MIN", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_4, 57, 33, 4, true, Fl_as_Fl, "0", "RPM/s", 1, 3, 0, 0, 10000000, 0));
+            parameterArray.Add("Slew Down MAX", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_4, 57, 37, 4, true, Fl_as_Fl, "0", "RPM/s", 1, 3, 0, 0, 10000000, 0));
+            parameterArray.Add("KP Up A", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_4, 57, 41, 4, true, Fl_as_Fl, "0.000000", "A/RPM", 1, 3, 0, -1000, 1000, 0));
+            parameterArray.Add("KP Up B", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_4, 57, 45, 4, true, Fl_as_Fl, "0.000000", "A/RPM", 1, 3, 0, -10000, 10000, 0));
+            parameterArray.Add("KP Up MIN", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_4, 57, 49, 4, true, Fl_as_Fl, "0.000000", "A/RPM", 1, 3, 0, 0, 1000, 0));
+            parameterArray.Add("KP Up MAX", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_4, 57, 53, 4, true, Fl_as_Fl, "0.000000", "A/RPM", 1, 3, 0, 0, 1000, 0));
             /***************************************************/
             /****** Parameter Packet U32 (Address 33) **********/
             /***************************************************/
-            parameterArray.Add("KP Down A", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_5, 33, (byte)(1), (byte)(4), true, Fl_as_Fl, "0.000000", "A/RPM", 1, (long)(3), (long)(0), -1000, 1000, 0));
-            parameterArray.Add("KP Down B", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_5, 33, (byte)(5), (byte)(4), true, Fl_as_Fl, "0.000000", "A/RPM", 1, (long)(3), (long)(0), -10000, 10000, 0));
-            parameterArray.Add("KP Down MIN", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_5, 33, (byte)(9), (byte)(4), true, Fl_as_Fl, "0.000000", "A/RPM", 1, (long)(3), (long)(0), 0, 1000, 0));
-            parameterArray.Add("KP Down MAX", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_5, 33, (byte)(13), (byte)(4), true, Fl_as_Fl, "0.000000", "A/RPM", 1, (long)(3), (long)(0), 0, 1000, 0));
-            parameterArray.Add("Max Phase Accel Current A", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_5, 33, (byte)(17), (byte)(4), true, Fl_as_Fl, "0.000", "A", 1, (long)(3), (long)(0), -10000, 10000, 0));
-            parameterArray.Add("Max Phase Accel Current B", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_5, 33, (byte)(21), (byte)(4), true, Fl_as_Fl, "0.000", "A", 1, (long)(3), (long)(0), -10000, 10000, 0));
-            parameterArray.Add("Max Phase Accel Current MIN", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_5, 33, (byte)(25), (byte)(4), true, Fl_as_Fl, "0.000", "A", 1, (long)(3), (long)(0), 0, 10000, 0));
-            parameterArray.Add("Max Phase Accel Current MAX", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_5, 33, (byte)(29), (byte)(4), true, Fl_as_Fl, "0.000", "A", 1, (long)(3), (long)(0), 0, 10000, 0));
+            parameterArray.Add("KP Down A", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_5, 33, 1, 4, true, Fl_as_Fl, "0.000000", "A/RPM", 1, 3, 0, -1000, 1000, 0));
+            parameterArray.Add("KP Down B", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_5, 33, 5, 4, true, Fl_as_Fl, "0.000000", "A/RPM", 1, 3, 0, -10000, 10000, 0));
+            parameterArray.Add("KP Down MIN", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_5, 33, 9, 4, true, Fl_as_Fl, "0.000000", "A/RPM", 1, 3, 0, 0, 1000, 0));
+            parameterArray.Add("KP Down MAX", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_5, 33, 13, 4, true, Fl_as_Fl, "0.000000", "A/RPM", 1, 3, 0, 0, 1000, 0));
+            parameterArray.Add("Max Phase Accel Current A", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_5, 33, 17, 4, true, Fl_as_Fl, "0.000", "A", 1, 3, 0, -10000, 10000, 0));
+            parameterArray.Add("Max Phase Accel Current B", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_5, 33, 21, 4, true, Fl_as_Fl, "0.000", "A", 1, 3, 0, -10000, 10000, 0));
+            parameterArray.Add("Max Phase Accel Current MIN", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_5, 33, 25, 4, true, Fl_as_Fl, "0.000", "A", 1, 3, 0, 0, 10000, 0));
+            parameterArray.Add("Max Phase Accel Current MAX", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_5, 33, 29, 4, true, Fl_as_Fl, "0.000", "A", 1, 3, 0, 0, 10000, 0));
             /***************************************************/
             /****** Parameter Packet U42 (Address 41) **********/
             /***************************************************/
-            parameterArray.Add("Max Phase Regen Current A", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_6, 41, (byte)(1), (byte)(4), true, Fl_as_Fl, "0.000", "A", 1, (long)(3), (long)(0), -10000, 10000, 0));
-            parameterArray.Add("Max Phase Regen Current B", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_6, 41, (byte)(5), (byte)(4), true, Fl_as_Fl, "0.000", "A", 1, (long)(3), (long)(0), -10000, 10000, 0));
-            parameterArray.Add("Max Phase Regen Current MIN", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_6, 41, (byte)(9), (byte)(4), true, Fl_as_Fl, "0.000", "A", 1, (long)(3), (long)(0), 0, 10000, 0));
-            parameterArray.Add("Max Phase Regen Current MAX", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_6, 41, (byte)(13), (byte)(4), true, Fl_as_Fl, "0.000", "A", 1, (long)(3), (long)(0), 0, 10000, 0));
-            parameterArray.Add("RPM Integrator", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_6, 41, (byte)(17), (byte)(4), true, Fl_as_Fl, "0.000", "A/(RPM-s)", 1, (long)(3), (long)(0), 0, 100000, 0));
-            parameterArray.Add("RPM Integrator Max", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_6, 41, (byte)(21), (byte)(4), true, Fl_as_Fl, "0.0", "A", 1, (long)(3), (long)(0), 0, 10000, 0));
-            parameterArray.Add("Thrust Drag", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_6, 41, (byte)(25), (byte)(4), true, Fl_as_Fl, "0.000000000", "A/RPM^2", 1, (long)(3), (long)(0), 0, 1, 0));
-            parameterArray.Add("Super-DQ Park Filter", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_6, 41, (byte)(29), (byte)(4), true, Fl_as_Fl, "0.000", "ms", 1, (long)(3), (long)(0), 0, 1000, 0));
-            parameterArray.Add("Smart Reversal Threshold", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_6, 41, (byte)(33), (byte)(4), true, Fl_as_Fl, "0.0", "A", 1, (long)(3), (long)(0), 0, 10000, 0));
-            parameterArray.Add("Smart Reversal Time", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_6, 41, (byte)(37), (byte)(4), true, Fl_as_Fl, "0.0", "ms", 1, (long)(3), (long)(0), 0, 1000, 0));
+            parameterArray.Add("Max Phase Regen Current A", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_6, 41, 1, 4, true, Fl_as_Fl, "0.000", "A", 1, 3, 0, -10000, 10000, 0));
+            parameterArray.Add("Max Phase Regen Current B", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_6, 41, 5, 4, true, Fl_as_Fl, "0.000", "A", 1, 3, 0, -10000, 10000, 0));
+            parameterArray.Add("Max Phase Regen Current MIN", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_6, 41, 9, 4, true, Fl_as_Fl, "0.000", "A", 1, 3, 0, 0, 10000, 0));
+            parameterArray.Add("Max Phase Regen Current MAX", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_6, 41, 13, 4, true, Fl_as_Fl, "0.000", "A", 1, 3, 0, 0, 10000, 0));
+            parameterArray.Add("RPM Integrator", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_6, 41, 17, 4, true, Fl_as_Fl, "0.000", "A/(RPM-s)", 1, 3, 0, 0, 100000, 0));
+            parameterArray.Add("RPM Integrator Max", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_6, 41, 21, 4, true, Fl_as_Fl, "0.0", "A", 1, 3, 0, 0, 10000, 0));
+            parameterArray.Add("Thrust Drag", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_6, 41, 25, 4, true, Fl_as_Fl, "0.000000000", "A/RPM^2", 1, 3, 0, 0, 1, 0));
+            parameterArray.Add("Super-DQ Park Filter", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_6, 41, 29, 4, true, Fl_as_Fl, "0.000", "ms", 1, 3, 0, 0, 1000, 0));
+            parameterArray.Add("Smart Reversal Threshold", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_6, 41, 33, 4, true, Fl_as_Fl, "0.0", "A", 1, 3, 0, 0, 10000, 0));
+            parameterArray.Add("Smart Reversal Time", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_6, 41, 37, 4, true, Fl_as_Fl, "0.0", "ms", 1, 3, 0, 0, 1000, 0));
             /***************************************************/
             /****** Parameter Packet U62 (Address 61) **********/
             /***************************************************/
-            parameterArray.Add("DQ Park Filter", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_7, 61, (byte)(1), (byte)(4), true, Fl_as_Fl, "0.000", "ms", 1, (long)(3), (long)(0), 0, 1000, 0));
-            parameterArray.Add("Q-Current Int A", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_7, 61, (byte)(5), (byte)(4), true, Fl_as_Fl, "0.000", "V/(A-s)", 1, (long)(3), (long)(0), -100000, 100000, 0));
-            parameterArray.Add("Q-Current Int B", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_7, 61, (byte)(9), (byte)(4), true, Fl_as_Fl, "0.000", "V/(A-s)", 1, (long)(3), (long)(0), -100000, 100000, 0));
-            parameterArray.Add("Q-Current Int MIN", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_7, 61, (byte)(13), (byte)(4), true, Fl_as_Fl, "0.000", "V/(A-s)", 1, (long)(3), (long)(0), 0, 10000, 0));
-            parameterArray.Add("Q-Current Int MAX", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_7, 61, (byte)(17), (byte)(4), true, Fl_as_Fl, "0.000", "V/(A-s)", 1, (long)(3), (long)(0), 0, 10000, 0));
-            parameterArray.Add("D-Current Int A", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_7, 61, (byte)(21), (byte)(4), true, Fl_as_Fl, "0.000", "V/(A-s)", 1, (long)(3), (long)(0), -100000, 100000, 0));
-            parameterArray.Add("D-Current Int B", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_7, 61, (byte)(25), (byte)(4), true, Fl_as_Fl, "0.000", "V/(A-s)", 1, (long)(3), (long)(0), -100000, 100000, 0));
-            parameterArray.Add("D-Current Int MIN", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_7, 61, (byte)(29), (byte)(4), true, Fl_as_Fl, "0.000", "V/(A-s)", 1, (long)(3), (long)(0), 0, 10000, 0));
-            parameterArray.Add("D-Current Int MAX", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_7, 61, (byte)(33), (byte)(4), true, Fl_as_Fl, "0.000", "V/(A-s)", 1, (long)(3), (long)(0), 0, 10000, 0));
-            parameterArray.Add("RPM Deriv Filt", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_7, 61, (byte)(37), (byte)(4), true, Fl_as_Fl, "0.0", "ms", 1, (long)(3), (long)(0), 0, 1000, 0));
-            parameterArray.Add("Super-Diff", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_7, 61, (byte)(41), (byte)(4), true, Fl_as_Fl, "0.0000", "Vs^3/RPM", 1, (long)(3), (long)(0), 0, 100, 0));
-            parameterArray.Add("Q-Current Proportional", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_7, 61, (byte)(45), (byte)(4), true, Fl_as_Fl, "0.000", "V/A", 1, (long)(3), (long)(0), 0, 100, 0));
-            parameterArray.Add("D-Current Proportional", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_7, 61, (byte)(49), (byte)(4), true, Fl_as_Fl, "0.000", "V/A", 1, (long)(3), (long)(0), 0, 100, 0));
-            parameterArray.Add("Q-Current Int Startup", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_7, 61, (byte)(53), (byte)(4), true, Fl_as_Fl, "0.000", "V/(A-s)", 1, (long)(3), (long)(0), 0, 100, 0));
-            parameterArray.Add("Q-Current Proportional Startup", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_7, 61, (byte)(57), (byte)(4), true, Fl_as_Fl, "0.000", "V/(A-s)", 1, (long)(3), (long)(0), 0, 100, 0));
+            parameterArray.Add("DQ Park Filter", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_7, 61, 1, 4, true, Fl_as_Fl, "0.000", "ms", 1, 3, 0, 0, 1000, 0));
+            parameterArray.Add("Q-Current Int A", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_7, 61, 5, 4, true, Fl_as_Fl, "0.000", "V/(A-s)", 1, 3, 0, -100000, 100000, 0));
+            parameterArray.Add("Q-Current Int B", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_7, 61, 9, 4, true, Fl_as_Fl, "0.000", "V/(A-s)", 1, 3, 0, -100000, 100000, 0));
+            parameterArray.Add("Q-Current Int MIN", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_7, 61, 13, 4, true, Fl_as_Fl, "0.000", "V/(A-s)", 1, 3, 0, 0, 10000, 0));
+            parameterArray.Add("Q-Current Int MAX", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_7, 61, 17, 4, true, Fl_as_Fl, "0.000", "V/(A-s)", 1, 3, 0, 0, 10000, 0));
+            parameterArray.Add("D-Current Int A", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_7, 61, 21, 4, true, Fl_as_Fl, "0.000", "V/(A-s)", 1, 3, 0, -100000, 100000, 0));
+            parameterArray.Add("D-Current Int B", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_7, 61, 25, 4, true, Fl_as_Fl, "0.000", "V/(A-s)", 1, 3, 0, -100000, 100000, 0));
+            parameterArray.Add("D-Current Int MIN", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_7, 61, 29, 4, true, Fl_as_Fl, "0.000", "V/(A-s)", 1, 3, 0, 0, 10000, 0));
+            parameterArray.Add("D-Current Int MAX", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_7, 61, 33, 4, true, Fl_as_Fl, "0.000", "V/(A-s)", 1, 3, 0, 0, 10000, 0));
+            parameterArray.Add("RPM Deriv Filt", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_7, 61, 37, 4, true, Fl_as_Fl, "0.0", "ms", 1, 3, 0, 0, 1000, 0));
+            parameterArray.Add("Super-Diff", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_7, 61, 41, 4, true, Fl_as_Fl, "0.0000", "Vs^3/RPM", 1, 3, 0, 0, 100, 0));
+            parameterArray.Add("Q-Current Proportional", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_7, 61, 45, 4, true, Fl_as_Fl, "0.000", "V/A", 1, 3, 0, 0, 100, 0));
+            parameterArray.Add("D-Current Proportional", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_7, 61, 49, 4, true, Fl_as_Fl, "0.000", "V/A", 1, 3, 0, 0, 100, 0));
+            parameterArray.Add("Q-Current Int Startup", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_7, 61, 53, 4, true, Fl_as_Fl, "0.000", "V/(A-s)", 1, 3, 0, 0, 100, 0));
+            parameterArray.Add("Q-Current Proportional Startup", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_7, 61, 57, 4, true, Fl_as_Fl, "0.000", "V/(A-s)", 1, 3, 0, 0, 100, 0));
             /***************************************************/
             /****** Parameter Packet U45 (Address 41) **********/
             /***************************************************/
-            parameterArray.Add("Flux VIR HPF", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_8, 41, (byte)(1), (byte)(4), true, Fl_as_Fl, "0.0", "ms", 1, (long)(3), (long)(0), 0, 1000, 0));
-            parameterArray.Add("Flux VIR LPF A", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_8, 41, (byte)(5), (byte)(4), true, Fl_as_Fl, "0.000", "ms", 1, (long)(3), (long)(0), -1000, 1000, 0));
-            parameterArray.Add("Flux VIR LPF B", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_8, 41, (byte)(9), (byte)(4), true, Fl_as_Fl, "0.0", "ms", 1, (long)(3), (long)(0), -1000, 1000, 0));
-            parameterArray.Add("Flux VIR LPF MIN", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_8, 41, (byte)(13), (byte)(4), true, Fl_as_Fl, "0.0", "ms", 1, (long)(3), (long)(0), 0, 1000, 0));
-            parameterArray.Add("Flux VIR LPF MAX", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_8, 41, (byte)(17), (byte)(4), true, Fl_as_Fl, "0.0", "ms", 1, (long)(3), (long)(0), 0, 1000, 0));
-            parameterArray.Add("Sensorless Angle Filter", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_8, 41, (byte)(21), (byte)(4), true, Fl_as_Fl, "0.0", "ms", 1, (long)(3), (long)(0), 0, 1000, 0));
-            parameterArray.Add("Speed Filter", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_8, 41, (byte)(25), (byte)(4), true, Fl_as_Fl, "0.000", "ms", 1, (long)(3), (long)(0), 0, 1000, 0));
-            parameterArray.Add("Minimum Diff Flux", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_8, 41, (byte)(29), (byte)(4), true, Fl_as_Fl, "0.000000", "Delta-Wb", 1, (long)(3), (long)(0), 0, 1, 0));
-            parameterArray.Add("Angle P Gain", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_8, 41, (byte)(33), (byte)(4), true, Fl_as_Fl, "0.00", "RPM/Deg", 1, (long)(3), (long)(0), 0, 10000, 0));
-            parameterArray.Add("Angle D Gain", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_8, 41, (byte)(37), (byte)(4), true, Fl_as_Fl, "0.00", "RPM-command/RPM", 1, (long)(3), (long)(0), 0, 1000, 0));
+            parameterArray.Add("Flux VIR HPF", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_8, 41, 1, 4, true, Fl_as_Fl, "0.0", "ms", 1, 3, 0, 0, 1000, 0));
+            parameterArray.Add("Flux VIR LPF A", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_8, 41, 5, 4, true, Fl_as_Fl, "0.000", "ms", 1, 3, 0, -1000, 1000, 0));
+            parameterArray.Add("Flux VIR LPF B", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_8, 41, 9, 4, true, Fl_as_Fl, "0.0", "ms", 1, 3, 0, -1000, 1000, 0));
+            parameterArray.Add("Flux VIR LPF MIN", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_8, 41, 13, 4, true, Fl_as_Fl, "0.0", "ms", 1, 3, 0, 0, 1000, 0));
+            parameterArray.Add("Flux VIR LPF MAX", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_8, 41, 17, 4, true, Fl_as_Fl, "0.0", "ms", 1, 3, 0, 0, 1000, 0));
+            parameterArray.Add("Sensorless Angle Filter", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_8, 41, 21, 4, true, Fl_as_Fl, "0.0", "ms", 1, 3, 0, 0, 1000, 0));
+            parameterArray.Add("Speed Filter", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_8, 41, 25, 4, true, Fl_as_Fl, "0.000", "ms", 1, 3, 0, 0, 1000, 0));
+            parameterArray.Add("Minimum Diff Flux", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_8, 41, 29, 4, true, Fl_as_Fl, "0.000000", "Delta-Wb", 1, 3, 0, 0, 1, 0));
+            parameterArray.Add("Angle P Gain", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_8, 41, 33, 4, true, Fl_as_Fl, "0.00", "RPM/Deg", 1, 3, 0, 0, 10000, 0));
+            parameterArray.Add("Angle D Gain", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_8, 41, 37, 4, true, Fl_as_Fl, "0.00", "RPM-command/RPM", 1, 3, 0, 0, 1000, 0));
             /***************************************************/
             /****** Parameter Packet U47 (Address 46) **********/
             /***************************************************/ 
-            parameterArray.Add("Input Throttle Mode", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, (byte)(1), (byte)(1), false, 1, "0", "NA", 0, (long)(3), (long)(0), 0, 255, 0));
-            parameterArray.Add("Input Throttle Min", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, (byte)(2), (byte)(4), true, Fl_as_Fl, "0", "", 1, (long)(3), (long)(0), 0, 10000000, 0));
-            parameterArray.Add("Input Throttle Max", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, (byte)(6), (byte)(4), true, Fl_as_Fl, "0", "", 1, (long)(3), (long)(0), 0, 10000000, 0));
-            parameterArray.Add("Input Throttle Zero Neutral", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, (byte)(10), (byte)(4), true, Fl_as_Fl, "0", "", 1, (long)(3), (long)(0), 0, 10000000, 0));
-            parameterArray.Add("Input Throttle Deadband", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, (byte)(14), (byte)(4), true, Fl_as_Fl, "0", "+/-", 1, (long)(3), (long)(0), 0, 10000000, 0));
-            parameterArray.Add("Throttle Expo", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, (byte)(18), (byte)(1), false, 1, "0", "%", 1, (long)(3), (long)(0), 0, 100, 0));          
-            parameterArray.Add("Sensored Mode", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, (byte)(19), (byte)(1), false, 1, "0", "NA", 0, (long)(3), (long)(0), 0, 255, 0));
-            parameterArray.Add("Sensored Offset", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, (byte)(20), (byte)(4), true, Fl_as_Fl, "0.0000", "", 1, (long)(3), (long)(0), -10000000000, 10000000000, 0));
-            parameterArray.Add("Sensored Hall Code", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, (byte)(24), (byte)(1), false, 1, "0", "NA", 0, (long)(3), (long)(0), 0, 255, 0));
-            parameterArray.Add("Sensored Abs. Encoder Min", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, (byte)(25), (byte)(4), true, Fl_as_Fl, "0.0000", "", 1, (long)(3), (long)(0), 0, 1000000000, 0));
-            parameterArray.Add("Sensored Abs. Encoder Max", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, (byte)(29), (byte)(4), true, Fl_as_Fl, "0.0000", "", 1, (long)(3), (long)(0), 0, 1000000000, 0));
-            parameterArray.Add("Sensorless Transition Start", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, (byte)(33), (byte)(4), true, Fl_as_Fl, "0.0000", "RPM", 1, (long)(3), (long)(0), 0, 1000000000, 0));
-            parameterArray.Add("Sensorless Transition End", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, (byte)(37), (byte)(4), true, Fl_as_Fl, "0.0000", "RPM", 1, (long)(3), (long)(0), 0, 1000000000, 0));
-            parameterArray.Add("Sensored vs. Sensorless", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, (byte)(41), (byte)(1), false, 1, "0", "", 1, (long)(3), (long)(0), 0, 255, 0));
-            parameterArray.Add("Quadrature Cal Current", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, (byte)(42), (byte)(4), true, Fl_as_Fl, "0.0", "A", 1, (long)(3), (long)(0), 0, 200, 0));
+            parameterArray.Add("Input Throttle Mode", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, 1, 1, false, 1, "0", "NA", 0, 3, 0, 0, 255, 0));
+            parameterArray.Add("Input Throttle Min", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, 2, 4, true, Fl_as_Fl, "0", "", 1, 3, 0, 0, 10000000, 0));
+            parameterArray.Add("Input Throttle Max", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, 6, 4, true, Fl_as_Fl, "0", "", 1, 3, 0, 0, 10000000, 0));
+            parameterArray.Add("Input Throttle Zero Neutral", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, 10, 4, true, Fl_as_Fl, "0", "", 1, 3, 0, 0, 10000000, 0));
+            parameterArray.Add("Input Throttle Deadband", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, 14, 4, true, Fl_as_Fl, "0", "+/-", 1, 3, 0, 0, 10000000, 0));
+            parameterArray.Add("Throttle Expo", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, 18, 1, false, 1, "0", "%", 1, 3, 0, 0, 100, 0));          
+            parameterArray.Add("Sensored Mode", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, 19, 1, false, 1, "0", "NA", 0, 3, 0, 0, 255, 0));
+            parameterArray.Add("Sensored Offset", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, 20, 4, true, Fl_as_Fl, "0.0000", "", 1, 3, 0, -10000000000, 10000000000, 0));
+            parameterArray.Add("Sensored Hall Code", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, 24, 1, false, 1, "0", "NA", 0, 3, 0, 0, 255, 0));
+            parameterArray.Add("Sensored Abs. Encoder Min", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, 25, 4, true, Fl_as_Fl, "0.0000", "", 1, 3, 0, 0, 1000000000, 0));
+            parameterArray.Add("Sensored Abs. Encoder Max", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, 29, 4, true, Fl_as_Fl, "0.0000", "", 1, 3, 0, 0, 1000000000, 0));
+            parameterArray.Add("Sensorless Transition Start", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, 33, 4, true, Fl_as_Fl, "0.0000", "RPM", 1, 3, 0, 0, 1000000000, 0));
+            parameterArray.Add("Sensorless Transition End", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, 37, 4, true, Fl_as_Fl, "0.0000", "RPM", 1, 3, 0, 0, 1000000000, 0));
+            parameterArray.Add("Sensored vs. Sensorless", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, 41, 1, false, 1, "0", "", 1, 3, 0, 0, 255, 0));
+            parameterArray.Add("Quadrature Cal Current", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_9, 46, 42, 4, true, Fl_as_Fl, "0.0", "A", 1, 3, 0, 0, 200, 0));
             /***************************************************/
             /****** Parameter Packet U50 (Address 49) **********/
             /***************************************************/
-            parameterArray.Add("Wheelie Angle Offset", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_11, 49, (byte)(1), (byte)(4), true, Fl_as_Fl, "0.0", "", 1, (long)(3), (long)(0), -180, 180, 0));
-            parameterArray.Add("Wheelie P-Gain", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_11, 49, (byte)(5), (byte)(4), true, Fl_as_Fl, "0.0", "A/deg", 1, (long)(3), (long)(0), 0, 10000, 0));
-            parameterArray.Add("Wheelie D-Gain", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_11, 49, (byte)(9), (byte)(4), true, Fl_as_Fl, "0.0", "A/(deg/s)", 1, (long)(3), (long)(0), 0, 10000, 0));
-            parameterArray.Add("X(Ximu)", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_11, 49, (byte)(13), (byte)(4), true, Fl_as_Fl, "0.0000", "", 1, (long)(3), (long)(0), -1, 1, 0));
-            parameterArray.Add("X(Yimu)", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_11, 49, (byte)(17), (byte)(4), true, Fl_as_Fl, "0.0000", "", 1, (long)(3), (long)(0), -1, 1, 0));
-            parameterArray.Add("X(Zimu)", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_11, 49, (byte)(21), (byte)(4), true, Fl_as_Fl, "0.0000", "", 1, (long)(3), (long)(0), -1, 1, 0));
-            parameterArray.Add("Y(Ximu)", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_11, 49, (byte)(25), (byte)(4), true, Fl_as_Fl, "0.0000", "", 1, (long)(3), (long)(0), -1, 1, 0));
-            parameterArray.Add("Y(Yimu)", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_11, 49, (byte)(29), (byte)(4), true, Fl_as_Fl, "0.0000", "", 1, (long)(3), (long)(0), -1, 1, 0));
-            parameterArray.Add("Y(Zimu)", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_11, 49, (byte)(33), (byte)(4), true, Fl_as_Fl, "0.0000", "", 1, (long)(3), (long)(0), -1, 1, 0));
-            parameterArray.Add("Z(Ximu)", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_11, 49, (byte)(37), (byte)(4), true, Fl_as_Fl, "0.0000", "", 1, (long)(3), (long)(0), -1, 1, 0));
-            parameterArray.Add("Z(Yimu)", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_11, 49, (byte)(41), (byte)(4), true, Fl_as_Fl, "0.0000", "", 1, (long)(3), (long)(0), -1, 1, 0));
-            parameterArray.Add("Z(Zimu)", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_11, 49, (byte)(45), (byte)(4), true, Fl_as_Fl, "0.0000", "", 1, (long)(3), (long)(0), -1, 1, 0));
+            parameterArray.Add("Wheelie Angle Offset", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_11, 49, 1, 4, true, Fl_as_Fl, "0.0", "", 1, 3, 0, -180, 180, 0));
+            parameterArray.Add("Wheelie P-Gain", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_11, 49, 5, 4, true, Fl_as_Fl, "0.0", "A/deg", 1, 3, 0, 0, 10000, 0));
+            parameterArray.Add("Wheelie D-Gain", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_11, 49, 9, 4, true, Fl_as_Fl, "0.0", "A/(deg/s)", 1, 3, 0, 0, 10000, 0));
+            parameterArray.Add("X(Ximu)", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_11, 49, 13, 4, true, Fl_as_Fl, "0.0000", "", 1, 3, 0, -1, 1, 0));
+            parameterArray.Add("X(Yimu)", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_11, 49, 17, 4, true, Fl_as_Fl, "0.0000", "", 1, 3, 0, -1, 1, 0));
+            parameterArray.Add("X(Zimu)", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_11, 49, 21, 4, true, Fl_as_Fl, "0.0000", "", 1, 3, 0, -1, 1, 0));
+            parameterArray.Add("Y(Ximu)", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_11, 49, 25, 4, true, Fl_as_Fl, "0.0000", "", 1, 3, 0, -1, 1, 0));
+            parameterArray.Add("Y(Yimu)", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_11, 49, 29, 4, true, Fl_as_Fl, "0.0000", "", 1, 3, 0, -1, 1, 0));
+            parameterArray.Add("Y(Zimu)", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_11, 49, 33, 4, true, Fl_as_Fl, "0.0000", "", 1, 3, 0, -1, 1, 0));
+            parameterArray.Add("Z(Ximu)", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_11, 49, 37, 4, true, Fl_as_Fl, "0.0000", "", 1, 3, 0, -1, 1, 0));
+            parameterArray.Add("Z(Yimu)", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_11, 49, 41, 4, true, Fl_as_Fl, "0.0000", "", 1, 3, 0, -1, 1, 0));
+            parameterArray.Add("Z(Zimu)", new ParameterStructure(0, QX_ADDR_PARAM_PACKET_11, 49, 45, 4, true, Fl_as_Fl, "0.0000", "", 1, 3, 0, -1, 1, 0));
             /***************************************************/
             /********************* Commands ********************/
             /***************************************************/
-            parameterArray.Add("Speed Command", new ParameterStructure(0, QX_ADDR_COMMAND_PACKET_RPM, 5, (byte)(1), (byte)(4), true, Fl_as_Fl, "0", "RPM", 0, (long)(3), 0, 0, 100000, 0));
+            parameterArray.Add("Speed Command", new ParameterStructure(0, QX_ADDR_COMMAND_PACKET_RPM, 5, 1, 4, true, Fl_as_Fl, "0", "RPM", 0, 3, 0, 0, 100000, 0));
 
             /*************************************************/
             /********************* Memory ********************/
             /*************************************************/
-            parameterArray.Add("Highspeed Memory", new ParameterStructure(0, QX_ADDR_HIGHSPEED_MEM_SIZE, 5, (byte)(1), (byte)(4), false, 1, "0", "NA", 0, (long)(3), (long)(0), 0, 4294967296, 0));
+            parameterArray.Add("Highspeed Memory", new ParameterStructure(0, QX_ADDR_HIGHSPEED_MEM_SIZE, 5, 1, 4, false, 1, "0", "NA", 0, 3, 0, 0, 4294967296, 0));
             /*****************************************************/
             /********************* Autotune **********************/
             /*****************************************************/
-            parameterArray.Add("Autotune Status", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, (byte)(1), (byte)(1), false, 1, "0", "NA", 0, (long)(3), (long)(0), 0, 0xFF, 0));
-            parameterArray.Add("Autotune Resistance", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, (byte)(2), (byte)(4), true, Fl_as_Fl, "0", "NA", 0, (long)(3), (long)(0), 0, 0xFF, 0));
-            parameterArray.Add("Autotune Resistance Flags", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, (byte)(6), (byte)(1), false, 1, "0", "NA", 0, (long)(3), (long)(0), 0, 0xFF, 0));
-            parameterArray.Add("Autotune Inductance", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, (byte)(7), (byte)(4), true, Fl_as_Fl, "0", "NA", 0, (long)(3), (long)(0), 0, 0xFF, 0));
-            parameterArray.Add("Autotune Inductance Flags", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, (byte)(11), (byte)(1), false, 1, "0", "NA", 0, (long)(3), (long)(0), 0, 0xFF, 0));
-            parameterArray.Add("Autotune Pole Pairs", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, (byte)(12), (byte)(1), false, 1, "0", "NA", 0, (long)(3), (long)(0), 0, 254, 0));
-            parameterArray.Add("Autotune Pole Pairs Flags", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, (byte)(13), (byte)(1), false, 1, "0", "NA", 0, (long)(3), (long)(0), 0, 254, 0));
-            parameterArray.Add("Autotune Encoder Offset", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, (byte)(14), (byte)(4), true, Fl_as_Fl, "0", "NA", 0, (long)(3), (long)(0), -100000000000, 100000000000, 0));
-            parameterArray.Add("Autotune Encoder Arrangement", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, (byte)(18), (byte)(1), false, 1, "0", "NA", 0, (long)(3), (long)(0), 0, 0xFF, 0));
-            parameterArray.Add("Autotune Encoder Flags", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, (byte)(19), (byte)(1), false, 1, "0", "NA", 0, (long)(3), (long)(0), 0, 0xFF, 0));
-            parameterArray.Add("Autotune Encoder Minimum", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, (byte)(20), (byte)(4), true, Fl_as_Fl, "0", "NA", 0, (long)(3), (long)(0), -1000000000000, 1000000000000, 0));
-            parameterArray.Add("Autotune Encoder Maximum", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, (byte)(24), (byte)(4), true, Fl_as_Fl, "0", "NA", 0, (long)(3), (long)(0), -1000000000000, 1000000000000, 0));
-            parameterArray.Add("Autotune FOC Inductance", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, (byte)(28), (byte)(4), true, Fl_as_Fl, "0", "NA", 0, (long)(3), (long)(0), 0, 100000000000, 0));
-            parameterArray.Add("Autotune FOC KV", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, (byte)(32), (byte)(4), true, Fl_as_Fl, "0", "NA", 0, (long)(3), (long)(0), 0, 100000000000, 0));
-            parameterArray.Add("Autotune FOC Flags", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, (byte)(36), (byte)(1), false, 1, "0", "NA", 0, (long)(3), (long)(0), 0, 0xFF, 0));
-            parameterArray.Add("Autotune Resistance Set", new ParameterStructure(0, QX_ADDR_AUTOTUNE_RESISTANCE, 6, (byte)(1), (byte)(4), true, Fl_as_Fl, "0", "NA", 0, (long)(3), (long)(0), 0, 0xFF, 0));
-            parameterArray.Add("Autotune Resistance Flags Set", new ParameterStructure(0, QX_ADDR_AUTOTUNE_RESISTANCE, 6, (byte)(5), (byte)(1), false, 1, "0", "NA", 0, (long)(3), (long)(0), 0, 0xFF, 0));
-            parameterArray.Add("Autotune Inductance Set", new ParameterStructure(0, QX_ADDR_AUTOTUNE_INDUCTANCE, 6, (byte)(1), (byte)(4), true, Fl_as_Fl, "0", "NA", 0, (long)(3), (long)(0), 0, 0xFF, 0));
-            parameterArray.Add("Autotune Inductance Flags Set", new ParameterStructure(0, QX_ADDR_AUTOTUNE_INDUCTANCE, 6, (byte)(5), (byte)(1), false, 1, "0", "NA", 0, (long)(3), (long)(0), 0, 0xFF, 0));
-            parameterArray.Add("Autotune Pole Pairs Set", new ParameterStructure(0, QX_ADDR_AUTOTUNE_POLE_PAIRS, 3, (byte)(1), (byte)(1), false, 1, "0", "NA", 0, (long)(3), (long)(0), 0, 254, 0));
-            parameterArray.Add("Autotune Pole Pairs Flags Set", new ParameterStructure(0, QX_ADDR_AUTOTUNE_POLE_PAIRS, 3, (byte)(2), (byte)(1), false, 1, "0", "NA", 0, (long)(3), (long)(0), 0, 254, 0));
+            parameterArray.Add("Autotune Status", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, 1, 1, false, 1, "0", "NA", 0, 3, 0, 0, 0xFF, 0));
+            parameterArray.Add("Autotune Resistance", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, 2, 4, true, Fl_as_Fl, "0", "NA", 0, 3, 0, 0, 0xFF, 0));
+            parameterArray.Add("Autotune Resistance Flags", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, 6, 1, false, 1, "0", "NA", 0, 3, 0, 0, 0xFF, 0));
+            parameterArray.Add("Autotune Inductance", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, 7, 4, true, Fl_as_Fl, "0", "NA", 0, 3, 0, 0, 0xFF, 0));
+            parameterArray.Add("Autotune Inductance Flags", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, 11, 1, false, 1, "0", "NA", 0, 3, 0, 0, 0xFF, 0));
+            parameterArray.Add("Autotune Pole Pairs", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, 12, 1, false, 1, "0", "NA", 0, 3, 0, 0, 254, 0));
+            parameterArray.Add("Autotune Pole Pairs Flags", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, 13, 1, false, 1, "0", "NA", 0, 3, 0, 0, 254, 0));
+            parameterArray.Add("Autotune Encoder Offset", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, 14, 4, true, Fl_as_Fl, "0", "NA", 0, 3, 0, -100000000000, 100000000000, 0));
+            parameterArray.Add("Autotune Encoder Arrangement", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, 18, 1, false, 1, "0", "NA", 0, 3, 0, 0, 0xFF, 0));
+            parameterArray.Add("Autotune Encoder Flags", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, 19, 1, false, 1, "0", "NA", 0, 3, 0, 0, 0xFF, 0));
+            parameterArray.Add("Autotune Encoder Minimum", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, 20, 4, true, Fl_as_Fl, "0", "NA", 0, 3, 0, -1000000000000, 1000000000000, 0));
+            parameterArray.Add("Autotune Encoder Maximum", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, 24, 4, true, Fl_as_Fl, "0", "NA", 0, 3, 0, -1000000000000, 1000000000000, 0));
+            parameterArray.Add("Autotune FOC Inductance", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, 28, 4, true, Fl_as_Fl, "0", "NA", 0, 3, 0, 0, 100000000000, 0));
+            parameterArray.Add("Autotune FOC KV", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, 32, 4, true, Fl_as_Fl, "0", "NA", 0, 3, 0, 0, 100000000000, 0));
+            parameterArray.Add("Autotune FOC Flags", new ParameterStructure(0, QX_ADDR_AUTOTUNE_STATUS, 37, 36, 1, false, 1, "0", "NA", 0, 3, 0, 0, 0xFF, 0));
+            parameterArray.Add("Autotune Resistance Set", new ParameterStructure(0, QX_ADDR_AUTOTUNE_RESISTANCE, 6, 1, 4, true, Fl_as_Fl, "0", "NA", 0, 3, 0, 0, 0xFF, 0));
+            parameterArray.Add("Autotune Resistance Flags Set", new ParameterStructure(0, QX_ADDR_AUTOTUNE_RESISTANCE, 6, 5, 1, false, 1, "0", "NA", 0, 3, 0, 0, 0xFF, 0));
+            parameterArray.Add("Autotune Inductance Set", new ParameterStructure(0, QX_ADDR_AUTOTUNE_INDUCTANCE, 6, 1, 4, true, Fl_as_Fl, "0", "NA", 0, 3, 0, 0, 0xFF, 0));
+            parameterArray.Add("Autotune Inductance Flags Set", new ParameterStructure(0, QX_ADDR_AUTOTUNE_INDUCTANCE, 6, 5, 1, false, 1, "0", "NA", 0, 3, 0, 0, 0xFF, 0));
+            parameterArray.Add("Autotune Pole Pairs Set", new ParameterStructure(0, QX_ADDR_AUTOTUNE_POLE_PAIRS, 3, 1, 1, false, 1, "0", "NA", 0, 3, 0, 0, 254, 0));
+            parameterArray.Add("Autotune Pole Pairs Flags Set", new ParameterStructure(0, QX_ADDR_AUTOTUNE_POLE_PAIRS, 3, 2, 1, false, 1, "0", "NA", 0, 3, 0, 0, 254, 0));
 
             /**********************************************************************/
             /********************* Save parameter set names ***********************/

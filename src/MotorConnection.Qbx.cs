@@ -783,7 +783,7 @@ namespace SoldaDex
 
             SaveFileDialog saveFileDialog1 = new SaveFileDialog();
             saveFileDialog1.Filter = "CSV files (*.CSV)|*.CSV";
-            saveFileDialog1.FilterIndex = (int)0;
+            saveFileDialog1.FilterIndex = 0;
             saveFileDialog1.RestoreDirectory = true;
             string temp = "";
 

@@ -347,31 +347,31 @@ namespace SoldaDex
                 byte[] parsed_data = new byte[19];
 
                 parsed_data[0] = GARREREN_ID;
-                parsed_data[1] = (byte)0;
+                parsed_data[1] = 0;
                 parsed_data[2] = (byte)((floatToBinary(0) >> 24) & 0xFF);
                 parsed_data[3] = (byte)((floatToBinary(0) >> 16) & 0xFF);
                 parsed_data[4] = (byte)((floatToBinary(0) >> 8) & 0xFF);
                 parsed_data[5] = (byte)((floatToBinary(0)) & 0xFF);
 
 
-                parsed_data[6] = (byte)(0);
+                parsed_data[6] = 0;
                 parsed_data[7] = (byte)((floatToBinary(0) >> 24) & 0xFF);
                 parsed_data[8] = (byte)((floatToBinary(0) >> 16) & 0xFF);
                 parsed_data[9] = (byte)((floatToBinary(0) >> 8) & 0xFF);
                 parsed_data[10] = (byte)((floatToBinary(0)) & 0xFF);
 
 
-                parsed_data[11] = (byte)(0);
+                parsed_data[11] = 0;
                 parsed_data[12] = (byte)((floatToBinary(0) >> 24) & 0xFF);
                 parsed_data[13] = (byte)((floatToBinary(0) >> 16) & 0xFF);
                 parsed_data[14] = (byte)((floatToBinary(0) >> 8) & 0xFF);
                 parsed_data[15] = (byte)((floatToBinary(0)) & 0xFF);
 
-                parsed_data[16] = (byte)(0);
+                parsed_data[16] = 0;
 
-                parsed_data[17] = (byte)(0);
+                parsed_data[17] = 0;
 
-                parsed_data[18] = (byte)(0);
+                parsed_data[18] = 0;
 
 
                 txQBX(QX_ADDR_AUTOTUNE_STATUS, parsed_data, 3, false);
@@ -387,7 +387,7 @@ namespace SoldaDex
                 parsed_data[2] = (byte)((floatToBinary(autotune_transmit_r) >> 16) & 0xFF);
                 parsed_data[3] = (byte)((floatToBinary(autotune_transmit_r) >> 8) & 0xFF);
                 parsed_data[4] = (byte)((floatToBinary(autotune_transmit_r)) & 0xFF);
-                parsed_data[5] = (byte)0;
+                parsed_data[5] = 0;
                 
 
 
@@ -403,7 +403,7 @@ namespace SoldaDex
                 parsed_data[2] = (byte)((floatToBinary(autotune_transmit_l) >> 16) & 0xFF);
                 parsed_data[3] = (byte)((floatToBinary(autotune_transmit_l) >> 8) & 0xFF);
                 parsed_data[4] = (byte)((floatToBinary(autotune_transmit_l)) & 0xFF);
-                parsed_data[5] = (byte)0;
+                parsed_data[5] = 0;
 
 
 
@@ -419,7 +419,7 @@ namespace SoldaDex
                 parsed_data[2] = (byte)((floatToBinary(autotune_transmit_kv) >> 16) & 0xFF);
                 parsed_data[3] = (byte)((floatToBinary(autotune_transmit_kv) >> 8) & 0xFF);
                 parsed_data[4] = (byte)((floatToBinary(autotune_transmit_kv)) & 0xFF);
-                parsed_data[5] = (byte)0;
+                parsed_data[5] = 0;
 
                 
 
@@ -433,7 +433,7 @@ namespace SoldaDex
 
                 parsed_data[0] = GARREREN_ID;
                 parsed_data[1] = autotune_transmit_pole_pairs;
-                parsed_data[2] = (byte)0;
+                parsed_data[2] = 0;
 
 
                 txQBX(QX_ADDR_AUTOTUNE_POLE_PAIRS, parsed_data, 2, false);

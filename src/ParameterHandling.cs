@@ -370,18 +370,18 @@ namespace SoldaDex
                         foreach (string param_name in param_set.Value)
                         {
                             //write the state and the name of the parameter then the value then the next state so that the file can be loaded
-                            if (((Control[])((MainControl)Application.OpenForms[0]).Controls.Find("ParamData" + param_name + "_" + motor, true)).First().GetType() == typeof(NumericUpDown))
+                            if (((MainControl)Application.OpenForms[0]).Controls.Find("ParamData" + param_name + "_" + motor, true).First().GetType() == typeof(NumericUpDown))
                             {
                                 state_str = "numericParam$";
                                 state_str = state_str + param_name + "$";
                                 state_str = state_str + downloadDisplayedNumericParameter(param_name, motor.ToString()).value.ToString() + "$";
                                 state_str += ((MainControl)Application.OpenForms[0]).listOfMotors[motor].parameterArray[param_name].units;
                             }
-                            else if (((Control[])((MainControl)Application.OpenForms[0]).Controls.Find("ParamData" + param_name + "_" + motor, true)).First().GetType() == typeof(ComboBox))
+                            else if (((MainControl)Application.OpenForms[0]).Controls.Find("ParamData" + param_name + "_" + motor, true).First().GetType() == typeof(ComboBox))
                             {
                                 state_str = "comboParam$";
                                 state_str = state_str + param_name + "$";
-                                state_str += Convert.ToString(((ComboBox)((Control[])((MainControl)Application.OpenForms[0]).Controls.Find("ParamData" + param_name + "_" + motor, true)).First()).SelectedItem);
+                                state_str += Convert.ToString(((ComboBox)((MainControl)Application.OpenForms[0]).Controls.Find("ParamData" + param_name + "_" + motor, true).First()).SelectedItem);
                             }
                             stream_writer.WriteLine(state_str);
                         }
@@ -412,21 +412,21 @@ namespace SoldaDex
         }
         public void updateDisplayedNumericParameter(decimal value, string parameter_name, string motor)
         {
-            if (((Control[])((MainControl)Application.OpenForms[0]).Controls.Find("ParamData" + parameter_name + "_" + motor, true)).Count() == 0)
+            if (((MainControl)Application.OpenForms[0]).Controls.Find("ParamData" + parameter_name + "_" + motor, true).Count() == 0)
                 return;
-            ((NumericUpDown)((Control[])((MainControl)Application.OpenForms[0]).Controls.Find("ParamData" + parameter_name + "_" + motor, true)).First()).Value = value;
+            ((NumericUpDown)((MainControl)Application.OpenForms[0]).Controls.Find("ParamData" + parameter_name + "_" + motor, true).First()).Value = value;
             List<MotorConnection.dependent_parameter> dependent_parameters = ((MainControl)Application.OpenForms[0]).listOfMotors[int.Parse(motor)].dependent_parameters;
             //Check if this parameter is within the dependent parameters setup array to update the const variable numeric boxes as well
             int dependent_parameter_index = checkIfParameterIsDependent(parameter_name, motor);
             if (dependent_parameter_index != -1)
             {
-                NumericUpDown maxnum = (NumericUpDown)((Control[])((MainControl)Application.OpenForms[0]).Controls.Find("ParamData" + dependent_parameters[dependent_parameter_index].name_max + "_" + motor, true)).First();
-                NumericUpDown minnum = (NumericUpDown)((Control[])((MainControl)Application.OpenForms[0]).Controls.Find("ParamData" + dependent_parameters[dependent_parameter_index].name_min + "_" + motor, true)).First();
+                NumericUpDown maxnum = (NumericUpDown)((MainControl)Application.OpenForms[0]).Controls.Find("ParamData" + dependent_parameters[dependent_parameter_index].name_max + "_" + motor, true).First();
+                NumericUpDown minnum = (NumericUpDown)((MainControl)Application.OpenForms[0]).Controls.Find("ParamData" + dependent_parameters[dependent_parameter_index].name_min + "_" + motor, true).First();
                 if (maxnum.Value == minnum.Value)
                 {
                     //Show the numeric box for the const constant
                     makeConstantNumericVisible(int.Parse(motor), dependent_parameters[dependent_parameter_index].name);
-                    ((NumericUpDown)((Control[])((MainControl)Application.OpenForms[0]).Controls.Find("ParamConstDATA" + dependent_parameters[dependent_parameter_index].name + "_" + motor.ToString(), true)).First()).Value = maxnum.Value;
+                    ((NumericUpDown)((MainControl)Application.OpenForms[0]).Controls.Find("ParamConstDATA" + dependent_parameters[dependent_parameter_index].name + "_" + motor.ToString(), true).First()).Value = maxnum.Value;
 
                 }
                 else
@@ -471,11 +471,11 @@ namespace SoldaDex
             if (depend_param_found != -1)
             {
                 //check if the const checkbox is checked, if so return the value in the associated numeric box for the const
-                if(((CheckBox)((Control[])((MainControl)Application.OpenForms[0]).Controls.Find("ParamCheckbox" + dependent_parameters[depend_param_found].name + "_" + motor.ToString(), true)).First()).Checked == true)
+                if(((CheckBox)((MainControl)Application.OpenForms[0]).Controls.Find("ParamCheckbox" + dependent_parameters[depend_param_found].name + "_" + motor.ToString(), true).First()).Checked == true)
                 {
                     if ((parameter_name == dependent_parameters[depend_param_found].name_min) || (parameter_name == dependent_parameters[depend_param_found].name_max))
                     {
-                        output.value = ((NumericUpDown)((Control[])((MainControl)Application.OpenForms[0]).Controls.Find("ParamConstDATA" + dependent_parameters[depend_param_found].name + "_" + motor.ToString(), true)).First()).Value;
+                        output.value = ((NumericUpDown)((MainControl)Application.OpenForms[0]).Controls.Find("ParamConstDATA" + dependent_parameters[depend_param_found].name + "_" + motor.ToString(), true).First()).Value;
 
                     }
                 }

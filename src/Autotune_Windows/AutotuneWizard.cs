@@ -23,7 +23,7 @@ namespace SoldaDex.Autotune_Windows
         public void PresetsClickOut()
         {
             if(autotune_wizard_state == LOAD_PRESETS_STATE)
-                autotune_wizard_state = (byte)(LOAD_PRESETS_STATE+1);
+                autotune_wizard_state = LOAD_PRESETS_STATE+1;
             else
                 MessageBox.Show(ORDER_WARNING);
             drawWizardSteps();
@@ -32,7 +32,7 @@ namespace SoldaDex.Autotune_Windows
         public void PolePairsClickOut()
         {
             if (autotune_wizard_state == MEASURE_POLE_PAIRS_STATE)
-                autotune_wizard_state = (byte)(MEASURE_POLE_PAIRS_STATE + 1);
+                autotune_wizard_state = MEASURE_POLE_PAIRS_STATE + 1;
             else
                 MessageBox.Show(ORDER_WARNING);
             drawWizardSteps();
@@ -41,7 +41,7 @@ namespace SoldaDex.Autotune_Windows
         public void ResistanceClickOut()
         {
             if (autotune_wizard_state == MEASURE_RESISTANCE_STATE)
-                autotune_wizard_state = (byte)(MEASURE_RESISTANCE_STATE + 1);
+                autotune_wizard_state = MEASURE_RESISTANCE_STATE + 1;
             else
                 MessageBox.Show(ORDER_WARNING);
             drawWizardSteps();
@@ -50,24 +50,24 @@ namespace SoldaDex.Autotune_Windows
         public void SendClickOut()
         {
             if (autotune_wizard_state == SEND_STATE_0)
-                autotune_wizard_state = (byte)(SEND_STATE_0 + 1);
+                autotune_wizard_state = SEND_STATE_0 + 1;
             if (autotune_wizard_state == SEND_STATE_1)
-                autotune_wizard_state = (byte)(SEND_STATE_1 + 1);
+                autotune_wizard_state = SEND_STATE_1 + 1;
             if (autotune_wizard_state == SEND_STATE_2)
-                autotune_wizard_state = (byte)(SEND_STATE_2 + 1);
+                autotune_wizard_state = SEND_STATE_2 + 1;
             if (autotune_wizard_state == SEND_STATE_3)
-                autotune_wizard_state = (byte)(SEND_STATE_3 + 1);
+                autotune_wizard_state = SEND_STATE_3 + 1;
             if (autotune_wizard_state == SEND_STATE_4)
-                autotune_wizard_state = (byte)(SEND_STATE_4 + 1);
+                autotune_wizard_state = SEND_STATE_4 + 1;
             if (autotune_wizard_state == FINAL_SEND_STATE)
-                autotune_wizard_state = (byte)(FINAL_SEND_STATE + 1);
+                autotune_wizard_state = FINAL_SEND_STATE + 1;
             drawWizardSteps();
         }
 
         public void InductanceClickOut()
         {
             if (autotune_wizard_state == MEASURE_INDUCTANCE_STATE)
-                autotune_wizard_state = (byte)(MEASURE_INDUCTANCE_STATE + 1);
+                autotune_wizard_state = MEASURE_INDUCTANCE_STATE + 1;
             else
                 MessageBox.Show(ORDER_WARNING);
             drawWizardSteps();
@@ -76,7 +76,7 @@ namespace SoldaDex.Autotune_Windows
         public void StartupClickOut()
         {
             if (autotune_wizard_state == MEASURE_STARTUP_STATE)
-                autotune_wizard_state = (byte)(MEASURE_STARTUP_STATE + 1);
+                autotune_wizard_state = MEASURE_STARTUP_STATE + 1;
             else
                 MessageBox.Show(ORDER_WARNING);
             drawWizardSteps();
@@ -85,9 +85,9 @@ namespace SoldaDex.Autotune_Windows
         public void CurrentLoopClickOut()
         {
             if (autotune_wizard_state == SETUP_CURRENT_LOOP_STATE)
-                autotune_wizard_state = (byte)(SETUP_CURRENT_LOOP_STATE + 1);
+                autotune_wizard_state = SETUP_CURRENT_LOOP_STATE + 1;
             else if (autotune_wizard_state == SETUP_CURRENT_LOOP_2_STATE)
-                autotune_wizard_state = (byte)(SETUP_CURRENT_LOOP_2_STATE + 1);
+                autotune_wizard_state = SETUP_CURRENT_LOOP_2_STATE + 1;
             else
                 MessageBox.Show(ORDER_WARNING);
             drawWizardSteps();
@@ -96,7 +96,7 @@ namespace SoldaDex.Autotune_Windows
         public void AutotuneFOCClickOut()
         {
             if (autotune_wizard_state == AUTOTUNE_FOC_STATE)
-                autotune_wizard_state = (byte)(AUTOTUNE_FOC_STATE + 1);
+                autotune_wizard_state = AUTOTUNE_FOC_STATE + 1;
             else
                 MessageBox.Show(ORDER_WARNING);
             drawWizardSteps();
@@ -111,7 +111,7 @@ namespace SoldaDex.Autotune_Windows
 
                 if (P.listOfMotors[motor].rpm_command == 0.0f)
                 {
-                    autotune_wizard_state = (byte)(STOP_THE_MOTOR_STATE + 1);
+                    autotune_wizard_state = STOP_THE_MOTOR_STATE + 1;
                     drawWizardSteps();
                 }
             }
@@ -120,7 +120,7 @@ namespace SoldaDex.Autotune_Windows
         public void MinDiffFluxClickOut()
         {
             if (autotune_wizard_state == SETUP_MIN_DIFF_FLUX_STATE)
-                autotune_wizard_state = (byte)(SETUP_MIN_DIFF_FLUX_STATE + 1);
+                autotune_wizard_state = SETUP_MIN_DIFF_FLUX_STATE + 1;
             else
                 MessageBox.Show(ORDER_WARNING);
             drawWizardSteps();
@@ -129,7 +129,7 @@ namespace SoldaDex.Autotune_Windows
         public void GeneralSetupClickOut()
         {
             if (autotune_wizard_state == RUN_GENERAL_SETUP_STATE)
-                autotune_wizard_state = (byte)(RUN_GENERAL_SETUP_STATE + 1);
+                autotune_wizard_state = RUN_GENERAL_SETUP_STATE + 1;
             else
                 MessageBox.Show(ORDER_WARNING);
             drawWizardSteps();
