@@ -1,6 +1,6 @@
 // Left out of the build: the first BLE advertisement handler of MainControl, moved here unchanged from
 // src/MainControl.cs. It is written against TaltaVel members that exist nowhere; the watcher now runs
-// Watcher_Received (src/SoldaDex/MainControl.cs), the same job against the TaltaVel in the tree.
+// Watcher_Received (src/MainControl.BleScan.cs), the same job against the TaltaVel in the tree.
 using System;
 using Windows.Devices.Bluetooth;
 using Windows.Devices.Bluetooth.Advertisement;

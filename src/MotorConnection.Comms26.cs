@@ -48,110 +48,110 @@ namespace SoldaDex
 
             // PARAMETER PACKET 1
 
-            parameterArray.Add("Overvoltage Cutoff", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_1, 36 + 0, 1, 4, true, Fl_as_Fl, "0.0", "V", 1, 3U, 0, 0, 1000, 0));
-            parameterArray.Add("Overvoltage Foldback Start", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_1, 36 + 0, 5, 4, true, Fl_as_Fl, "0.0", "V", 1, 3U, 0, 0, 1000, 0));
-            parameterArray.Add("Undervoltage Cutoff", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_1, 36 + 0, 9, 4, true, Fl_as_Fl, "0.0", "V", 1, 3U, 0, 0, 1000, 0));
-            parameterArray.Add("Undervoltage Foldback Start", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_1, 36 + 0, 13, 4, true, Fl_as_Fl, "0.0", "V", 1, 3U, 0, 0, 1000, 0));
-            parameterArray.Add("Control Mode", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_1, 36 + 0, 17, 1, false, 1, "0", "", 0, 3U, 0, 0, byte.MaxValue, 0));
-            parameterArray.Add("Sensorless Speed-Mode Startup", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_1, 36 + 0, 18, 1, false, 1, "0", "", 0, 3U, 0, 0, byte.MaxValue, 0));
-            parameterArray.Add("Sensorless Torque-Mode Startup", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_1, 36 + 0, 19, 1, false, 1, "0", "", 1, 3U, 0, 0, byte.MaxValue, 0));
-            parameterArray.Add("Max Battery Draw", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_1, 36 + 0, 20, 4, true, Fl_as_Fl, "0.0", "A", 1, 3U, 0, 0, 10000, 0));
-            parameterArray.Add("Max Battery Regen", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_1, 36 + 0, 24, 4, true, Fl_as_Fl, "0.0", "A", 1, 3U, 0, 0, 10000, 0));
-            parameterArray.Add("ESC Temp Cutoff", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_1, 36 + 0, 28, 4, true, Fl_as_Fl, "0.0", "Deg C", 1, 3U, 0, -100, 120, 0));
-            parameterArray.Add("ESC Temp Foldback Start", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_1, 36 + 0, 32, 4, true, Fl_as_Fl, "0.0", "Deg C", 1, 3U, 0, -100, 120, 0));
+            parameterArray.Add("Overvoltage Cutoff", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_1, 36, 1, 4, true, Fl_as_Fl, "0.0", "V", 1, 3U, 0, 0, 1000, 0));
+            parameterArray.Add("Overvoltage Foldback Start", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_1, 36, 5, 4, true, Fl_as_Fl, "0.0", "V", 1, 3U, 0, 0, 1000, 0));
+            parameterArray.Add("Undervoltage Cutoff", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_1, 36, 9, 4, true, Fl_as_Fl, "0.0", "V", 1, 3U, 0, 0, 1000, 0));
+            parameterArray.Add("Undervoltage Foldback Start", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_1, 36, 13, 4, true, Fl_as_Fl, "0.0", "V", 1, 3U, 0, 0, 1000, 0));
+            parameterArray.Add("Control Mode", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_1, 36, 17, 1, false, 1, "0", "", 0, 3U, 0, 0, byte.MaxValue, 0));
+            parameterArray.Add("Sensorless Speed-Mode Startup", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_1, 36, 18, 1, false, 1, "0", "", 0, 3U, 0, 0, byte.MaxValue, 0));
+            parameterArray.Add("Sensorless Torque-Mode Startup", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_1, 36, 19, 1, false, 1, "0", "", 1, 3U, 0, 0, byte.MaxValue, 0));
+            parameterArray.Add("Max Battery Draw", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_1, 36, 20, 4, true, Fl_as_Fl, "0.0", "A", 1, 3U, 0, 0, 10000, 0));
+            parameterArray.Add("Max Battery Regen", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_1, 36, 24, 4, true, Fl_as_Fl, "0.0", "A", 1, 3U, 0, 0, 10000, 0));
+            parameterArray.Add("ESC Temp Cutoff", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_1, 36, 28, 4, true, Fl_as_Fl, "0.0", "Deg C", 1, 3U, 0, -100, 120, 0));
+            parameterArray.Add("ESC Temp Foldback Start", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_1, 36, 32, 4, true, Fl_as_Fl, "0.0", "Deg C", 1, 3U, 0, -100, 120, 0));
 
             // PARAMETER PACKET 2
 
-            parameterArray.Add("Fastloop Freq", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_2, 42 + 0, 1, 4, true, Fl_as_Fl, "0", "Hz", 1, 3U, 0, 0, 1000000, 0));
-            parameterArray.Add("Slowloop Freq", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_2, 42 + 0, 5, 4, true, Fl_as_Fl, "0", "Hz", 1, 3U, 0, 0, 1000000, 0));
-            parameterArray.Add("Pole Pairs", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_2, 42 + 0, 9, 1, false, 1, "0", "Pairs", 1, 3U, 0, 1, byte.MaxValue, 0));
-            parameterArray.Add("Resistance", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_2, 42 + 0, 10, 4, true, Fl_as_Fl, "0.00", "mOhms", 1, 3U, 0, 1, 100000, 0));
-            parameterArray.Add("Inductance", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_2, 42 + 0, 14, 4, true, Fl_as_Fl, "0.00", "uH", 1, 3U, 0, 1, 100000, 0));
-            parameterArray.Add("KV", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_2, 42 + 0, 18, 4, true, Fl_as_Fl, "0.000000", "Vp/RPM", 1, 3U, 0, 0, 1, 0));
-            parameterArray.Add("Current HPF", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_2, 42 + 0, 22, 4, true, Fl_as_Fl, "0.0", "Degrees", 1, 3U, 0, 0, 45, 0));
-            parameterArray.Add("Forward RPM Foldback Start", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_2, 42 + 0, 26, 4, true, Fl_as_Fl, "0.0", "RPM", 1, 3U, 0, 0, 100000, 0));
-            parameterArray.Add("Forward RPM Foldback End", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_2, 42 + 0, 30, 4, true, Fl_as_Fl, "0.0", "RPM", 1, 3U, 0, 0, 100000, 0));
-            parameterArray.Add("Reverse RPM Foldback Start", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_2, 42 + 0, 34, 4, true, Fl_as_Fl, "0.0", "RPM", 1, 3U, 0, 0, 100000, 0));
-            parameterArray.Add("Reverse RPM Foldback End", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_2, 42 + 0, 38, 4, true, Fl_as_Fl, "0.0", "RPM", 1, 3U, 0, 0, 100000, 0));
+            parameterArray.Add("Fastloop Freq", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_2, 42, 1, 4, true, Fl_as_Fl, "0", "Hz", 1, 3U, 0, 0, 1000000, 0));
+            parameterArray.Add("Slowloop Freq", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_2, 42, 5, 4, true, Fl_as_Fl, "0", "Hz", 1, 3U, 0, 0, 1000000, 0));
+            parameterArray.Add("Pole Pairs", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_2, 42, 9, 1, false, 1, "0", "Pairs", 1, 3U, 0, 1, byte.MaxValue, 0));
+            parameterArray.Add("Resistance", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_2, 42, 10, 4, true, Fl_as_Fl, "0.00", "mOhms", 1, 3U, 0, 1, 100000, 0));
+            parameterArray.Add("Inductance", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_2, 42, 14, 4, true, Fl_as_Fl, "0.00", "uH", 1, 3U, 0, 1, 100000, 0));
+            parameterArray.Add("KV", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_2, 42, 18, 4, true, Fl_as_Fl, "0.000000", "Vp/RPM", 1, 3U, 0, 0, 1, 0));
+            parameterArray.Add("Current HPF", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_2, 42, 22, 4, true, Fl_as_Fl, "0.0", "Degrees", 1, 3U, 0, 0, 45, 0));
+            parameterArray.Add("Forward RPM Foldback Start", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_2, 42, 26, 4, true, Fl_as_Fl, "0.0", "RPM", 1, 3U, 0, 0, 100000, 0));
+            parameterArray.Add("Forward RPM Foldback End", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_2, 42, 30, 4, true, Fl_as_Fl, "0.0", "RPM", 1, 3U, 0, 0, 100000, 0));
+            parameterArray.Add("Reverse RPM Foldback Start", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_2, 42, 34, 4, true, Fl_as_Fl, "0.0", "RPM", 1, 3U, 0, 0, 100000, 0));
+            parameterArray.Add("Reverse RPM Foldback End", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_2, 42, 38, 4, true, Fl_as_Fl, "0.0", "RPM", 1, 3U, 0, 0, 100000, 0));
 
             // PARAMETER PACKET 3
 
-            parameterArray.Add("RPM Closed Loop 1", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_3, 29 + 0, 1, 4, true, Fl_as_Fl, "0", "RPM", 1, 3U, 0, 0, 100000, 0));
-            parameterArray.Add("RPM Closed Loop 2", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_3, 29 + 0, 5, 4, true, Fl_as_Fl, "0", "RPM", 1, 3U, 0, 0, 100000, 0));
-            parameterArray.Add("Jitter Frequency", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_3, 29 + 0, 9, 4, true, Fl_as_Fl, "0", "Hz", 1, 3U, 0, 0, 100000, 0));
-            parameterArray.Add("Ramp Current", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_3, 29 + 0, 13, 4, true, Fl_as_Fl, "0.0", "A", 1, 3U, 0, 0, 10000, 0));
-            parameterArray.Add("Ramp Rate", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_3, 29 + 0, 17, 4, true, Fl_as_Fl, "0.0", "RPM/s", 1, 3U, 0, 0, 100000, 0));
-            parameterArray.Add("Jitter Current Multiplier", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_3, 29 + 0, 21, 4, true, Fl_as_Fl, "0.0", "x", 1, 3U, 0, 0.1, 1000, 0));
-            parameterArray.Add("Jitter Advancement Time", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_3, 29 + 0, 25, 4, true, Fl_as_Fl, "0.0", "ms", 1, 3U, 0, 0, 10000, 0));
+            parameterArray.Add("RPM Closed Loop 1", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_3, 29, 1, 4, true, Fl_as_Fl, "0", "RPM", 1, 3U, 0, 0, 100000, 0));
+            parameterArray.Add("RPM Closed Loop 2", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_3, 29, 5, 4, true, Fl_as_Fl, "0", "RPM", 1, 3U, 0, 0, 100000, 0));
+            parameterArray.Add("Jitter Frequency", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_3, 29, 9, 4, true, Fl_as_Fl, "0", "Hz", 1, 3U, 0, 0, 100000, 0));
+            parameterArray.Add("Ramp Current", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_3, 29, 13, 4, true, Fl_as_Fl, "0.0", "A", 1, 3U, 0, 0, 10000, 0));
+            parameterArray.Add("Ramp Rate", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_3, 29, 17, 4, true, Fl_as_Fl, "0.0", "RPM/s", 1, 3U, 0, 0, 100000, 0));
+            parameterArray.Add("Jitter Current Multiplier", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_3, 29, 21, 4, true, Fl_as_Fl, "0.0", "x", 1, 3U, 0, 0.1, 1000, 0));
+            parameterArray.Add("Jitter Advancement Time", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_3, 29, 25, 4, true, Fl_as_Fl, "0.0", "ms", 1, 3U, 0, 0, 10000, 0));
 
             // PARAMETER PACKET 4
 
-            parameterArray.Add("Forward RPM Command Max", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_4, 57 + 0, 1, 4, true, Fl_as_Fl, "0", "RPM", 1, 3U, 0, 0, 100000, 0));
-            parameterArray.Add("Reverse RPM Command Max", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_4, 57 + 0, 5, 4, true, Fl_as_Fl, "0", "RPM", 1, 3U, 0, 0, 100000, 0));
-            parameterArray.Add("Slew Up A", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_4, 57 + 0, 9, 4, true, Fl_as_Fl, "0.00", "RPM/s", 1, 3U, 0, -1000, 1000, 0));
-            parameterArray.Add("Slew Up B", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_4, 57 + 0, 13, 4, true, Fl_as_Fl, "0", "RPM/s", 1, 3U, 0, -1000000, 1000000, 0));
-            parameterArray.Add("Slew Up MIN", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_4, 57 + 0, 17, 4, true, Fl_as_Fl, "0", "RPM/s", 1, 3U, 0, 0, 10000000, 0));
-            parameterArray.Add("Slew Up MAX", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_4, 57 + 0, 21, 4, true, Fl_as_Fl, "0", "RPM/s", 1, 3U, 0, 0, 10000000, 0));
-            parameterArray.Add("Slew Down A", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_4, 57 + 0, 25, 4, true, Fl_as_Fl, "0.00", "RPM/s", 1, 3U, 0, -1000, 1000, 0));
-            parameterArray.Add("Slew Down B", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_4, 57 + 0, 29, 4, true, Fl_as_Fl, "0", "RPM/s", 1, 3U, 0, -1000000, 1000000, 0));
-            parameterArray.Add("Slew Down MIN", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_4, 57 + 0, 33, 4, true, Fl_as_Fl, "0", "RPM/s", 1, 3U, 0, 0, 10000000, 0));
-            parameterArray.Add("Slew Down MAX", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_4, 57 + 0, 37, 4, true, Fl_as_Fl, "0", "RPM/s", 1, 3U, 0, 0, 10000000, 0));
-            parameterArray.Add("KP Up A", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_4, 57 + 0, 41, 4, true, Fl_as_Fl, "0.000000", "A/RPM", 1, 3U, 0, -1000, 1000, 0));
-            parameterArray.Add("KP Up B", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_4, 57 + 0, 45, 4, true, Fl_as_Fl, "0.000000", "A/RPM", 1, 3U, 0, -10000, 10000, 0));
-            parameterArray.Add("KP Up MIN", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_4, 57 + 0, 49, 4, true, Fl_as_Fl, "0.000000", "A/RPM", 1, 3U, 0, 0, 1000, 0));
-            parameterArray.Add("KP Up MAX", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_4, 57 + 0, 53, 4, true, Fl_as_Fl, "0.000000", "A/RPM", 1, 3U, 0, 0, 1000, 0));
+            parameterArray.Add("Forward RPM Command Max", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_4, 57, 1, 4, true, Fl_as_Fl, "0", "RPM", 1, 3U, 0, 0, 100000, 0));
+            parameterArray.Add("Reverse RPM Command Max", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_4, 57, 5, 4, true, Fl_as_Fl, "0", "RPM", 1, 3U, 0, 0, 100000, 0));
+            parameterArray.Add("Slew Up A", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_4, 57, 9, 4, true, Fl_as_Fl, "0.00", "RPM/s", 1, 3U, 0, -1000, 1000, 0));
+            parameterArray.Add("Slew Up B", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_4, 57, 13, 4, true, Fl_as_Fl, "0", "RPM/s", 1, 3U, 0, -1000000, 1000000, 0));
+            parameterArray.Add("Slew Up MIN", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_4, 57, 17, 4, true, Fl_as_Fl, "0", "RPM/s", 1, 3U, 0, 0, 10000000, 0));
+            parameterArray.Add("Slew Up MAX", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_4, 57, 21, 4, true, Fl_as_Fl, "0", "RPM/s", 1, 3U, 0, 0, 10000000, 0));
+            parameterArray.Add("Slew Down A", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_4, 57, 25, 4, true, Fl_as_Fl, "0.00", "RPM/s", 1, 3U, 0, -1000, 1000, 0));
+            parameterArray.Add("Slew Down B", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_4, 57, 29, 4, true, Fl_as_Fl, "0", "RPM/s", 1, 3U, 0, -1000000, 1000000, 0));
+            parameterArray.Add("Slew Down MIN", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_4, 57, 33, 4, true, Fl_as_Fl, "0", "RPM/s", 1, 3U, 0, 0, 10000000, 0));
+            parameterArray.Add("Slew Down MAX", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_4, 57, 37, 4, true, Fl_as_Fl, "0", "RPM/s", 1, 3U, 0, 0, 10000000, 0));
+            parameterArray.Add("KP Up A", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_4, 57, 41, 4, true, Fl_as_Fl, "0.000000", "A/RPM", 1, 3U, 0, -1000, 1000, 0));
+            parameterArray.Add("KP Up B", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_4, 57, 45, 4, true, Fl_as_Fl, "0.000000", "A/RPM", 1, 3U, 0, -10000, 10000, 0));
+            parameterArray.Add("KP Up MIN", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_4, 57, 49, 4, true, Fl_as_Fl, "0.000000", "A/RPM", 1, 3U, 0, 0, 1000, 0));
+            parameterArray.Add("KP Up MAX", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_4, 57, 53, 4, true, Fl_as_Fl, "0.000000", "A/RPM", 1, 3U, 0, 0, 1000, 0));
 
             // PARAMETER PACKET 5
 
-            parameterArray.Add("KP Down A", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_5, 33 + 0, 1, 4, true, Fl_as_Fl, "0.000000", "A/RPM", 1, 3U, 0, -1000, 1000, 0));
-            parameterArray.Add("KP Down B", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_5, 33 + 0, 5, 4, true, Fl_as_Fl, "0.000000", "A/RPM", 1, 3U, 0, -10000, 10000, 0));
-            parameterArray.Add("KP Down MIN", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_5, 33 + 0, 9, 4, true, Fl_as_Fl, "0.000000", "A/RPM", 1, 3U, 0, 0, 1000, 0));
-            parameterArray.Add("KP Down MAX", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_5, 33 + 0, 13, 4, true, Fl_as_Fl, "0.000000", "A/RPM", 1, 3U, 0, 0, 1000, 0));
-            parameterArray.Add("Max Phase Accel Current A", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_5, 33 + 0, 17, 4, true, Fl_as_Fl, "0.000", "A", 1, 3U, 0, -10000, 10000, 0));
-            parameterArray.Add("Max Phase Accel Current B", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_5, 33 + 0, 21, 4, true, Fl_as_Fl, "0.000", "A", 1, 3U, 0, -10000, 10000, 0));
-            parameterArray.Add("Max Phase Accel Current MIN", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_5, 33 + 0, 25, 4, true, Fl_as_Fl, "0.000", "A", 1, 3U, 0, 0, 10000, 0));
-            parameterArray.Add("Max Phase Accel Current MAX", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_5, 33 + 0, 29, 4, true, Fl_as_Fl, "0.000", "A", 1, 3U, 0, 0, 10000, 0));
+            parameterArray.Add("KP Down A", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_5, 33, 1, 4, true, Fl_as_Fl, "0.000000", "A/RPM", 1, 3U, 0, -1000, 1000, 0));
+            parameterArray.Add("KP Down B", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_5, 33, 5, 4, true, Fl_as_Fl, "0.000000", "A/RPM", 1, 3U, 0, -10000, 10000, 0));
+            parameterArray.Add("KP Down MIN", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_5, 33, 9, 4, true, Fl_as_Fl, "0.000000", "A/RPM", 1, 3U, 0, 0, 1000, 0));
+            parameterArray.Add("KP Down MAX", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_5, 33, 13, 4, true, Fl_as_Fl, "0.000000", "A/RPM", 1, 3U, 0, 0, 1000, 0));
+            parameterArray.Add("Max Phase Accel Current A", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_5, 33, 17, 4, true, Fl_as_Fl, "0.000", "A", 1, 3U, 0, -10000, 10000, 0));
+            parameterArray.Add("Max Phase Accel Current B", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_5, 33, 21, 4, true, Fl_as_Fl, "0.000", "A", 1, 3U, 0, -10000, 10000, 0));
+            parameterArray.Add("Max Phase Accel Current MIN", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_5, 33, 25, 4, true, Fl_as_Fl, "0.000", "A", 1, 3U, 0, 0, 10000, 0));
+            parameterArray.Add("Max Phase Accel Current MAX", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_5, 33, 29, 4, true, Fl_as_Fl, "0.000", "A", 1, 3U, 0, 0, 10000, 0));
 
             // PARAMETER PACKET 6
 
-            parameterArray.Add("Max Phase Regen Current A", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_6, 37 + 0, 1, 4, true, Fl_as_Fl, "0.000", "A", 1, 3U, 0, -10000, 10000, 0));
-            parameterArray.Add("Max Phase Regen Current B", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_6, 37 + 0, 5, 4, true, Fl_as_Fl, "0.000", "A", 1, 3U, 0, -10000, 10000, 0));
-            parameterArray.Add("Max Phase Regen Current MIN", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_6, 37 + 0, 9, 4, true, Fl_as_Fl, "0.000", "A", 1, 3U, 0, 0, 10000, 0));
-            parameterArray.Add("Max Phase Regen Current MAX", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_6, 37 + 0, 13, 4, true, Fl_as_Fl, "0.000", "A", 1, 3U, 0, 0, 10000, 0));
-            parameterArray.Add("RPM Min Startup", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_6, 37 + 0, 17, 4, true, Fl_as_Fl, "0", "RPM", 1, 3U, 0, 0, 100000, 0));
-            parameterArray.Add("RPM Integrator", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_6, 37 + 0, 21, 4, true, Fl_as_Fl, "0.000", "A/(RPM-s)", 1, 3U, 0, 0, 100000, 0));
-            parameterArray.Add("RPM Integrator Max", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_6, 37 + 0, 25, 4, true, Fl_as_Fl, "0.0", "A", 1, 3U, 0, 0, 10000, 0));
-            parameterArray.Add("Thrust Drag", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_6, 37 + 0, 29, 4, true, Fl_as_Fl, "0.000000000", "A/RPM^2", 1, 3U, 0, 0, 1, 0));
-            parameterArray.Add("Super-DQ Park Filter", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_6, 37 + 0, 33, 4, true, Fl_as_Fl, "0.000", "ms", 1, 3U, 0, 0, 1000, 0));
+            parameterArray.Add("Max Phase Regen Current A", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_6, 37, 1, 4, true, Fl_as_Fl, "0.000", "A", 1, 3U, 0, -10000, 10000, 0));
+            parameterArray.Add("Max Phase Regen Current B", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_6, 37, 5, 4, true, Fl_as_Fl, "0.000", "A", 1, 3U, 0, -10000, 10000, 0));
+            parameterArray.Add("Max Phase Regen Current MIN", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_6, 37, 9, 4, true, Fl_as_Fl, "0.000", "A", 1, 3U, 0, 0, 10000, 0));
+            parameterArray.Add("Max Phase Regen Current MAX", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_6, 37, 13, 4, true, Fl_as_Fl, "0.000", "A", 1, 3U, 0, 0, 10000, 0));
+            parameterArray.Add("RPM Min Startup", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_6, 37, 17, 4, true, Fl_as_Fl, "0", "RPM", 1, 3U, 0, 0, 100000, 0));
+            parameterArray.Add("RPM Integrator", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_6, 37, 21, 4, true, Fl_as_Fl, "0.000", "A/(RPM-s)", 1, 3U, 0, 0, 100000, 0));
+            parameterArray.Add("RPM Integrator Max", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_6, 37, 25, 4, true, Fl_as_Fl, "0.0", "A", 1, 3U, 0, 0, 10000, 0));
+            parameterArray.Add("Thrust Drag", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_6, 37, 29, 4, true, Fl_as_Fl, "0.000000000", "A/RPM^2", 1, 3U, 0, 0, 1, 0));
+            parameterArray.Add("Super-DQ Park Filter", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_6, 37, 33, 4, true, Fl_as_Fl, "0.000", "ms", 1, 3U, 0, 0, 1000, 0));
 
             // PARAMETER PACKET 7
 
-            parameterArray.Add("DQ Park Filter", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_7, 61 + 0, 1, 4, true, Fl_as_Fl, "0.000", "ms", 1, 3U, 0, 0, 1000, 0));
-            parameterArray.Add("Q-Current Int A", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_7, 61 + 0, 5, 4, true, Fl_as_Fl, "0.000", "V/(A-s)", 1, 3U, 0, -100000, 100000, 0));
-            parameterArray.Add("Q-Current Int B", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_7, 61 + 0, 9, 4, true, Fl_as_Fl, "0.000", "V/(A-s)", 1, 3U, 0, -100000, 100000, 0));
-            parameterArray.Add("Q-Current Int MIN", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_7, 61 + 0, 13, 4, true, Fl_as_Fl, "0.000", "V/(A-s)", 1, 3U, 0, 0, 10000, 0));
-            parameterArray.Add("Q-Current Int MAX", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_7, 61 + 0, 17, 4, true, Fl_as_Fl, "0.000", "V/(A-s)", 1, 3U, 0, 0, 10000, 0));
-            parameterArray.Add("D-Current Int A", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_7, 61 + 0, 21, 4, true, Fl_as_Fl, "0.000", "V/(A-s)", 1, 3U, 0, -100000, 100000, 0));
-            parameterArray.Add("D-Current Int B", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_7, 61 + 0, 25, 4, true, Fl_as_Fl, "0.000", "V/(A-s)", 1, 3U, 0, -100000, 100000, 0));
-            parameterArray.Add("D-Current Int MIN", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_7, 61 + 0, 29, 4, true, Fl_as_Fl, "0.000", "V/(A-s)", 1, 3U, 0, 0, 10000, 0));
-            parameterArray.Add("D-Current Int MAX", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_7, 61 + 0, 33, 4, true, Fl_as_Fl, "0.000", "V/(A-s)", 1, 3U, 0, 0, 10000, 0));
-            parameterArray.Add("RPM Deriv Filt", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_7, 61 + 0, 37, 4, true, Fl_as_Fl, "0.0", "ms", 1, 3U, 0, 0, 1000, 0));
-            parameterArray.Add("Super-Diff", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_7, 61 + 0, 41, 4, true, Fl_as_Fl, "0.0000", "Vs^3/RPM", 1, 3U, 0, 0, 100, 0));
-            parameterArray.Add("Q-Current Proportional", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_7, 61 + 0, 45, 4, true, Fl_as_Fl, "0.000", "V/A", 1, 3U, 0, 0, 100, 0));
-            parameterArray.Add("D-Current Proportional", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_7, 61 + 0, 49, 4, true, Fl_as_Fl, "0.000", "V/A", 1, 3U, 0, 0, 100, 0));
-            parameterArray.Add("Q-Current Int Startup", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_7, 61 + 0, 53, 4, true, Fl_as_Fl, "0.000", "V/(A-s)", 1, 3U, 0, 0, 100, 0));
-            parameterArray.Add("Q-Current Proportional Startup", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_7, 61 + 0, 57, 4, true, Fl_as_Fl, "0.000", "V/(A-s)", 1, 3U, 0, 0, 100, 0));
+            parameterArray.Add("DQ Park Filter", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_7, 61, 1, 4, true, Fl_as_Fl, "0.000", "ms", 1, 3U, 0, 0, 1000, 0));
+            parameterArray.Add("Q-Current Int A", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_7, 61, 5, 4, true, Fl_as_Fl, "0.000", "V/(A-s)", 1, 3U, 0, -100000, 100000, 0));
+            parameterArray.Add("Q-Current Int B", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_7, 61, 9, 4, true, Fl_as_Fl, "0.000", "V/(A-s)", 1, 3U, 0, -100000, 100000, 0));
+            parameterArray.Add("Q-Current Int MIN", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_7, 61, 13, 4, true, Fl_as_Fl, "0.000", "V/(A-s)", 1, 3U, 0, 0, 10000, 0));
+            parameterArray.Add("Q-Current Int MAX", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_7, 61, 17, 4, true, Fl_as_Fl, "0.000", "V/(A-s)", 1, 3U, 0, 0, 10000, 0));
+            parameterArray.Add("D-Current Int A", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_7, 61, 21, 4, true, Fl_as_Fl, "0.000", "V/(A-s)", 1, 3U, 0, -100000, 100000, 0));
+            parameterArray.Add("D-Current Int B", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_7, 61, 25, 4, true, Fl_as_Fl, "0.000", "V/(A-s)", 1, 3U, 0, -100000, 100000, 0));
+            parameterArray.Add("D-Current Int MIN", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_7, 61, 29, 4, true, Fl_as_Fl, "0.000", "V/(A-s)", 1, 3U, 0, 0, 10000, 0));
+            parameterArray.Add("D-Current Int MAX", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_7, 61, 33, 4, true, Fl_as_Fl, "0.000", "V/(A-s)", 1, 3U, 0, 0, 10000, 0));
+            parameterArray.Add("RPM Deriv Filt", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_7, 61, 37, 4, true, Fl_as_Fl, "0.0", "ms", 1, 3U, 0, 0, 1000, 0));
+            parameterArray.Add("Super-Diff", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_7, 61, 41, 4, true, Fl_as_Fl, "0.0000", "Vs^3/RPM", 1, 3U, 0, 0, 100, 0));
+            parameterArray.Add("Q-Current Proportional", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_7, 61, 45, 4, true, Fl_as_Fl, "0.000", "V/A", 1, 3U, 0, 0, 100, 0));
+            parameterArray.Add("D-Current Proportional", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_7, 61, 49, 4, true, Fl_as_Fl, "0.000", "V/A", 1, 3U, 0, 0, 100, 0));
+            parameterArray.Add("Q-Current Int Startup", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_7, 61, 53, 4, true, Fl_as_Fl, "0.000", "V/(A-s)", 1, 3U, 0, 0, 100, 0));
+            parameterArray.Add("Q-Current Proportional Startup", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_7, 61, 57, 4, true, Fl_as_Fl, "0.000", "V/(A-s)", 1, 3U, 0, 0, 100, 0));
 
             // PARAMETER PACKET 8
 
-            parameterArray.Add("Flux VIR HPF", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_8, 33 + 0, 1, 4, true, Fl_as_Fl, "0.0", "ms", 1, 3U, 0, 0, 1000, 0));
-            parameterArray.Add("Flux VIR LPF A", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_8, 33 + 0, 5, 4, true, Fl_as_Fl, "0.000", "ms", 1, 3U, 0, -1000, 1000, 0));
-            parameterArray.Add("Flux VIR LPF B", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_8, 33 + 0, 9, 4, true, Fl_as_Fl, "0.0", "ms", 1, 3U, 0, -1000, 1000, 0));
-            parameterArray.Add("Flux VIR LPF MIN", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_8, 33 + 0, 13, 4, true, Fl_as_Fl, "0.0", "ms", 1, 3U, 0, 0, 1000, 0));
-            parameterArray.Add("Flux VIR LPF MAX", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_8, 33 + 0, 17, 4, true, Fl_as_Fl, "0.0", "ms", 1, 3U, 0, 0, 1000, 0));
-            parameterArray.Add("Angle Filter", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_8, 33 + 0, 21, 4, true, Fl_as_Fl, "0.0", "ms", 1, 3U, 0, 0, 1000, 0));
-            parameterArray.Add("Speed Filter", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_8, 33 + 0, 25, 4, true, Fl_as_Fl, "0.0", "ms", 1, 3U, 0, 0, 1000, 0));
-            parameterArray.Add("Minimum Diff Flux", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_8, 33 + 0, 29, 4, true, Fl_as_Fl, "0.000000", "Delta-Wb", 1, 3U, 0, 0, 1, 0));
+            parameterArray.Add("Flux VIR HPF", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_8, 33, 1, 4, true, Fl_as_Fl, "0.0", "ms", 1, 3U, 0, 0, 1000, 0));
+            parameterArray.Add("Flux VIR LPF A", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_8, 33, 5, 4, true, Fl_as_Fl, "0.000", "ms", 1, 3U, 0, -1000, 1000, 0));
+            parameterArray.Add("Flux VIR LPF B", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_8, 33, 9, 4, true, Fl_as_Fl, "0.0", "ms", 1, 3U, 0, -1000, 1000, 0));
+            parameterArray.Add("Flux VIR LPF MIN", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_8, 33, 13, 4, true, Fl_as_Fl, "0.0", "ms", 1, 3U, 0, 0, 1000, 0));
+            parameterArray.Add("Flux VIR LPF MAX", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_8, 33, 17, 4, true, Fl_as_Fl, "0.0", "ms", 1, 3U, 0, 0, 1000, 0));
+            parameterArray.Add("Angle Filter", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_8, 33, 21, 4, true, Fl_as_Fl, "0.0", "ms", 1, 3U, 0, 0, 1000, 0));
+            parameterArray.Add("Speed Filter", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_8, 33, 25, 4, true, Fl_as_Fl, "0.0", "ms", 1, 3U, 0, 0, 1000, 0));
+            parameterArray.Add("Minimum Diff Flux", new ParameterStructure(0.000, QX_ADDR_PARAM_PACKET_8, 33, 29, 4, true, Fl_as_Fl, "0.000000", "Delta-Wb", 1, 3U, 0, 0, 1, 0));
 
             // PARAMETER PACKET 9
 
