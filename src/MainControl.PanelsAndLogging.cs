@@ -130,7 +130,6 @@ namespace SoldaDex
             if (logging_status == 1)
             {
                 stop_time = DateTime.Now;
-                DraggableTabControl tabC1 = (DraggableTabControl)Controls.Find("DragTab1", true).First();
                 DraggableTabControl tabC2 = (DraggableTabControl)Controls.Find("DragTab2", true).First();
                 string selected_tab;
 
